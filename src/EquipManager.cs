@@ -1,0 +1,71 @@
+using UnityEngine;
+
+public class EquipManager: MonoBehaviour {
+	public UISprite[] sprites;
+	public UILabel text ;
+	public TweenAlpha actionText;
+	public UISprite[] progressSprite;
+	float[] progressSpriteAmount1;
+	float[] progressSpriteAmount2;
+	float[] progressSpriteAmount3;
+	string[] spriteNames;
+	int difficultyLevel = -1;
+	public void SetTextNames(string[] names){
+		this.spriteNames = names;
+	}
+	
+	public void SetProgressSpriteAmount(float[] aa, float[] bb, float[] cc){
+		progressSpriteAmount1 = aa;
+		progressSpriteAmount2 = bb;
+		progressSpriteAmount3 = cc;
+	}
+	/// <summary>
+	/// level indexes sprites, spriteNames and every progress array that was given, so it must be in
+	/// range for all of them. Progress bars 0..2 take their fill from arrays 1..3 respectively.
+	/// Null arrays or null bars are skipped.
+	/// </summary>
+	public void SetIndex(int level){
+		difficultyLevel = level;
+		for(int i = 0; i < sprites.Length; i++){
+			sprites[i].spriteName = "difa";
+		}
+		sprites[level].spriteName = "difb";
+		if (progressSprite != null)
+		{
+			for (int i = 0; i < progressSprite.Length; i++)
+			{
+				if (progressSprite[i] == null)
+					continue;
+				if (i == 0 && progressSpriteAmount1 != null)
+				{
+					this.progressSprite[0].fillAmount = this.progressSpriteAmount1[level];
+				}
+				if (i == 1 && progressSpriteAmount2 != null)
+				{
+					this.progressSprite[1].fillAmount = this.progressSpriteAmount2[level];
+				}
+				if (i == 2 && progressSpriteAmount3 != null)
+				{
+					this.progressSprite[2].fillAmount = this.progressSpriteAmount3[level];
+				}
+			}
+		}
+		actionText.from = 1;
+		actionText.to = 0;
+		actionText.duration = 0.2f;
+		actionText.ResetToBeginning();
+		actionText.PlayForward();
+		// SetTextNames must be called before this fires, or spriteNames is null.
+		Invoke("ChangeText", actionText.delay + actionText.duration);
+	}
+
+	private void ChangeText()
+	{
+		text.text = spriteNames[difficultyLevel];
+		actionText.from = 0;
+		actionText.to = 1;
+		actionText.duration = 0.2f;
+		actionText.ResetToBeginning();
+		actionText.PlayForward();
+	}
+}

@@ -1,0 +1,312 @@
+using UnityEngine;
+using System;
+using SocketCode;
+using zenradex;
+using System.Net.Sockets;
+using System.Net;
+using System.Threading;
+
+public class TcpClient
+{
+	public static string address="203.0.113.10";
+
+	private static string addressDns = "game-server.example";
+	private static int port=5678;
+
+    private    Socket mSocket;
+	public Thread receivingThread;
+	private TcpThreadReceiving st;
+	private TcpCallBack callback;
+	private static TcpClient _instance;
+	private byte[] bytes_temp = new byte[65536];
+
+    private TcpClient(){}
+
+    public static TcpClient getInstance(){
+        if (_instance == null)
+        {
+            _instance = new TcpClient();
+        }
+        return _instance;
+    }
+
+	public  void SetCallBack(TcpCallBack callback)
+	{
+		this.callback = callback;
+	}
+
+	/// <summary>
+	/// Stops any old receiver and socket before opening a new one; a callback must be set first.
+	/// </summary>
+	public  bool Connect()
+	{
+		try
+		{
+			if (callback == null)
+			{
+				throw new Exception("Please set TcpCallBack before making connection!");
+			}
+			try{
+				if (st != null)
+				{
+					st.quit();
+				}
+				if (receivingThread != null)
+				{
+					receivingThread.Abort();
+				}
+			}catch(Exception e)
+			{
+				Debug.Log(e.Message);
+			}
+			try{
+				if (mSocket != null)
+				{
+					mSocket.Close();
+				}
+			}catch(Exception e)
+			{
+				Debug.Log(e.Message);
+			}
+			mSocket = new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp);
+			if (!GameHelper.isUseDns)
+			{
+				IPAddress IP = IPAddress.Parse(address);
+				IPEndPoint endPoint = new IPEndPoint(IP,port);
+				mSocket.Connect(endPoint);
+			}
+			else
+			{
+				IPAddress[] IPArr = Dns.GetHostEntry(addressDns).AddressList;
+				System.Random r = new System.Random();
+				// With DNS on, one resolved address is picked at random for each connect.
+				IPEndPoint endPoint = new IPEndPoint(IPArr[r.Next(0,IPArr.Length)],port);
+				mSocket.Connect(endPoint);
+			}
+
+			st = new TcpThreadReceiving(mSocket,callback);
+			receivingThread = new Thread(new ThreadStart(st.run));
+			receivingThread.Start();
+
+			return true;
+		}
+		catch(Exception e)
+		{
+			Debug.Log(e.Message);
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// Frames are a 4-byte length followed by the data; bytes_temp is shared, so a send plus 4
+	/// bytes must fit in 65536 bytes.
+	/// </summary>
+	public  void Send(byte[] bytes_data,int len)
+	{
+		byte[] bytes_len = Utils.getBytes(len, true);
+		Array.Copy(bytes_len, 0, bytes_temp, 0, bytes_len.Length);
+		Array.Copy(bytes_data, 0, bytes_temp, bytes_len.Length, bytes_data.Length);
+
+		mSocket.Send(bytes_temp, len + 4, 0);
+	}
+
+	public  void Dispose()
+	{
+		try{
+			if (st != null)
+			{
+				st.quit();
+			}
+			if (receivingThread != null)
+			{
+				receivingThread.Abort();
+			}
+		}catch(Exception e)
+		{
+			Debug.Log(e.Message);
+		}
+
+		try{
+			if (mSocket != null)
+			{
+				mSocket.Close();
+			}
+		}catch(Exception e)
+		{
+			Debug.Log(e.Message);
+		}
+
+		st = null;
+		receivingThread = null;
+		mSocket = null;
+	}
+
+	/// <summary>
+	/// Unlike Dispose, this only flags the receiver to stop and does not abort its thread.
+	/// </summary>
+	public void Close()
+	{
+		try{
+			if (st != null)
+			{
+				st.quit();
+			}
+		}catch(Exception e)
+		{
+			Debug.Log(e.Message);
+		}
+
+		try{
+			if (mSocket != null)
+			{
+				mSocket.Close();
+			}
+		}catch(Exception e)
+		{
+			Debug.Log(e.Message);
+		}
+
+		st = null;
+		receivingThread = null;
+		mSocket = null;
+	}
+}
+
+public class TcpThreadReceiving
+{
+	private Socket socket;
+	private bool is_running = true;
+	private TcpCallBack callback;
+	public TcpThreadReceiving(Socket socket,TcpCallBack callback)
+	{
+		this.socket = socket;
+		this.callback = callback;
+	}
+
+	public void quit()
+	{
+		is_running = false;
+	}
+
+	/// <summary>
+	/// Each frame is a 4-byte length that counts itself, then a 4-byte api code, then length - 4
+	/// body bytes; a length under 4 stops the loop.
+	/// </summary>
+	public void run()
+	{
+		while (is_running)
+		{
+			try{
+				byte[] bytes = new byte[4];
+
+				int byte_rec_len = 0;
+				int len;
+
+				len = -1;
+				while (byte_rec_len < 4)
+				{
+					len = socket.Receive(bytes, byte_rec_len, 4-byte_rec_len,SocketFlags.None);
+					if (!is_running)
+					{
+						break;
+					}
+					byte_rec_len += len;
+				}
+				if (!is_running)
+				{
+					break;
+				}
+				
+				int io = Utils.getInt(bytes, true);
+				if (io < 4)
+				{
+					break;
+				}
+				io -= 4;
+				
+				for (int i=0;i<4;i++)
+				{
+					bytes[i] = 0;
+				}
+				len = -1;
+				byte_rec_len = 0;
+				while (byte_rec_len < 4)
+				{
+					len = socket.Receive(bytes, byte_rec_len, 4-byte_rec_len,SocketFlags.None);
+					if (!is_running)
+					{
+						break;
+					}
+					byte_rec_len += len;
+				}
+				if (!is_running)
+				{
+					break;
+				}
+				int apiCode = Utils.getInt(bytes, true);
+				Debug.Log("thread received api: " + apiCode);
+				
+				//check api applications
+				if (apiCode < 0 || apiCode >= 10000)
+				{
+					// Codes outside 0 to 9999 are skipped without reading their body.
+					continue;
+				}
+
+				if (io > 0)
+				{
+					// Reads the body in chunks no bigger than the socket buffer until exactly io
+					// bytes are collected.
+					byte[] chunk = new byte[Math.Min(io, Math.Max(socket.ReceiveBufferSize, 1))];
+					System.IO.MemoryStream received = new System.IO.MemoryStream();
+					len = -1;
+					byte_rec_len = 0;
+					while (byte_rec_len < io)
+					{
+						len = socket.Receive(chunk, 0, Math.Min(chunk.Length, io-byte_rec_len),SocketFlags.None);
+						if (!is_running)
+						{
+							break;
+						}
+						received.Write(chunk, 0, len);
+						byte_rec_len += len;
+					}
+					if (!is_running)
+					{
+						break;
+					}
+
+					byte[] bytes2 = received.ToArray();
+					callback.onMessageReceived(apiCode, bytes2);
+				}
+				else
+				{
+					callback.onMessageReceived(apiCode,null);
+				}
+			}catch(Exception e1)
+			{
+				Debug.Log(e1.Message);
+				try
+				{
+					// On a read error a running receiver tries one direct reconnect, then hands
+					// off to the retrying connect thread; this thread then ends.
+					if (is_running)
+					{
+						NetConnect.Instance().Close_Connection(true);
+						bool connected = NetConnect.Instance().Connect();
+						if (!connected)
+						{
+							NetConnect.Instance().Close_Connection(false);
+							NetManager.Instance().Connect(false);
+						}
+					}
+				}
+				catch (Exception e)
+				{
+					Debug.Log(e.Message);
+				}
+				Thread.CurrentThread.Abort();
+			}
+		}
+	}
+}
