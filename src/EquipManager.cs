@@ -14,7 +14,7 @@ public class EquipManager: MonoBehaviour {
 		this.spriteNames = names;
 	}
 	
-	public void SetProgressSpriteAmount(float[] aa, float[] bb, float[] cc){
+	public void SetProgressSpriteAmount(float[] aa, float[] bb = null, float[] cc = null){
 		progressSpriteAmount1 = aa;
 		progressSpriteAmount2 = bb;
 		progressSpriteAmount3 = cc;

@@ -2154,7 +2154,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
             case ButtonIds.BUTTON_DIALOG_WANR_OK:
                 // Each purchase branch checks coins before deducting them, marks the item owned
                 // and equips it. With too few coins it opens the purchase panel.
-                ShowPanel(Panels.PANEL_WARNING, true);
+                ShowPanel(Panels.PANEL_WARNING, false);
                 if (warnType == WARN_TYPE_NAVIGATOR)
                 {
                     if (GameVar.GetUserCoins() >= Var.partsPrices[1])

@@ -1,0 +1,4 @@
+public enum ArrowSkinType
+{
+	ARROW_SKIN_BAOZI = 1
+}

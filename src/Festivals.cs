@@ -1,0 +1,5 @@
+public enum Festivals
+{
+	NONE,
+	Christmas
+}

@@ -1,0 +1,10 @@
+public enum GameState
+{
+	Prepare,
+	Idle,
+	StartTouching,
+	Touching,
+	Flying,
+	Dead,
+	CameraMoveBack
+}

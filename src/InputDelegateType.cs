@@ -1,0 +1,5 @@
+public enum InputDelegateType
+{
+	UI_DELEGATE,
+	GAME_DELEGATE
+}

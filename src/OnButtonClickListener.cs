@@ -1,0 +1,3 @@
+public interface OnButtonClickListener {
+	void OnButtonClick(int buttonId);
+}

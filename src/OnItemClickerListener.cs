@@ -1,0 +1,3 @@
+public interface OnItemClickerListener {
+	void OnItemClick(int scrollViewId, int itemId);
+}

@@ -1,0 +1,5 @@
+public interface SocketCallBack
+{
+	bool accept(int responseApi);
+	void socketCallBack(RequestMessage req, ResponseMessage resp);
+}

@@ -1,0 +1,5 @@
+public interface TcpCallBack
+{
+	void onMessageReceived(int api, byte[] msg);
+	void onConnectionLost();
+}

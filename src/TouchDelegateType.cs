@@ -1,0 +1,5 @@
+public enum TouchDelegateType
+{
+	NONE,
+	UI
+}

@@ -1,0 +1,4 @@
+public static class WheelState
+{
+	public const int HitFinished = Wheel.STATE_DONE;
+}
