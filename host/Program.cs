@@ -44,7 +44,13 @@ public static class Program
 		switch (w[0])
 		{
 		case "wait":
-			UnityPlayer.Run(F(w[1]));
+			// Frames keep pace with the clock, as on the device, so the game server's replies come in time.
+			var watch = System.Diagnostics.Stopwatch.StartNew();
+			for (int i = 1; i <= F(w[1]) * 30 && !UnityPlayer.QuitRequested; i++)
+			{
+				UnityPlayer.Frame();
+				System.Threading.Thread.Sleep(Math.Max(0, i * 100 / 3 - (int)watch.ElapsedMilliseconds));
+			}
 			break;
 		case "click":
 			if (!UnityPlayer.Click(w[1], w.Length > 2 ? int.Parse(w[2]) : 1))

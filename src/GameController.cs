@@ -606,7 +606,6 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                 textScoreSingleContainer.SetActiveRecursively(false);
 				textScoreVSContainer.gameObject.SetActiveRecursively(true);
             }
-            GameHelper.isTutorialFromHelpButton = false;
             autoMoveBack = true;
         }
         if (GameVar.gameMode == GameMode.Single)

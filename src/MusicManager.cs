@@ -127,18 +127,18 @@ public class MusicManager : MonoBehaviour
 		{
 		case 3:	// game main
 			// hard to stop and play at its current position (the audio is not really stopped, like pause ???)
-			SetMusicOn(GameVar.GetMusicOn());
+			_instance.SetMusicOn(GameVar.GetMusicOn());
 			break;
 
 		case 1:
 		case 2:
-			SetMusicOn(GameVar.GetMusicOn());
+			_instance.SetMusicOn(GameVar.GetMusicOn());
 			break;
 
 		// Level 0 pauses rather than stops.
 		case 0:
-			if (audio != null)
-				audio.Pause();
+			if (_instance.audio != null)
+				_instance.audio.Pause();
 			break;
 		}
 	}

@@ -139,7 +139,7 @@ public class SceneManager : MonoBehaviour
 
 	void OnEnable()
 	{
-		SetSceneBackground ();
+		_instance.SetSceneBackground ();
 	}
 	public void SetSceneBackground() {
 		

@@ -206,6 +206,10 @@ public class TcpThreadReceiving
 				while (byte_rec_len < 4)
 				{
 					len = socket.Receive(bytes, byte_rec_len, 4-byte_rec_len,SocketFlags.None);
+					if (len == 0)
+					{
+						throw new SocketException((int)SocketError.ConnectionReset);
+					}
 					if (!is_running)
 					{
 						break;

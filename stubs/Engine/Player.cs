@@ -26,6 +26,11 @@ namespace UnityEngine.Headless
         public SceneSpec Ref(Type owner, string field, Type script) => Add(owner, field, "ref", script);
         // The field's placeholder also carries these components (scripts that sit on that object in the real scene).
         public SceneSpec With(Type owner, string field, params Type[] components) => Add(owner, field, "with", components);
+        // Where the field's placeholder sits in its owner (field null: where the owner's own object sits in the world).
+        public SceneSpec At(Type owner, string field, float x, float y, float z) => Add(owner, field, "at", new Vector3(x, y, z));
+        // Runs once the scene is made and wired, before anything wakes: what the editor sets up that no field says (an inspector event).
+        public SceneSpec Then(Action built) { this.built += built; return this; }
+        internal Action built;
 
         SceneSpec Add(Type owner, string field, string kind, object arg) { entries.Add((owner, field, kind, arg)); return this; }
         // The last entry of that kind for the field, declared on the owner's type or a base of it.
@@ -139,7 +144,8 @@ namespace UnityEngine.Headless
                 foreach (var c in g.comps)
                 {
                     if (c is UILabel l && l.enabled) yield return Path(g) + " \"" + (l.text ?? "").Replace("\n", "\\n") + "\"";
-                    else if (c is UISprite s && s.enabled) yield return Path(g) + " [" + s.spriteName + "]";
+                    else if (c is UISprite s && s.enabled) yield return Path(g) + " [" + s.spriteName + "]" + (s.fillAmount < 1 ? " fill " + s.fillAmount.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) : "");
+                    else if (c is AudioSource a && a.isPlaying) yield return Path(g) + " playing " + a.clip.name;
                 }
         }
 
@@ -178,6 +184,10 @@ namespace UnityEngine.Headless
             components.Add(c);
             c.Added();
             if (wire && go.placeholder && go.depth < WireDepth) Wire(c, go.depth);
+            // Deeper down only the table's prefabs are filled in (a coin effect's coin, say).
+            else if (wire && go.placeholder && current != null && t.Assembly != engine)
+                foreach (var f in t.GetFields(BindingFlags.Public | BindingFlags.Instance))
+                    if (f.FieldType == typeof(GameObject) && f.GetValue(c) == null && current.Arg(t, f.Name, "prefab") is Func<int, GameObject> build) f.SetValue(c, build(0));
             if (!building && c is Behaviour b && IsLive(go) && go.activeInHierarchy) Activate(b);
             return c;
         }
@@ -345,10 +355,12 @@ namespace UnityEngine.Headless
                     var go = new GameObject(t.Name) { placeholder = true };
                     made.Add(go);
                     var c = AddTo(go, t, false);
+                    if (current.Arg(t, null, "at") is Vector3 p) go.transform.position = p;
                     scripts.Add(c);
                     fresh.Add(c);
                 }
                 foreach (var c in fresh) Wire(c, 0);
+                current.built?.Invoke();
             }
             finally { building = false; }
             foreach (var g in made.SelectMany(m => m.Tree()).ToList()) if (IsLive(g) && g.activeInHierarchy) ActivateObject(g);
@@ -376,6 +388,8 @@ namespace UnityEngine.Headless
                     var found = ft.Assembly == engine || current?.Arg(type, f.Name, "self") != null ? null
                         : scripts.AsEnumerable().Reverse().FirstOrDefault(s => !s.destroyed && ft.IsInstanceOfType(s));
                     f.SetValue(c, found ?? Make(c, f.Name, ft, f.Name, 0, depth));
+                    // A scene script behind a hidden field (a panel or dialog) starts inactive too.
+                    if (building && found != null && current?.Arg(type, f.Name, "hidden") != null) found.go.activeSelf = false;
                 }
                 else if (ft == typeof(AnimationCurve)) f.SetValue(c, new AnimationCurve());
             }
@@ -401,6 +415,7 @@ namespace UnityEngine.Headless
             }
             var go = Placeholder(name, depth + 1, owner.transform);
             if (current?.Arg(ot, field, "hidden") != null) go.activeSelf = false;
+            if (current?.Arg(ot, field, "at") is Vector3 at) go.transform.localPosition = at;
             var made = pick(go);
             foreach (var t in (Type[])current?.Arg(ot, field, "with") ?? new Type[0]) go.Get(t, true);
             return made;
@@ -430,6 +445,9 @@ namespace UnityEngine.Headless
         }
         static object Call(Component c, MethodInfo m, object[] args)
         {
+            // Text typed to the host's send reaches a number parameter as that number.
+            var ps = m.GetParameters();
+            for (int i = 0; i < ps.Length && i < args.Length; i++) if (args[i] is string s && ps[i].ParameterType.IsPrimitive) args[i] = Convert.ChangeType(s, ps[i].ParameterType, System.Globalization.CultureInfo.InvariantCulture);
             try { return m.Invoke(c, m.GetParameters().Length == 0 ? null : args); }
             catch (TargetInvocationException e) { LogException(e.InnerException); }
             return null;
