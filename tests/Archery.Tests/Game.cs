@@ -15,11 +15,30 @@ public static class Game
 		AppDomain domain = AppDomain.CreateDomain("game", null, AppDomain.CurrentDomain.SetupInformation);
 		try
 		{
-			domain.DoCallBack((CrossAppDomainDelegate)Delegate.CreateDelegate(typeof(CrossAppDomainDelegate), body.Target, body.Method));
+			Runner runner = (Runner)domain.CreateInstanceAndUnwrap(typeof(Runner).Assembly.FullName, typeof(Runner).FullName);
+			string failure = runner.Run(body);
+			if (failure != null)
+				throw new Xunit.Sdk.XunitException(failure);
 		}
 		finally
 		{
 			AppDomain.Unload(domain);
+		}
+	}
+
+	class Runner : MarshalByRefObject
+	{
+		public string Run(Action body)
+		{
+			try
+			{
+				body();
+				return null;
+			}
+			catch (Exception e)
+			{
+				return e.ToString();
+			}
 		}
 	}
 
