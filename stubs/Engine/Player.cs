@@ -448,7 +448,7 @@ namespace UnityEngine.Headless
             // Text typed to the host's send reaches a number parameter as that number.
             var ps = m.GetParameters();
             for (int i = 0; i < ps.Length && i < args.Length; i++) if (args[i] is string s && ps[i].ParameterType.IsPrimitive) args[i] = Convert.ChangeType(s, ps[i].ParameterType, System.Globalization.CultureInfo.InvariantCulture);
-            try { return m.Invoke(c, m.GetParameters().Length == 0 ? null : args); }
+            try { return m.Invoke(c, ps.Length == 0 ? null : args); }
             catch (TargetInvocationException e) { LogException(e.InnerException); }
             return null;
         }

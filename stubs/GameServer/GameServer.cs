@@ -75,7 +75,7 @@ public class GameServer
 				Spawn(() => Read(c));
 			}
 		}
-		catch (SocketException)
+		catch (Exception)
 		{
 			// the listener was stopped
 		}
