@@ -7,8 +7,6 @@ using UnityEngine.Headless;
 
 public static class SceneTable
 {
-	static readonly Type[] kept = { typeof(SceneManager), typeof(MusicManager), typeof(SoundManager), typeof(Platform), typeof(NetManager) };
-
 	// Settings: ARCHERY_SERVER points the client at the game server, ARCHERY_PREFS names the
 	// PlayerPrefs file.
 	public static void Setup(string prefsPath = null)
@@ -17,7 +15,7 @@ public static class SceneTable
 		GameHelper.isUseDns = false;
 		PlayerPrefs.FilePath = prefsPath ?? Environment.GetEnvironmentVariable("ARCHERY_PREFS") ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PlayerPrefs.txt");
 
-		UnityPlayer.AddScene(new SceneSpec(0, Join(typeof(LoadingScene)))
+		UnityPlayer.AddScene(new SceneSpec(0, typeof(SceneManager), typeof(MusicManager), typeof(SoundManager), typeof(Platform), typeof(NetManager), typeof(LoadingScene))
 			.Array(typeof(SceneManager), "scenePrefabs", 5));
 
 		UnityPlayer.AddScene(new SceneSpec(1, typeof(SceneManager), typeof(MusicManager), typeof(MenuScene))
@@ -117,13 +115,5 @@ public static class SceneTable
 		body.AddComponent<UniqueIds>().id = color;
 		body.AddComponent<SphereCollider>().radius = 0.1f;
 		return balloon;
-	}
-
-	static Type[] Join(params Type[] scripts)
-	{
-		Type[] all = new Type[kept.Length + scripts.Length];
-		kept.CopyTo(all, 0);
-		scripts.CopyTo(all, kept.Length);
-		return all;
 	}
 }

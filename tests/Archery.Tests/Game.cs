@@ -60,4 +60,44 @@ public static class Game
 	{
 		return string.Join("\n", UnityPlayer.Screen());
 	}
+
+	// From the menu into a stage of a region (both counted from 1).
+	public static void Play(int region = 1, int stage = 1)
+	{
+		Click("buttonPlay");
+		UnityPlayer.Run(1f);
+		Click("levelBig/itemResource(Clone)/Content", region);
+		UnityPlayer.Run(1f);
+		Click("levelSmall/itemResource(Clone)", stage);
+		UnityPlayer.Run(2f);
+		Assert.Equal(3, Application.loadedLevel);
+	}
+
+	public static void Tap()
+	{
+		UnityPlayer.Press(240, 400);
+		UnityPlayer.Frame();
+		UnityPlayer.Release(240, 400);
+		UnityPlayer.Run(1f);
+	}
+
+	// Press and hold while the bow is drawn, drag, release, and wait for the camera to come back.
+	public static string Shoot(float dx = 0)
+	{
+		UnityPlayer.Press(240, 400);
+		UnityPlayer.Frame();
+		UnityPlayer.Run(1.5f);
+		UnityPlayer.Drag(240 + dx, 400);
+		UnityPlayer.Frame();
+		UnityPlayer.Run(0.5f);
+		UnityPlayer.Release(240 + dx, 400);
+		UnityPlayer.Frame();
+		UnityPlayer.Run(5f);
+		return Text("shoot_result");
+	}
+
+	public static string Text(string path, int nth = 1)
+	{
+		return UnityPlayer.FindActive(path, nth).GetComponent<UILabel>().text;
+	}
 }

@@ -24,17 +24,6 @@ public class ShopTests
 		Assert.Equal(1, Application.loadedLevel);
 	}
 
-	static void Play(int region = 1, int stage = 1)
-	{
-		Game.Click("buttonPlay");
-		UnityPlayer.Run(1f);
-		Game.Click("levelBig/itemResource(Clone)/Content", region);
-		UnityPlayer.Run(1f);
-		Game.Click("levelSmall/itemResource(Clone)", stage);
-		UnityPlayer.Run(3f);
-		Assert.Equal(3, Application.loadedLevel);
-	}
-
 	[Fact]
 	public void TabsShowItemPriceStateAndStats()
 	{
@@ -145,7 +134,7 @@ public class ShopTests
 			Back();
 			PlayerPrefs.SetInt("LevelBig1", 1);
 			PlayerPrefs.SetInt("LevelCount1", 20);
-			Play(2, 17);
+			Game.Play(2, 17);
 			string screen = Game.Screen();
 			Assert.Contains("GameController/textArrowCount \"6\"", screen);
 			Assert.Contains("target: 32.00  magnify:1x", screen);
@@ -154,11 +143,8 @@ public class ShopTests
 			Assert.True(PlayerAiming.Instance().playerFemale.active);
 
 			Game.Click("panelGameBegin/panel/BtOK");
-			UnityPlayer.Press(240, 400); UnityPlayer.Release(240, 400);
-			UnityPlayer.Run(1f);
-			UnityPlayer.Press(240, 400); UnityPlayer.Run(1.5f);
-			UnityPlayer.Drag(240, 400); UnityPlayer.Run(0.5f);
-			UnityPlayer.Release(240, 400); UnityPlayer.Run(5f);
+			Game.Tap();
+			Game.Shoot();
 			Assert.Contains("GameController/textArrowCount \"5\"", Game.Screen());
 			Assert.False(PlayerAiming.Instance().IsDistanceNotEnough());
 		});
@@ -170,7 +156,7 @@ public class ShopTests
 		Game.Run(() =>
 		{
 			Game.Start();
-			Play();
+			Game.Play();
 			Game.Click("buttonNavigator");
 			Game.Click("dialogWarning/panel/BtOK");
 			Game.Click("buttonCoins2/Sprite");
@@ -200,7 +186,7 @@ public class ShopTests
 			Assert.Equal(0, GameVar.GetUserCoins());
 
 			Back();
-			Play();
+			Game.Play();
 			Game.Click("buttonNavigator");
 			Game.Click("dialogWarning/panel/BtOK");
 			Game.Click("btFreeVideo");

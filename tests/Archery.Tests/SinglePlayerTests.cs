@@ -5,46 +5,6 @@ using Xunit;
 
 public class SinglePlayerTests
 {
-	// From the menu into a stage of a region (both counted from 1).
-	static void Open(int region, int stage)
-	{
-		Game.Click("buttonPlay");
-		UnityPlayer.Run(1f);
-		Game.Click("levelBig/itemResource(Clone)/Content", region);
-		UnityPlayer.Run(1f);
-		Game.Click("levelSmall/itemResource(Clone)", stage);
-		UnityPlayer.Run(2f);
-		Assert.Equal(3, Application.loadedLevel);
-	}
-
-	static void Tap()
-	{
-		UnityPlayer.Press(240, 400);
-		UnityPlayer.Frame();
-		UnityPlayer.Release(240, 400);
-		UnityPlayer.Run(1f);
-	}
-
-	// Press and hold while the bow is drawn, drag, release, and wait for the camera to come back.
-	static string Shoot(float dx = 0)
-	{
-		UnityPlayer.Press(240, 400);
-		UnityPlayer.Frame();
-		UnityPlayer.Run(1.5f);
-		UnityPlayer.Drag(240 + dx, 400);
-		UnityPlayer.Frame();
-		UnityPlayer.Run(0.5f);
-		UnityPlayer.Release(240 + dx, 400);
-		UnityPlayer.Frame();
-		UnityPlayer.Run(5f);
-		return Text("shoot_result");
-	}
-
-	static string Text(string path, int nth = 1)
-	{
-		return UnityPlayer.FindActive(path, nth).GetComponent<UILabel>().text;
-	}
-
 	static string Sprite(string path, int nth = 1)
 	{
 		return UnityPlayer.FindActive(path, nth).GetComponent<UISprite>().spriteName;
@@ -58,7 +18,7 @@ public class SinglePlayerTests
 
 	static string Region(int n)
 	{
-		return Text("levelBig/itemResource(Clone)/Content/stars/Label", n);
+		return Game.Text("levelBig/itemResource(Clone)/Content/stars/Label", n);
 	}
 
 	[Fact]
@@ -77,9 +37,9 @@ public class SinglePlayerTests
 
 			Game.Click("levelBig/itemResource(Clone)/Content", 3);
 			UnityPlayer.Run(1f);
-			Assert.Equal("Do you want to speed 40000* to unlock this scene right now?", Text("dialogWarningContent"));
+			Assert.Equal("Do you want to speed 40000* to unlock this scene right now?", Game.Text("dialogWarningContent"));
 			Ok("dialogWarning");
-			Assert.Equal("Coins Shortage", Text("dialogWarningContent"));
+			Assert.Equal("Coins Shortage", Game.Text("dialogWarningContent"));
 			Assert.False(GameVar.GetLevelBigLockStatus(2));
 			Ok("dialogWarning");
 
@@ -129,31 +89,31 @@ public class SinglePlayerTests
 		{
 			Game.Start();
 			PlayerPrefs.SetInt("LevelCount0", 1);
-			Open(1, 2);
+			Game.Play(1, 2);
 			string begin = Game.Screen();
 			Assert.Contains("textGameBeginTip0 \"More Than 10 Rings\"", begin);
 			Assert.Contains("textGameBeginCount1 \"21\"", begin);
 			Assert.Contains("textGameBeginTip2 \"Missed arrows less than\"", begin);
 			Ok("panelGameBegin");
-			Tap();
+			Game.Tap();
 
-			Assert.InRange(int.Parse(Shoot()), 8, 10);
-			Assert.Equal("9", Text("arrowMaxText"));
-			string arrows = Text("textArrowCount");
-			Assert.Equal("MISS", Shoot(300));
-			Assert.Equal("" + (int.Parse(arrows) - 1), Text("textArrowCount"));
-			Assert.Equal("8", Text("arrowMaxText"));
+			Assert.InRange(int.Parse(Game.Shoot()), 8, 10);
+			Assert.Equal("9", Game.Text("arrowMaxText"));
+			string arrows = Game.Text("textArrowCount");
+			Assert.Equal("MISS", Game.Shoot(300));
+			Assert.Equal("" + (int.Parse(arrows) - 1), Game.Text("textArrowCount"));
+			Assert.Equal("8", Game.Text("arrowMaxText"));
 			var banners = new System.Collections.Generic.HashSet<string>();
 			for (int i = 0; i < 8; i++)
 			{
-				Shoot();
+				Game.Shoot();
 				banners.Add(UnityPlayer.FindActive("panelShowStarEffect/xx")?.GetComponent<UILabel>().text);
 			}
 			UnityPlayer.Run(3f);
 			Assert.Contains("Require Score", banners);
 			Assert.Contains("Missed arrows less than", banners);
 
-			int score = int.Parse(Text("panelGameOver/panel/win/score"));
+			int score = int.Parse(Game.Text("panelGameOver/panel/win/score"));
 			Assert.Equal(score, PlayerPrefs.GetInt("Score1"));
 			Assert.Equal(3, PlayerPrefs.GetInt("StarCount1"));
 			Assert.Equal(2, PlayerPrefs.GetInt("LevelCount0"));
@@ -172,11 +132,11 @@ public class SinglePlayerTests
 		{
 			Game.Start();
 			PlayerPrefs.SetInt("LevelCount0", 1);
-			Open(1, 2);
+			Game.Play(1, 2);
 			Ok("panelGameBegin");
-			Tap();
+			Game.Tap();
 			for (int i = 0; i < 5; i++)
-				Assert.Equal("MISS", Shoot(300));
+				Assert.Equal("MISS", Game.Shoot(300));
 			UnityPlayer.Run(2f);
 			Ok("panelBuyCoins");
 			Assert.NotNull(UnityPlayer.FindActive("GameController/panelPurchase"));
@@ -184,17 +144,17 @@ public class SinglePlayerTests
 			Ok("panelBuyCoins");
 			Assert.Equal(0, GameVar.GetUserCoins());
 			UnityPlayer.Run(3f);
-			Assert.Equal("MISS", Shoot(300));
+			Assert.Equal("MISS", Game.Shoot(300));
 			UnityPlayer.Run(2f);
 
-			Assert.Equal("0", Text("panelGameOver/panel/lose/score"));
+			Assert.Equal("0", Game.Text("panelGameOver/panel/lose/score"));
 			Assert.Equal(0, PlayerPrefs.GetInt("StarCount1") + PlayerPrefs.GetInt("Score1"));
 			Assert.Equal(1, PlayerPrefs.GetInt("LevelCount0"));
 			Game.Click("lose/BtRetry");
 			UnityPlayer.Run(1f);
 			Assert.Null(UnityPlayer.FindActive("panelGameOver/panel/lose"));
-			Assert.Equal("5", Text("textArrowCount"));
-			Assert.Equal("10", Text("arrowMaxText"));
+			Assert.Equal("5", Game.Text("textArrowCount"));
+			Assert.Equal("10", Game.Text("arrowMaxText"));
 		});
 	}
 
@@ -205,15 +165,15 @@ public class SinglePlayerTests
 		{
 			Game.Start();
 			PlayerPrefs.SetInt("LevelCount0", 1);
-			Open(1, 2);
+			Game.Play(1, 2);
 			Ok("panelGameBegin");
-			Tap();
+			Game.Tap();
 			GameVar.airSpeed = 10;
-			Assert.Equal("MISS", Shoot());
+			Assert.Equal("MISS", Game.Shoot());
 			GameVar.SetEquipStatus(1, 9, 1);
 			Game.Click("buttonBuyArrows9");
 			GameVar.airSpeed = -5;
-			Assert.InRange(int.Parse(Shoot()), 8, 10);
+			Assert.InRange(int.Parse(Game.Shoot()), 8, 10);
 		});
 	}
 
@@ -224,13 +184,13 @@ public class SinglePlayerTests
 		{
 			Game.Start();
 			PlayerPrefs.SetInt("LevelCount0", 1);
-			Open(1, 2);
+			Game.Play(1, 2);
 			Ok("panelGameBegin");
-			Tap();
+			Game.Tap();
 			PlayerAiming aiming = PlayerAiming.Instance();
 
 			Game.Click("buttonNavigator");
-			Assert.Equal("Do you want to spend 1000* to buy the Bow sight?", Text("warnText"));
+			Assert.Equal("Do you want to spend 1000* to buy the Bow sight?", Game.Text("warnText"));
 			Ok("dialogWarning");
 			Assert.Null(UnityPlayer.FindActive("GameController/dialogWarning/panel"));
 			Assert.NotNull(UnityPlayer.FindActive("GameController/panelPurchase"));
@@ -239,7 +199,7 @@ public class SinglePlayerTests
 			Game.Click("buttonNavigator");
 			Ok("dialogWarning");
 			Assert.Equal(500, GameVar.GetUserCoins());
-			Assert.Equal("10", Shoot(300));
+			Assert.Equal("10", Game.Shoot(300));
 			Assert.True(aiming.IsTargetCenterShoot());
 			Assert.Equal(0, GameVar.GetPartsStatus(1));
 
@@ -247,7 +207,7 @@ public class SinglePlayerTests
 			Game.Click("buttonStabiliser");
 			Assert.True(aiming.HasEquipStabilizer());
 			Assert.Equal(12f, aiming.aimTargetSpeed, 3);
-			Shoot();
+			Game.Shoot();
 			Assert.False(aiming.HasEquipStabilizer());
 			Assert.Equal(10f, aiming.aimTargetSpeed, 3);
 
@@ -265,10 +225,10 @@ public class SinglePlayerTests
 		{
 			Game.Start();
 			PlayerPrefs.SetInt("LevelCount0", 29);
-			Open(1, 6);
-			Tap();
+			Game.Play(1, 6);
+			Game.Tap();
 			for (int i = 0; i < 8; i++)
-				Shoot();
+				Game.Shoot();
 			UnityPlayer.Run(2f);
 			Game.Click("reward/BtNext");
 			UnityPlayer.Run(2f);
@@ -276,7 +236,7 @@ public class SinglePlayerTests
 			Assert.Contains("textGameBeginCount1 \"24\"", Game.Screen());
 
 			Ok("panelGameBegin");
-			Tap();
+			Game.Tap();
 			Game.Click("buttonPause");
 			UnityPlayer.Run(0.5f);
 			Assert.True(Time.timeScale < 0.001f);
@@ -289,9 +249,9 @@ public class SinglePlayerTests
 
 			Game.Click("levelSmall/itemResource(Clone)", 30);
 			UnityPlayer.Run(2f);
-			Tap();
+			Game.Tap();
 			for (int i = 0; i < 8; i++)
-				Shoot();
+				Game.Shoot();
 			UnityPlayer.Run(2f);
 			Assert.NotNull(UnityPlayer.FindActive("panelGameOver/panel/reward"));
 			Assert.Null(UnityPlayer.FindActive("reward/BtNext"));
@@ -308,8 +268,8 @@ public class SinglePlayerTests
 		{
 			Game.Start();
 			PlayerPrefs.SetInt("LevelCount0", 29);
-			Open(1, 6);
-			Tap();
+			Game.Play(1, 6);
+			Game.Tap();
 			Assert.Equal(9, PlayerAiming.Instance().GetBalloonCount());
 			// One red balloon floats where the resting aim lands; the others float far aside.
 			Transform balloons = GameObject.Find("TargetSetPosition").GetComponent<TargetSetPosition>().targetReward.transform;
@@ -321,13 +281,13 @@ public class SinglePlayerTests
 				balloon.GetComponent<BalloonEffect>().SetInitPosition(red ? 0 : 20 + 2 * i, 0, 0);
 				placed |= red;
 			}
-			Assert.Equal("+50*", Shoot());
+			Assert.Equal("+50*", Game.Shoot());
 			Assert.Equal(8, PlayerAiming.Instance().GetBalloonCount());
 			for (int i = 0; i < 7; i++)
-				Assert.Equal("MISS", Shoot());
+				Assert.Equal("MISS", Game.Shoot());
 			UnityPlayer.Run(2f);
 
-			Assert.Equal("+250*", Text("panelGameOver/panel/reward/coin"));
+			Assert.Equal("+250*", Game.Text("panelGameOver/panel/reward/coin"));
 			Assert.Equal(250, PlayerPrefs.GetInt("UserCoins"));
 			Game.Click("reward/BtRetry");
 			Assert.Equal(1, GameController.Instance().GetRewardCoinScale());
@@ -341,15 +301,15 @@ public class SinglePlayerTests
 		{
 			Game.Start();
 			PlayerPrefs.SetInt("LevelCount0", 13);
-			Open(1, 1);
+			Game.Play(1, 1);
 			Assert.Null(UnityPlayer.FindActive("panelGameBegin"));
-			Assert.Equal("Touch the Screen", Text("tutorialText"));
-			Tap();
-			Assert.Equal("Touch the screen, and move to aim", Text("tutorialText"));
+			Assert.Equal("Touch the Screen", Game.Text("tutorialText"));
+			Game.Tap();
+			Assert.Equal("Touch the screen, and move to aim", Game.Text("tutorialText"));
 			Assert.NotNull(UnityPlayer.FindActive("tutorialHand"));
 			UnityPlayer.Press(240, 400);
 			UnityPlayer.Run(0.5f);
-			Assert.Equal("Release to shoot", Text("tutorialText"));
+			Assert.Equal("Release to shoot", Game.Text("tutorialText"));
 			UnityPlayer.Run(1.5f);
 			UnityPlayer.Release(240, 400);
 			UnityPlayer.Run(5f);
@@ -362,8 +322,8 @@ public class SinglePlayerTests
 			Game.Click("levelSmall/itemResource(Clone)", 14);
 			UnityPlayer.Run(2f);
 			Ok("panelGameBegin");
-			Tap();
-			Assert.StartsWith("Bow sight", Text("panelTutorial/Sprite/Label"));
+			Game.Tap();
+			Assert.StartsWith("Bow sight", Game.Text("panelTutorial/Sprite/Label"));
 			Game.Click("panelTutorial/panel/btNavigator");
 			Assert.True(PlayerAiming.Instance().HasEquipNavigator());
 		});
@@ -377,10 +337,10 @@ public class SinglePlayerTests
 			Game.Start();
 			Game.Click("buttonHelp");
 			UnityPlayer.Run(2f);
-			Assert.Equal("Touch the Screen", Text("tutorialText"));
-			Tap();
-			Shoot();
-			Assert.Equal("You have finished the tutorial. Go back to the menu and start playing!", Text("warnText"));
+			Assert.Equal("Touch the Screen", Game.Text("tutorialText"));
+			Game.Tap();
+			Game.Shoot();
+			Assert.Equal("You have finished the tutorial. Go back to the menu and start playing!", Game.Text("warnText"));
 			Ok("dialogWarning");
 			UnityPlayer.Run(1f);
 			Assert.Equal(1, Application.loadedLevel);
