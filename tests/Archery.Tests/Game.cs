@@ -96,8 +96,10 @@ public static class Game
 		return Text("shoot_result");
 	}
 
+	// The text of that active label, null when none is showing.
 	public static string Text(string path, int nth = 1)
 	{
-		return UnityPlayer.FindActive(path, nth).GetComponent<UILabel>().text;
+		GameObject go = UnityPlayer.FindActive(path, nth);
+		return go == null ? null : go.GetComponent<UILabel>().text;
 	}
 }

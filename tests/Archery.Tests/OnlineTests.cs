@@ -75,12 +75,6 @@ public class OnlineTests
 		return ItemManager.Instance().GetUniqueId() != null;
 	}
 
-	static string Text(string path)
-	{
-		GameObject go = UnityPlayer.FindActive(path);
-		return go == null ? null : go.GetComponent<UILabel>().text;
-	}
-
 	// The online arenas, opened as the menu's VS button does (this build hides that button).
 	static void ToArenas()
 	{
@@ -170,7 +164,7 @@ public class OnlineTests
 			GameObject.Find("MenuScene").SendMessage("OnButtonClick", "1");
 			UnityPlayer.Run(1);
 			Assert.Equal(1, Application.loadedLevel);
-			Assert.Equal("connecting to the server, please wait...", Text("dialogWarning/panel/bar/TextScore"));
+			Assert.Equal("connecting to the server, please wait...", Game.Text("dialogWarning/panel/bar/TextScore"));
 			Game.Click("buttonPlay");
 			UnityPlayer.Run(1);
 			Assert.Equal(2, Application.loadedLevel);
@@ -187,12 +181,12 @@ public class OnlineTests
 		{
 			ToArenas();
 			Game.Click("VsOnlineStageManager/buttonPlay");
-			Assert.Equal("Coins Shortage", Text("LevelScene/dialogWarningContent"));
+			Assert.Equal("Coins Shortage", Game.Text("LevelScene/dialogWarningContent"));
 			Game.Click("dialogWarning/panel/BtClose");
 			GameVar.SaveCoins(1000);
 			Game.Click("VsOnlineStageManager/buttonRight");
 			Game.Click("VsOnlineStageManager/buttonPlay");
-			Assert.Equal("Your bow's range is too low for this stage, do you want to purchase a better one?", Text("LevelScene/dialogWarningContent"));
+			Assert.Equal("Your bow's range is too low for this stage, do you want to purchase a better one?", Game.Text("LevelScene/dialogWarningContent"));
 			Game.Click("dialogWarning/panel/BtClose");
 			Game.Click("VsOnlineStageManager/buttonLeft");
 			Game.Click("VsOnlineStageManager/buttonPlay");
@@ -202,7 +196,7 @@ public class OnlineTests
 			PlayArena();
 			Assert.Equal(900, GameVar.GetUserCoins());
 			Assert.True(ItemManager.Instance().GetPlayer(1).is_robot);
-			Assert.True(Until(() => Text("uiUpperVSOnline/playerOppo/name") == ItemManager.Instance().GetName(1), 1));
+			Assert.True(Until(() => Game.Text("uiUpperVSOnline/playerOppo/name") == ItemManager.Instance().GetName(1), 1));
 		}));
 	}
 
@@ -221,11 +215,11 @@ public class OnlineTests
 			Assert.True(Until(() => !GameVar.isMyTurn && GameVar.roundIndex == 1, 10));
 			Assert.Equal("turnTexture1", banner.mainTexture.name);
 			Assert.True(Until(() => GameVar.scoreArray[1, 0] != -1, 15));
-			Assert.True(Until(() => Text("PlayerAiming/shoot_result") == "" + GameVar.scoreArray[1, 0], 5));
+			Assert.True(Until(() => Game.Text("PlayerAiming/shoot_result") == "" + GameVar.scoreArray[1, 0], 5));
 			Assert.True(Until(() => GameVar.isMyTurn && GameVar.roundIndex == 2, 10));
-			Assert.Equal("" + GameVar.scoreArray[0, 0], Text("panelScoreBoard/boardMe/score0"));
-			Assert.Equal("" + GameVar.scoreArray[1, 0], Text("panelScoreBoard/boardOppo/score0"));
-			Assert.Equal("", Text("panelScoreBoard/boardMe/score1"));
+			Assert.Equal("" + GameVar.scoreArray[0, 0], Game.Text("panelScoreBoard/boardMe/score0"));
+			Assert.Equal("" + GameVar.scoreArray[1, 0], Game.Text("panelScoreBoard/boardOppo/score0"));
+			Assert.Equal("", Game.Text("panelScoreBoard/boardMe/score1"));
 		}));
 	}
 
@@ -242,7 +236,7 @@ public class OnlineTests
 			PlayOut(0, 3);
 			Assert.True(TotalScore(0) > TotalScore(1));
 			Assert.Equal(1, GameVar.gameResult);
-			Assert.Equal("+180*   EXP +30", Text("panelVSOnlineGameOver/lose"));
+			Assert.Equal("+180*   EXP +30", Game.Text("panelVSOnlineGameOver/lose"));
 			Assert.Equal(1080, GameVar.GetUserCoins());
 			Assert.True(Until(() => UnityPlayer.FindActive("panelVSOnlineGameOver/btRematch") != null, 5, 3));
 			Game.Click("panelVSOnlineGameOver/btRematch");
@@ -259,7 +253,7 @@ public class OnlineTests
 			PlayArena();
 			PlayOut(60, 3);
 			Assert.Equal(2, GameVar.gameResult);
-			Assert.Equal("+0*   EXP +10", Text("panelVSOnlineGameOver/lose"));
+			Assert.Equal("+0*   EXP +10", Game.Text("panelVSOnlineGameOver/lose"));
 			Assert.Equal(900, GameVar.GetUserCoins());
 			Game.Click("panelVSOnlineGameOver/btFreeVideo");
 			Assert.True(Until(() => GameVar.GetUserCoins() == 1000, 2, 3));
@@ -282,20 +276,20 @@ public class OnlineTests
 			Game.Click("GameController/buttonChat");
 			Assert.Contains("ShowOriginalDialog(501)", AndroidDevice.Calls);
 			GameObject.Find("Platform").SendMessage("TextMessage", "hello");
-			Assert.Equal("hello", Text("PlayerAiming/textChat0"));
+			Assert.Equal("hello", Game.Text("PlayerAiming/textChat0"));
 			// Said again every 2 s until the other player, whose game scene may come later, answers.
 			Assert.True(Until(() =>
 			{
 				if (Time.frameCount % 60 == 0)
 					GameObject.Find("Platform").SendMessage("TextMessage", "hello");
-				return Text("PlayerAiming/textChat1") == "hi";
+				return Game.Text("PlayerAiming/textChat1") == "hi";
 			}, 15));
 		}), () => Client(() =>
 		{
 			GameVar.SaveCoins(100);
 			ToArenas();
 			PlayArena();
-			Assert.True(Until(() => Text("PlayerAiming/textChat1") == "hello", 15));
+			Assert.True(Until(() => Game.Text("PlayerAiming/textChat1") == "hello", 15));
 			GameObject.Find("Platform").SendMessage("TextMessage", "hi");
 		}));
 	}
@@ -315,11 +309,11 @@ public class OnlineTests
 			Assert.Contains("ShowOriginalDialog(502)", AndroidDevice.Calls);
 			GameObject.Find("Platform").SendMessage("TextUserName", "Robin");
 			Assert.NotEqual("Robin", ItemManager.Instance().GetName(0));
-			Assert.True(Until(() => Text("DialogProfile/playerName") == "Robin", 5));
+			Assert.True(Until(() => Game.Text("DialogProfile/playerName") == "Robin", 5));
 			Game.Click("DialogProfile/buttonClose");
 			GameVar.SaveCoins(100);
 			PlayArena();
-			Assert.True(Until(() => Text("uiUpperVSOnline/playerMine/name") == "Robin", 1));
+			Assert.True(Until(() => Game.Text("uiUpperVSOnline/playerMine/name") == "Robin", 1));
 			Assert.Equal("head1", UnityPlayer.FindActive("uiUpperVSOnline/playerMine/player/head").GetComponent<UISprite>().spriteName);
 		}));
 	}
@@ -333,16 +327,16 @@ public class OnlineTests
 			GameVar.SetScenePlayCount(0);
 			Game.Click("VsOnlineStageManager/buttonHead");
 			Assert.True(ItemManager.Instance().GetRank(0) > 0);
-			Assert.Equal("Rank: " + ItemManager.Instance().GetRank(0), Text("DialogProfile/playerRank"));
+			Assert.Equal("Rank: " + ItemManager.Instance().GetRank(0), Game.Text("DialogProfile/playerRank"));
 			Game.Click("DialogProfile/buttonAchievement");
 			Assert.True(Until(() => UnityPlayer.FindActive("DialogAchievements/grid/itemPrefab/coin") != null, 1));
-			Assert.Equal("1/1", Text("DialogAchievements/grid/itemPrefab/coin"));
+			Assert.Equal("1/1", Game.Text("DialogAchievements/grid/itemPrefab/coin"));
 			Assert.Contains("DialogAchievements/grid/itemPrefab/coin \"1/5\"", Game.Screen());
 			Assert.Contains("DialogAchievements/grid/itemPrefab/coin \"1/2\"", Game.Screen());
 			int coins = GameVar.GetUserCoins();
 			Game.Click("DialogAchievements/grid/itemPrefab/Sprite");
 			Assert.True(Until(() => GameVar.GetUserCoins() == coins + 100, 5));
-			Assert.Equal("1/10", Text("DialogAchievements/grid/itemPrefab/coin"));
+			Assert.Equal("1/10", Game.Text("DialogAchievements/grid/itemPrefab/coin"));
 		}));
 	}
 }
