@@ -75,7 +75,9 @@ public static class Program
 			break;
 		case "send":
 			GameObject target = GameObject.Find(w[1]);
-			if (target == null)
+			if (w.Length > 2 && w[2] == "OnPurchaseSuccess")
+				Console.WriteLine("! purchases are answered by the store alone");
+			else if (target == null)
 				Console.WriteLine("! no object " + w[1]);
 			else if (w.Length > 3)
 				target.SendMessage(w[2], w[3]);

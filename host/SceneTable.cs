@@ -16,7 +16,16 @@ public static class SceneTable
 		PlayerPrefs.FilePath = prefsPath ?? Environment.GetEnvironmentVariable("ARCHERY_PREFS") ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PlayerPrefs.txt");
 
 		UnityPlayer.AddScene(new SceneSpec(0, typeof(SceneManager), typeof(MusicManager), typeof(SoundManager), typeof(Platform), typeof(NetManager), typeof(LoadingScene))
-			.Array(typeof(SceneManager), "scenePrefabs", 5));
+			.Array(typeof(SceneManager), "scenePrefabs", 5)
+			// One AudioSource per sound effect, each with a blank clip named after its id.
+			.Array(typeof(SoundManager), "audioSources", Enum.GetValues(typeof(SoundIds)).Length)
+			.Then(() =>
+			{
+				SoundManager sounds = GameObject.Find("SoundManager").GetComponent<SoundManager>();
+				sounds.soundIds = (SoundIds[])Enum.GetValues(typeof(SoundIds));
+				for (int i = 0; i < sounds.soundIds.Length; i++)
+					sounds.audioSources[i].clip = new AudioClip { name = sounds.soundIds[i].ToString() };
+			}));
 
 		UnityPlayer.AddScene(new SceneSpec(1, typeof(SceneManager), typeof(MusicManager), typeof(MenuScene))
 			.Array(typeof(DailyBonusManager), "buttonBonus", 7)

@@ -19,6 +19,7 @@ public partial class GameController
                 else
                 {
                     GameHelper.DismissDialog(panelGameBegin);
+                    touchable = true;
                 }
                 break;
             case Panels.PANEL_GAME_OVER:
@@ -29,6 +30,8 @@ public partial class GameController
                 else
                 {
                     GameHelper.DismissDialog(panelGameOver);
+                    // The next attempt takes touches again, whatever the last one ended with.
+                    touchable = true;
                 }
                 break;
             case Panels.PANEL_GAME_PAUSED:

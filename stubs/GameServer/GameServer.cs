@@ -1,4 +1,4 @@
-// Stand-in for the game's TCP server (shared/notes/protocol.md), which can't be had. Players are
+// Stand-in for the game's TCP server, which can't be had, speaking what NetManager sends and reads. Players are
 // kept in memory and every request is answered; two players waiting on one arena are paired, and a
 // player left alone for 3 s gets a robot whose shots the server makes and scores by the client's
 // ring rule. Frames and messages go through the game's own Utils and zenradex classes.

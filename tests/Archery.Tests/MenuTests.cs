@@ -25,6 +25,7 @@ public class MenuTests
 			Game.Click("buttonMusic");
 			Assert.Contains("MenuScene/buttonMusic [btmusicx]", Game.Screen());
 			Assert.Equal(0, PlayerPrefs.GetInt("SoundOn", 1));
+			Assert.DoesNotContain("playing SOUND_BUTTON", Game.Screen());
 			Assert.True(music.isPlaying);
 			Game.Click("buttonSound");
 			Assert.Contains("MenuScene/buttonSound [btsoundx]", Game.Screen());
@@ -41,6 +42,8 @@ public class MenuTests
 			Assert.Contains("MenuScene/buttonMusic [btmusicx]", Game.Screen());
 			Assert.Contains("MenuScene/buttonSound [btsoundx]", Game.Screen());
 			Assert.False(MusicManager.GetInstance().audio.isPlaying);
+			Game.Click("buttonMusic");
+			Assert.Contains("playing SOUND_BUTTON", Game.Screen());
 		});
 	}
 

@@ -247,6 +247,25 @@ public class SinglePlayerTests
 			UnityPlayer.Run(2f);
 			Assert.Equal(2, Application.loadedLevel);
 
+			// RETRY after a win leaves the stage playable.
+			Game.Click("levelSmall/itemResource(Clone)", 3);
+			UnityPlayer.Run(2f);
+			Ok("panelGameBegin");
+			Game.Tap();
+			for (int i = 0; i < 10; i++)
+				Game.Shoot();
+			UnityPlayer.Run(3f);
+			Game.Click("win/BtRetry");
+			UnityPlayer.Run(1f);
+			Ok("panelGameBegin");
+			Game.Tap();
+			Game.Shoot();
+			Assert.NotEqual("0", Game.Text("textScoreCurrent"));
+			Assert.Equal("9", Game.Text("arrowMaxText"));
+			Game.Click("buttonPause");
+			Game.Click("panelNormal/BtMenu");
+			UnityPlayer.Run(2f);
+
 			Game.Click("levelSmall/itemResource(Clone)", 30);
 			UnityPlayer.Run(2f);
 			Game.Tap();
