@@ -291,6 +291,8 @@ public class OnlineTests
 			PlayArena();
 			Assert.True(Until(() => Game.Text("PlayerAiming/textChat1") == "hello", 15));
 			GameObject.Find("Platform").SendMessage("TextMessage", "hi");
+			// Still in the game while the send thread passes the answer on: quitting closes the socket.
+			Until(() => false, 3);
 		}));
 	}
 
