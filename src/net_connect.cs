@@ -191,13 +191,17 @@ public class NetConnect : TcpCallBack
     {
     }
 
+    // The connect thread and the main thread both ask for it first at the start: one instance.
     public static NetConnect Instance()
     {
-        if (_instance == null)
+        lock (typeof(NetConnect))
         {
-            _instance = new NetConnect();
+            if (_instance == null)
+            {
+                _instance = new NetConnect();
+            }
+            return _instance;
         }
-        return _instance;
     }
 
     public static void Dispose()

@@ -33,6 +33,12 @@ public class GameServer
 	TcpListener listener;
 	volatile bool running;
 
+	// Players known since the first start.
+	public int Players
+	{
+		get { lock (gate) return players.Count; }
+	}
+
 	public static void Main()
 	{
 		new GameServer().Start();

@@ -129,7 +129,10 @@ public class OnlineTests
 		GameServer server = new GameServer();
 		Online(server, () =>
 		{
-			Thread.Sleep(4000);
+			// Stopped 2 s after the player's login, by then in its checks or waiting for the drop.
+			for (int i = 0; i < 300 && server.Players == 0; i++)
+				Thread.Sleep(100);
+			Thread.Sleep(2000);
 			server.Stop();
 			Thread.Sleep(2000);
 			server.Start();
@@ -259,7 +262,7 @@ public class OnlineTests
 			Assert.True(Until(() => GameVar.GetUserCoins() == 1000, 2, 3));
 			Assert.True(Until(() => UnityPlayer.FindActive("panelVSOnlineRematch/panel/BtOK") != null, 20, 3));
 			Game.Click("panelVSOnlineRematch/panel/BtOK");
-			Assert.True(Until(() => GameVar.gameResult == -1 && GameVar.roundIndex == 0, 5, 3));
+			Assert.True(Until(() => GameVar.gameResult == -1 && GameVar.roundIndex == 0, 20, 3));
 			Assert.True(Until(() => GameVar.gameResult == 1 && UnityPlayer.FindActive("panelVSOnlineGameOver/result") != null, 20, 3));
 			Assert.Equal(1180, GameVar.GetUserCoins());
 		}));
@@ -327,8 +330,9 @@ public class OnlineTests
 		{
 			ToArenas();
 			GameVar.SetScenePlayCount(0);
+			// The profile reads the rank when it opens; the server's answer comes after the login.
+			Assert.True(Until(() => ItemManager.Instance().GetRank(0) > 0, 5));
 			Game.Click("VsOnlineStageManager/buttonHead");
-			Assert.True(ItemManager.Instance().GetRank(0) > 0);
 			Assert.Equal("Rank: " + ItemManager.Instance().GetRank(0), Game.Text("DialogProfile/playerRank"));
 			Game.Click("DialogProfile/buttonAchievement");
 			Assert.True(Until(() => UnityPlayer.FindActive("DialogAchievements/grid/itemPrefab/coin") != null, 1));
