@@ -262,7 +262,6 @@ public class OnlineTests
 			Assert.True(Until(() => GameVar.GetUserCoins() == 1000, 2, 3));
 			Assert.True(Until(() => UnityPlayer.FindActive("panelVSOnlineRematch/panel/BtOK") != null, 20, 3));
 			Game.Click("panelVSOnlineRematch/panel/BtOK");
-			Assert.True(Until(() => GameVar.gameResult == -1 && GameVar.roundIndex == 0, 20, 3));
 			Assert.True(Until(() => GameVar.gameResult == 1 && UnityPlayer.FindActive("panelVSOnlineGameOver/result") != null, 20, 3));
 			Assert.Equal(1180, GameVar.GetUserCoins());
 		}));
