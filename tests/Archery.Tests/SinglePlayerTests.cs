@@ -16,6 +16,16 @@ public class SinglePlayerTests
 		UnityPlayer.Run(1f);
 	}
 
+	// Stage 1-2 unlocked and entered, its begin panel closed and the first tap given: ready to shoot.
+	static void ReadyInStage2()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("LevelCount0", 1);
+		Game.Play(1, 2);
+		Ok("panelGameBegin");
+		Game.Tap();
+	}
+
 	static string Region(int n)
 	{
 		return Game.Text("levelBig/itemResource(Clone)/Content/stars/Label", n);
@@ -130,11 +140,7 @@ public class SinglePlayerTests
 	{
 		Game.Run(() =>
 		{
-			Game.Start();
-			PlayerPrefs.SetInt("LevelCount0", 1);
-			Game.Play(1, 2);
-			Ok("panelGameBegin");
-			Game.Tap();
+			ReadyInStage2();
 			for (int i = 0; i < 5; i++)
 				Assert.Equal("MISS", Game.Shoot(300));
 			UnityPlayer.Run(2f);
@@ -163,11 +169,7 @@ public class SinglePlayerTests
 	{
 		Game.Run(() =>
 		{
-			Game.Start();
-			PlayerPrefs.SetInt("LevelCount0", 1);
-			Game.Play(1, 2);
-			Ok("panelGameBegin");
-			Game.Tap();
+			ReadyInStage2();
 			GameVar.airSpeed = 10;
 			Assert.Equal("MISS", Game.Shoot());
 			GameVar.SetEquipStatus(1, 9, 1);
@@ -182,11 +184,7 @@ public class SinglePlayerTests
 	{
 		Game.Run(() =>
 		{
-			Game.Start();
-			PlayerPrefs.SetInt("LevelCount0", 1);
-			Game.Play(1, 2);
-			Ok("panelGameBegin");
-			Game.Tap();
+			ReadyInStage2();
 			PlayerAiming aiming = PlayerAiming.Instance();
 
 			Game.Click("buttonNavigator");
