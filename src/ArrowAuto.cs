@@ -115,7 +115,7 @@ public class ArrowAuto : MonoBehaviour
 		this.endPos = endPos;
 		enabled = true;
 
-		transform.rotation = Quaternion.LookRotation(startPos, endPos);
+		transform.rotation = Quaternion.LookRotation(endPos - startPos);
 
 		// Factor runs from 0 to 1 over duration and drives the Lerp in Update.
 		interpolator = Interpolator.CREATE(Interpolator.EaseType.Linear, 0, 1, duration);

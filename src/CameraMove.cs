@@ -302,6 +302,12 @@ public class CameraMove : MonoBehaviour {
 			case 1:
 				break;
 			}
+		}else if (flyingEffect == 1) {
+			// Effect 1 slows time along gameSpeedCurve1 while the camera follows the key frames.
+			this.arrowRotator.enabled = true;
+			this.arrowRotator.speed = 100f;
+			Time.timeScale = this.gameSpeedCurve1.Evaluate(value);
+			UpdateCamera(value);
 		}else if (flyingEffect == 2) {
 			this.arrowRotator.enabled = true;
 			this.arrowRotator.speed = 100f;

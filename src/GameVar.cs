@@ -525,6 +525,7 @@ public class GameVar
 	public static void SetIconChanged()
 	{
 		PlayerPrefs.SetInt("IconChange", 1);
+		is_icon_changed = true;
 	}
 	
 	public static void SetTutorialShowed()

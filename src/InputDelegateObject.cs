@@ -17,6 +17,14 @@ public class InputDelegateObject : MonoBehaviour, InputDelegate {
 		}
 	}
 
+	// A destroyed delegate leaves its manager's lists, so the manager never asks it again.
+	private void OnDestroy() {
+		if (inputManager != null) {
+			inputManager.uiInputDelegateList.Remove(this);
+			inputManager.gameInputDelegateList.Remove(this);
+		}
+	}
+
 	// InputDelegate
 	public bool IsActive() {
 		return gameObject.active;

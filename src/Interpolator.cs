@@ -85,7 +85,8 @@ public class Interpolator
 	
 	public void SetToEnd() {
 		timer = duration;
-		value = 1;
+		value = end;
+		done = true;
 	}
 	
 	public void Update ()

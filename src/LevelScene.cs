@@ -278,7 +278,7 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 		if (this.panelVSOnlineSelect.gameObject.active && this.panelVSOnlineSelect.isMatching()) {
 			buttonFreeVideo.gameObject.SetActiveRecursively (false);
 		}else{
-			this.buttonFreeVideo.gameObject.SetActiveRecursively(false);
+			this.buttonFreeVideo.gameObject.SetActiveRecursively(true);
 		}
 	}
 
@@ -288,7 +288,7 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 		}
 		// Acts only on a change: enabling while disabled or disabling while enabled, unless force
 		// is set. The yoyo loop runs until DOTween.Kill on the disable path.
-		if (force || touchable == (buttonFreeVideo.state == UIButtonColor.State.Disabled)) {
+		if (force || touchable != buttonFreeVideo.isEnabled) {
 			if(touchable){
 				buttonFreeVideo.isEnabled = true;
 				buttonFreeVideo.disabledSprite = "freevideo00";
@@ -429,7 +429,10 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 				this.levelBigManager.scroll_to_end = true;
 			}
 			this.dialogWarning.SetActiveRecursively (false);
-			GameVar.levelBig = -1;
+			// Only the warnings raised from the region list drop the chosen region.
+			if (warnType == 4 || warnType == 104) {
+				GameVar.levelBig = -1;
+			}
 			PopPanel ();
 			break;
 		}
@@ -452,7 +455,9 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 				this.levelBigManager.scroll_to_end = true;
 			}
 			this.dialogWarning.SetActiveRecursively (false);
-			GameVar.levelBig = -1;
+			if (warnType == 4 || warnType == 104) {
+				GameVar.levelBig = -1;
+			}
 			PopPanel ();
 			return;
 		}

@@ -15,6 +15,7 @@ public class LoadingScene : MonoBehaviour
 	
 	void OnEnable ()
 	{
+		loaded = false;
 		timeStart = Time.realtimeSinceStartup;
 	}
 	

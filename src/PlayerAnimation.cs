@@ -60,7 +60,7 @@ public class PlayerAnimation : MonoBehaviour {
 			if(GameVar.gameMode==GameMode.VsOnline && !GameVar.isMyTurn){
 				
 			}
-			else{
+			else if(animation[animation_lagong]!=null){
 				// Field of view narrows from 60 to 55 as the draw progresses, e.g. normalizedTime
 				// 0.4 gives 58.
 				Camera.main.fieldOfView=60-Mathf.Lerp(0, 5, animation[animation_lagong].normalizedTime);
@@ -134,8 +134,10 @@ public class PlayerAnimation : MonoBehaviour {
 			break;
 		case GameState.CameraMoveBack:
 			// Parks the bow at the clip's current frame with speed 0 while the camera returns.
-			animation.Play(animation_lagong);
-			animation[animation_lagong].speed=0;
+			if(animation[animation_lagong]!=null){
+				animation.Play(animation_lagong);
+				animation[animation_lagong].speed=0;
+			}
 			Camera.main.fieldOfView=60;
 			break;
 		}

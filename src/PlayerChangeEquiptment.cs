@@ -63,7 +63,9 @@ public class PlayerChangeEquiptment : MonoBehaviour {
 		// With no valid scope index the prefab's default sight stays and magnifyGlass is cleared.
 		if(magnify_index!=-1 && magnify_index>=0 && magnify_index<magnifies.Length && magnifies[magnify_index]!=null){
 			Transform sign_default=go.transform.Find("sign/default");
-			Object.Destroy(sign_default.gameObject);
+			if(sign_default!=null){
+				Object.Destroy(sign_default.gameObject);
+			}
 			
 			GameObject new_magnify=Object.Instantiate(magnifies[magnify_index]) as GameObject;
 			new_magnify.transform.parent=sign;

@@ -404,8 +404,8 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 			}
 			ShowMagnify(indexMagnify);
 		} else if(buttonId>=0 && buttonId < 5) { //Header buttons
-			// Ignores header ids with no matching header object; the unselected headers below are
-			// read without a null check.
+			// Ignores header ids with no matching header object; empty header slots are skipped
+			// below.
 			if (buttonHeaders == null || buttonId < 0 || buttonId >= buttonHeaders.Length) {
 				return;
 			}
@@ -418,7 +418,7 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 			
             UISprite sprite2;
 			for (int i = 0; i < buttonHeaders.Length; i++) {
-				if (i==buttonId) {
+				if (i==buttonId || buttonHeaders[i] == null) {
 					continue;
 				}
 				sprite2 = (UISprite)(buttonHeaders[i].GetComponent("UISprite"));
@@ -702,10 +702,9 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 	{
 		this.indexCharacter = indexCharacter;
 		GameObject character = shopCharacterChanger.ChangeArrow(indexCharacter, true);
-		// Used before the null check below, so a null character would fail here first.
-		LoopAnimation animation = character.GetComponent<LoopAnimation>();
-		animation.SetAnimationNames( "zhanshiposs", "zhanshihuxi" );
 		if (character != null) {
+			LoopAnimation animation = character.GetComponent<LoopAnimation>();
+			animation.SetAnimationNames( "zhanshiposs", "zhanshihuxi" );
 			PlayerPartHider hider = (PlayerPartHider) character.GetComponent<PlayerPartHider>();
 			if (hider != null) {
 				hider.HideParts();

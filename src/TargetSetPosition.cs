@@ -109,14 +109,16 @@ public class TargetSetPosition : MonoBehaviour {
 			speedX=GameVar.vsOnlineData.Speedx;
 			targetPositionZ=GameVar.vsOnlineData.Posz;
 			if(GameVar.vsOnlineData.Type==0){
-				// Static targets store X in moveOffsetX, moving ones in startXX; the other keeps
-				// its old value.
+				// Static targets store X in moveOffsetX, moving ones in startXX; the other is
+				// cleared.
 				moveOffsetX=GameVar.vsOnlineData.Posx;
+				startXX=0;
 				transform.position=new Vector3(moveOffsetX, GameVar.vsOnlineData.Posy, targetPositionZ);
 				SetTargetDynamic(0);
 			}
 			else{
 				startXX=GameVar.vsOnlineData.Posx;
+				moveOffsetX=0;
 				transform.position=new Vector3(startXX, GameVar.vsOnlineData.Posy, targetPositionZ);
 				SetTargetDynamic(1);
 			}
@@ -148,11 +150,13 @@ public class TargetSetPosition : MonoBehaviour {
 		targetPositionZ=GameVar.dataLevel.targetPosY;
 		if(GameVar.dataLevel.targetType==0){
 			moveOffsetX=GameVar.dataLevel.targetPosX;
+			startXX=0;
 			transform.position=new Vector3(moveOffsetX, transform.position.y, targetPositionZ);
 			SetTargetDynamic(0);
 		}
 		else{
 			startXX=GameVar.dataLevel.targetPosX;
+			moveOffsetX=0;
 			transform.position=new Vector3(startXX, transform.position.y, targetPositionZ);
 			SetTargetDynamic(1);
 		}

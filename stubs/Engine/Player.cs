@@ -304,6 +304,7 @@ namespace UnityEngine.Headless
             if (o is GameObject go)
             {
                 go.transform.parentT?.children.Remove(go.transform);
+                foreach (var b in go.Tree().SelectMany(g => g.comps.OfType<Behaviour>()).Where(b => b.awoken).ToList()) Send(b, "OnDestroy");
                 foreach (var g in go.Tree().ToList())
                 {
                     g.destroyed = true;
@@ -314,6 +315,7 @@ namespace UnityEngine.Headless
             else if (o is Component c)
             {
                 if (c is Transform) return;
+                if (c is Behaviour b && b.awoken) Send(b, "OnDestroy");
                 c.destroyed = true;
                 c.go.comps.Remove(c);
                 components.Remove(c);

@@ -53,6 +53,13 @@ public class InputManagerTests
 		UnityPlayer.Release(100, 100);
 		UnityPlayer.Frame();
 		Assert.Equal(new[] { "touch" }, game.events);
+
+		// A destroyed dialog no longer holds touches back.
+		Object.Destroy(dialog.gameObject);
+		UnityPlayer.Frame();
+		UnityPlayer.Press(100, 100);
+		UnityPlayer.Frame();
+		Assert.Equal(new[] { "touch", "touch" }, game.events);
 	}
 
 	[Fact]

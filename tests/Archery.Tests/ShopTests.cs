@@ -179,11 +179,14 @@ public class ShopTests
 			Game.Start();
 			OpenShop();
 			Tab(1);
-			Game.Click("buttonFreeVideo");
+			Game.Click("ShopScene/buttonFreeVideo");
 			UnityPlayer.Frame();
 			Assert.Equal(2, PlayerPrefs.GetInt("BuyArrow1"));
 			Assert.Contains("buttonEquip [btshopequipx]", Game.Screen());
 			Assert.Equal(0, GameVar.GetUserCoins());
+			Game.Click("LevelScene/buttonFreeVideo");
+			UnityPlayer.Frame();
+			Assert.Equal(100, GameVar.GetUserCoins());
 
 			Back();
 			Game.Play();
@@ -191,7 +194,7 @@ public class ShopTests
 			Game.Click("dialogWarning/panel/BtOK");
 			Game.Click("btFreeVideo");
 			UnityPlayer.Frame();
-			Assert.Equal(100, PlayerPrefs.GetInt("UserCoins"));
+			Assert.Equal(200, PlayerPrefs.GetInt("UserCoins"));
 		});
 	}
 }

@@ -89,6 +89,16 @@ public class SinglePlayerTests
 			Game.Click("levelSmall/itemResource(Clone)", 4);
 			UnityPlayer.Run(1f);
 			Assert.Equal(2, Application.loadedLevel);
+
+			// The shop's coin shortage, closed, leads back to this region's stages.
+			Game.Click("buttonShop");
+			Game.Click("buttonBuy");
+			Game.Click("dialogWarning/panel/BtClose");
+			UnityPlayer.KeyUp(KeyCode.Escape);
+			UnityPlayer.Run(1f);
+			Game.Click("levelSmall/itemResource(Clone)");
+			UnityPlayer.Run(2f);
+			Assert.Equal(3, Application.loadedLevel);
 		});
 	}
 
@@ -275,6 +285,25 @@ public class SinglePlayerTests
 			Game.Click("reward/panelBuy/btshop");
 			UnityPlayer.Run(2f);
 			Assert.NotNull(UnityPlayer.FindActive("ShopScene"));
+		});
+	}
+
+	[Fact]
+	public void AMovingTargetSwaysFromItsStartAgainOnRetry()
+	{
+		Game.Run(() =>
+		{
+			Game.Start();
+			PlayerPrefs.SetInt("LevelCount0", 29);
+			Game.Play(1, 19);
+			Ok("panelGameBegin");
+			Game.Tap();
+			Transform target = GameObject.Find("TargetSetPosition").transform;
+			UnityPlayer.Run(2f);
+			Assert.True(target.position.x > 1f);
+			Game.Click("buttonPause");
+			Game.Click("panelNormal/BtRetry");
+			Assert.InRange(target.position.x, -0.1f, 0.1f);
 		});
 	}
 
