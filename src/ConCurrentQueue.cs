@@ -24,6 +24,17 @@ public class ConCurrentQueue<T>
 		}
 	}
 
+	public int Count
+	{
+		get
+		{
+			lock (queue)
+			{
+				return queue.Count;
+			}
+		}
+	}
+
 	public void Clear()
 	{
 		lock (queue)

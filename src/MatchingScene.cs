@@ -169,13 +169,14 @@ public class MatchingScene : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Sets state directly rather than through ChangeState, so time is not reset and totalTime
-	/// keeps its old value.
+	/// Sets state directly rather than through ChangeState, so time is not reset; totalTime starts
+	/// again from zero.
 	/// </summary>
 	public void ShowMoneyEffect ()
 	{
 		rewardObject.SetActiveRecursively (true);
 			rewardLight.SetActiveRecursively (false);
+		totalTime = 0;
 		state = STATE_SHOW_MONEY;
 	}
 	

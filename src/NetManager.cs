@@ -734,8 +734,8 @@ public class NetManager : MonoBehaviour,SocketCallBack
 				if (arrowResponse.HasPlayer)
 				{
 					Debug.Log(arrowResponse.Player.Coin);
-					// The player's coin total from the server goes to SaveCoins, which elsewhere
-					// gets deltas.
+					// The coin in this reply is added to the player's coins, as UpdatePlayerInfo
+					// does for api code 16.
 					GameVar.SaveCoins(arrowResponse.Player.Coin);
 				}
 			}

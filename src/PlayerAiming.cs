@@ -964,7 +964,7 @@ public class PlayerAiming : MonoBehaviour
 			} else {
 				targetAimAdjustPosition = GameVar.pvpAimPos;
 				aimPos = UnityEngine.Camera.main.WorldToScreenPoint (GameVar.pvpAimPos);
-				aimPos.z = targetTransform.position.z;
+				aimPos.z = targetTransform.position.z - Camera.main.transform.position.z;
 				this.targetAimPosition = UnityEngine.Camera.main.ScreenToWorldPoint (aimPos);
 			}
 		}

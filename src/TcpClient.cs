@@ -237,6 +237,10 @@ public class TcpThreadReceiving
 				while (byte_rec_len < 4)
 				{
 					len = socket.Receive(bytes, byte_rec_len, 4-byte_rec_len,SocketFlags.None);
+					if (len == 0)
+					{
+						throw new SocketException((int)SocketError.ConnectionReset);
+					}
 					if (!is_running)
 					{
 						break;
@@ -251,11 +255,8 @@ public class TcpThreadReceiving
 				Debug.Log("thread received api: " + apiCode);
 				
 				//check api applications
-				if (apiCode < 0 || apiCode >= 10000)
-				{
-					// Codes outside 0 to 9999 are skipped without reading their body.
-					continue;
-				}
+				// Codes outside 0 to 9999 are skipped once their body is read.
+				bool known = apiCode >= 0 && apiCode < 10000;
 
 				if (io > 0)
 				{
@@ -268,6 +269,10 @@ public class TcpThreadReceiving
 					while (byte_rec_len < io)
 					{
 						len = socket.Receive(chunk, 0, Math.Min(chunk.Length, io-byte_rec_len),SocketFlags.None);
+						if (len == 0)
+						{
+							throw new SocketException((int)SocketError.ConnectionReset);
+						}
 						if (!is_running)
 						{
 							break;
@@ -281,9 +286,12 @@ public class TcpThreadReceiving
 					}
 
 					byte[] bytes2 = received.ToArray();
-					callback.onMessageReceived(apiCode, bytes2);
+					if (known)
+					{
+						callback.onMessageReceived(apiCode, bytes2);
+					}
 				}
-				else
+				else if (known)
 				{
 					callback.onMessageReceived(apiCode,null);
 				}

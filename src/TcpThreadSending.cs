@@ -51,9 +51,13 @@ public class TcpThreadSending
                 RequestMessage msg = n.request_queue.Dequeue();
                 if (msg == null)
                 {
+                    // Checked again under the lock, so a notify between Dequeue and Wait is not lost.
                     lock (lockx)
                     {
-                        System.Threading.Monitor.Wait(lockx);
+                        if (running && n.request_queue.Count == 0)
+                        {
+                            System.Threading.Monitor.Wait(lockx);
+                        }
                     }
                     continue;
                 }
@@ -143,6 +147,12 @@ public class TcpThreadSending
         catch (Exception ex)
         {
             Debug.Log(ex.Message);
+            // Any other failure in the loop brings up a new connection and worker, as a failed
+            // send does; an abort or quit ends this worker only.
+            if (running && !(ex is System.Threading.ThreadAbortException))
+            {
+                tryReconnect();
+            }
         }
 
     }

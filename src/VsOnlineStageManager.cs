@@ -152,7 +152,7 @@ public class VsOnlineStageManager : MonoBehaviour, OnButtonClickListener
 			if (timeCounting > TIME_MAX_MATCHING)
 			{
 				NetManager.Instance().MatchQuit(GameVar.contestType);
-				OnButtonClick(-100);
+				Show(STAGE_SELECT);
 			}
 		} else {
 			// The achievements dialog has no close callback to this class. Instead its

@@ -154,6 +154,49 @@ public class OnlineTests
 		}));
 	}
 
+	class Received : TcpCallBack
+	{
+		public readonly System.Collections.Generic.List<string> messages = new System.Collections.Generic.List<string>();
+		public void onMessageReceived(int api, byte[] msg) { messages.Add(api + ":" + string.Join(",", msg)); }
+		public void onConnectionLost() { }
+	}
+
+	static byte[] Frame(int length, int api, params byte[] body)
+	{
+		byte[] frame = new byte[8 + body.Length];
+		Utils.getBytes(length, true).CopyTo(frame, 0);
+		Utils.getBytes(api, true).CopyTo(frame, 4);
+		body.CopyTo(frame, 8);
+		return frame;
+	}
+
+	// A frame of an unknown api is read whole and dropped; a peer that closes in the middle of a
+	// body ends the receiver.
+	[Fact]
+	public void ReceiverSkipsUnknownFramesWholeAndEndsWhenThePeerCloses()
+	{
+		Game.Run(() =>
+		{
+			SceneTable.Setup(System.IO.Path.GetTempFileName());
+			var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			listener.Start();
+			var socket = new System.Net.Sockets.Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
+			socket.Connect(listener.LocalEndpoint);
+			var peer = listener.AcceptSocket();
+			var received = new Received();
+			var receiver = new Thread(new TcpThreadReceiving(socket, received).run);
+			receiver.Start();
+			peer.Send(Frame(7, 10000, 1, 2, 3));
+			peer.Send(Frame(5, 118, 4));
+			peer.Send(Frame(12, 117, 5, 6));
+			Thread.Sleep(500);
+			peer.Close();
+			listener.Stop();
+			Assert.True(receiver.Join(5000));
+			Assert.Equal(new[] { "118:4" }, received.messages);
+		});
+	}
+
 	[Fact]
 	public void WithoutServerThePlayerStaysOfflineAndNothingThrows()
 	{
