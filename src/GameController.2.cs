@@ -222,7 +222,7 @@ public partial class GameController
         if (!single)
         {
             coins += scoreTotalPlayer0;
-            GameVar.SetRewardLevelTime(GameVar.levelBig * 30 + GameVar.levelSmall);
+            GameVar.SetRewardLevelTime(GameVar.levelBig * Var.MAX_LEVEL_SMALL_COUNT + GameVar.levelSmall);
         }
         GameVar.SaveCoins(coins);
         UnEquipArrow();
@@ -264,7 +264,7 @@ public partial class GameController
     /// </summary>
     private void ShowVsOnlineGameOver()
     {
-        isGameWin = GameVar.gameResult == 1;
+        isGameWin = GameVar.gameResult == Var.PVP_RESULT_WIN;
         GameHelper.gameTimes++;
         GameVar.SetScenePlayCount(sceneCurrentIndex);
         UnEquipArrow();
@@ -277,13 +277,13 @@ public partial class GameController
             panelVSOnlineGameOver.Find(later[i]).gameObject.SetActiveRecursively(false);
         }
         // Result 1 win, 2 loss, anything else a draw.
-        int resultIndex = GameVar.gameResult == 1 ? 0 : (GameVar.gameResult == 2 ? 1 : 2);
+        int resultIndex = GameVar.gameResult == Var.PVP_RESULT_WIN ? 0 : (GameVar.gameResult == Var.PVP_RESULT_LOSE ? 1 : 2);
         panelVSOnlineGameOver.Find("result").GetComponent<UITexture>().mainTexture = resultTexture[resultIndex];
         ItemManager itemManager = ItemManager.Instance();
         panelVSOnlineGameOver.Find("lose").GetComponent<UILabel>().text = "+" + itemManager.GetRewardCoin() + "*   EXP +" + itemManager.GetRewardExpr();
 
         buttonFreeVideo = panelVSOnlineGameOver.Find("btFreeVideo").GetComponent<UIButton>();
-        bool freeVideo = GameVar.gameResult == 2 && GameVar.EntryFee > 0 && !GameVar.IsTodayFreeVideoCollected() && Platform.IsUnityAdsReady();
+        bool freeVideo = GameVar.gameResult == Var.PVP_RESULT_LOSE && GameVar.EntryFee > 0 && !GameVar.IsTodayFreeVideoCollected() && Platform.IsUnityAdsReady();
         buttonFreeVideo.gameObject.SetActiveRecursively(freeVideo);
         base.Invoke("VsOnlineGameOver", 2.0f);
     }
@@ -294,12 +294,12 @@ public partial class GameController
         string tips = string.Empty;
         if (warnType == WARN_TYPE_NAVIGATOR)
         {
-            text = "Do you want to spend " + Var.partsPrices[1] + "* to buy the " + Var.partNames[1] + "?";
+            text = "Do you want to spend " + Var.partsPrices[Var.EQUIP_NAVIGATOR_INDEX] + "* to buy the " + Var.partNames[Var.EQUIP_NAVIGATOR_INDEX] + "?";
             tips = "[00ff00]Function:The score[-] [ffbb00]=10[-]";
         }
         else if (warnType == WARN_TYPE_STABILIZER)
         {
-            text = "Do you want to spend " + Var.partsPrices[2] + "* to buy the " + Var.partNames[2] + "?";
+            text = "Do you want to spend " + Var.partsPrices[Var.EQUIP_STABILITY_INDEX] + "* to buy the " + Var.partNames[Var.EQUIP_STABILITY_INDEX] + "?";
             tips = "[00ff00]Function:Bow stability[-] [ffbb00]+1[-]";
         }
         else if (warnType == WARN_TYPE_TUTORIAL)

@@ -129,7 +129,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
     public GameObject buttonAdjustPre;
     public GameObject buttonAdjustNext;
 
-    private int xscore = -1;
+    private int lastRawScore = -1;
     private static GameController _instance;
 
     private int userCoins = 0;
@@ -187,7 +187,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
     {
         // Only scene indices 0 to 4 are looked up in Var.is_seagul_show. Any other index leaves
         // the seagull effect as it was.
-        if (scene_index < 0 || scene_index >= 5) {
+        if (scene_index < 0 || scene_index >= Var.MAX_SCENE_COUNT) {
             return;
         }
 
@@ -280,13 +280,13 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
             if (particle_look == -1) {
                 particleManager.SetColor(Color.white, Color.white, Color.white);
             }
-            if (particle_look == 3) {
+            if (particle_look == Var.EQUIP_PARTICLE_A_INDEX) {
                 particleManager.SetColor(Color.red, Color.red, Color.red);
             }
-            if (particle_look == 4) {
+            if (particle_look == Var.EQUIP_PARTICLE_B_INDEX) {
                 particleManager.SetColor(Color.blue, Color.blue, Color.blue);
             }
-            if (particle_look == 5) {
+            if (particle_look == Var.EQUIP_PARTICLE_C_INDEX) {
                 particleManager.SetColor(Color.green, Color.green, Color.green);
             }
         }
@@ -354,7 +354,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                         touchable = false;
                     }
                     else {
-						touchable = (playerCurrent == 0);
+						touchable = (playerCurrent == Var.ID_SELF);
                     }
                     ShowNoticeTips();
                     break;
@@ -364,7 +364,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
 			}            
         }
 		// Update the animation of total score
-        if (GameVar.gameMode == GameMode.Single || playerCurrent == 0)
+        if (GameVar.gameMode == GameMode.Single || playerCurrent == Var.ID_SELF)
         {
             if (scoreCurrent < scoreTotalPlayer0)
             {
@@ -555,9 +555,9 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
         if (bowIndex == this.bowIndex) {
             return;
         }
-        int index = GameVar.GetMagnifyIndex();
-        playerChangeEquipmentFemale.ChangeBow(bowIndex, index);
-        playerChangeEquipmentMale.ChangeBow(bowIndex, index);
+        int magnifyIndex = GameVar.GetMagnifyIndex();
+        playerChangeEquipmentFemale.ChangeBow(bowIndex, magnifyIndex);
+        playerChangeEquipmentMale.ChangeBow(bowIndex, magnifyIndex);
         playerChangeEquipmentFemale.DisableGlass();
         magnifyGlass.SetMagnifierCenter(playerChangeEquipmentMale.magnifyGlass);
     }
@@ -660,7 +660,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
             // for this level, coins pay ten times. The level key is levelBig * 30 + levelSmall, so
             // level (1, 4) uses key 34.
             int now_day = (int)(System.DateTime.Now.Ticks / System.TimeSpan.TicksPerDay);
-            if (now_day > GameVar.GetRewardLevelTime(GameVar.levelBig * 30 + GameVar.levelSmall) ) {
+            if (now_day > GameVar.GetRewardLevelTime(GameVar.levelBig * Var.MAX_LEVEL_SMALL_COUNT + GameVar.levelSmall) ) {
                 rewardCoinScale = 10;
             } else {
                 rewardCoinScale = 1;
@@ -682,7 +682,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
             playerAiming.Init();
             sceneIndex = GameVar.levelBig;
             int now_day = (int)(System.DateTime.Now.Ticks / System.TimeSpan.TicksPerDay);
-            if (now_day > GameVar.GetRewardLevelTime(GameVar.levelBig * 30 + GameVar.levelSmall) )
+            if (now_day > GameVar.GetRewardLevelTime(GameVar.levelBig * Var.MAX_LEVEL_SMALL_COUNT + GameVar.levelSmall) )
             {
                 rewardCoinScale = 10;
             }
@@ -709,7 +709,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
         ResetAirSpeed();
 		// Parts status 0 is added to the player's arrows after the mode set the base count, so it
 		// applies in every mode.
-		int arrow_recovery_count = GameVar.GetPartsStatus(0);
+		int arrow_recovery_count = GameVar.GetPartsStatus(Var.EQUIP_ARROW_PACKAGE_INDEX);
 		arrowCountPlayer0 += arrow_recovery_count;
         UpdateGameText();
         SceneManager.Instance().SetScene(sceneIndex);
@@ -727,7 +727,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
 
     public bool IsMyTurn()
     {
-        return playerCurrent == 0;
+        return playerCurrent == Var.ID_SELF;
     }
     
     /// <summary>
@@ -736,19 +736,19 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
     /// </summary>
     public void StartVsOnlineRound()
     {
-        playerCurrent = GameVar.isMyTurn?0:1;
+        playerCurrent = GameVar.isMyTurn?Var.ID_SELF:Var.ID_OPPO;
 		touchable = (GameVar.isMyTurn);        
         targetSetPositionTarget.InitPositions();
         arrowState = GameState.Idle;
         arrowChangeToState = GameState.Idle;
-        timeCountingDown = 25;
+        timeCountingDown = Var.TIME_VS_ONLINE;
         playerAiming.Init();
         HideTips();        
-        if (playerCurrent == 0) {
-            ChangeBow(ItemManager.Instance().GetBowIndex(0));
+        if (playerCurrent == Var.ID_SELF) {
+            ChangeBow(ItemManager.Instance().GetBowIndex(Var.ID_SELF));
             playerAiming.ChangeArrowIndex(GameVar.GetArrowIndex());
         } else {
-            ChangeBow(ItemManager.Instance().GetBowIndex(1));
+            ChangeBow(ItemManager.Instance().GetBowIndex(Var.ID_OPPO));
         }
         ResetAirSpeed();
         ShowEffectStatus();
@@ -760,7 +760,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
         if (GameVar.roundIndex != 0)
         {
 			ShowScoreBoard(true);
-            if (playerCurrent == 1)
+            if (playerCurrent == Var.ID_OPPO)
             {
                 suggestArrowIndex = GetSuggestArrowIndex();
                 // The better-arrow suggestion appears only during the opponent's turn after the
@@ -772,7 +772,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                     suggestArrowButton.GetComponent<UIButton>().normalSprite = "youxineij" + suggestArrowIndex;
                     // The suggestion button is bound to the buy-arrow button id for the suggested
                     // index, so tapping it runs the normal arrow equip/buy path.
-                    GameHelper.InitButtonClickListener(suggestArrowButton, (ButtonIds)(ButtonIds.BUTTON_BUYARROW0 + suggestArrowIndex), this);
+                    GameHelper.InitButtonClickListener(suggestArrowButton, ButtonIds.BUTTON_BUYARROW0 + suggestArrowIndex, this);
                     suggestArrowText.text = "Try better arrows.\n Win higher records.";
                     panelSuggestArrow.SetActiveRecursively(true);
                 }
@@ -804,12 +804,12 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
     /// </summary>
     private int GetSuggestArrowIndex()
     {
-        int index = GameVar.contestType - 1;
-        if (index < 0 || index >= suggestArrow.Length)
+        int contestIndex = GameVar.contestType - 1;
+        if (contestIndex < 0 || contestIndex >= suggestArrow.Length)
         {
             return 0;
         }
-        return suggestArrow[index];
+        return suggestArrow[contestIndex];
     }
 
     /// <summary>
@@ -862,12 +862,12 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                     }
                     // There is no sprite for index 0, so the default arrow is shown with the index
                     // 1 sprite.
-                    int tempIndex = arrowIndex == 0 ? 1 : arrowIndex;
-                    buttonBuyArrows[0].GetComponent<UISprite>().spriteName = "youxineij" + tempIndex;
-                    buttonBuyArrows[0].GetComponent<UIButton>().normalSprite = "youxineij" + tempIndex;
+                    int spriteIndex = arrowIndex == 0 ? 1 : arrowIndex;
+                    buttonBuyArrows[0].GetComponent<UISprite>().spriteName = "youxineij" + spriteIndex;
+                    buttonBuyArrows[0].GetComponent<UIButton>().normalSprite = "youxineij" + spriteIndex;
                     if (!playerAiming.HasEquipNavigator())
                     {
-                        if (GameVar.GetPartsStatus(1) >= 1)
+                        if (GameVar.GetPartsStatus(Var.EQUIP_NAVIGATOR_INDEX) >= 1)
                         {
                             buttonNavigator.transform.Find("add").gameObject.SetActiveRecursively(false);
                             buttonNavigator.transform.Find("light").gameObject.SetActiveRecursively(true);
@@ -890,7 +890,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                     }
                     if (!playerAiming.HasEquipStabilizer())
                     {
-                        if (GameVar.GetPartsStatus(2) >= 1)
+                        if (GameVar.GetPartsStatus(Var.EQUIP_STABILITY_INDEX) >= 1)
                         {
                             buttonStabiliser.transform.Find("add").gameObject.SetActiveRecursively(false);
                             buttonStabiliser.transform.Find("light").gameObject.SetActiveRecursively(true);
@@ -994,18 +994,18 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
         {
             spriteAirSpeed.flip = UISprite.Flip.Horizontally;
         }
-        float tempAirSpeed = Mathf.Abs(GameVar.airSpeed);
+        float absAirSpeed = Mathf.Abs(GameVar.airSpeed);
         // Background tier by absolute wind speed: below 1, below 2, below 3, and 3 or more. The
         // sprite flip shows the sign.
-        if (tempAirSpeed < 1.0f)
+        if (absAirSpeed < 1.0f)
         {
             spriteAirSpeedBackground.spriteName = "landi0";
         }
-        else if (tempAirSpeed < 2.0f)
+        else if (absAirSpeed < 2.0f)
         {
             spriteAirSpeedBackground.spriteName = "landi1";
         }
-        else if (tempAirSpeed < 3.0f)
+        else if (absAirSpeed < 3.0f)
         {
             spriteAirSpeedBackground.spriteName = "landi2";
         }
@@ -1038,13 +1038,13 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
     {
         if (GameVar.gameMode == GameMode.VsOnline)
         {
-			if(playerCurrent == 1) {
+			if(playerCurrent == Var.ID_OPPO) {
                 touchable = false;
             }
 			ShowScoreBoard(false);
             return;
         }
-        if (playerCurrent == 0)
+        if (playerCurrent == Var.ID_SELF)
         {
             return;
         }
@@ -1053,23 +1053,23 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
         {
             arrowCountPlayer1--;
             ResetAirSpeed();
-            int difficuty = GameVar.DifficultyGet();
-            string minTemp = "", maxTemp = "";
+            int difficulty = GameVar.DifficultyGet();
+            string minText = "", maxText = "";
             for (int i = 0; i < 5; i++)
             {
-                minTemp += LevelLoader.VsMin[difficuty, i] + "  ";
+                minText += LevelLoader.VsMin[difficulty, i] + "  ";
             }
             for (int i = 0; i < 5; i++)
             {
-                maxTemp += LevelLoader.VsMax[difficuty, i] + "  ";
+                maxText += LevelLoader.VsMax[difficulty, i] + "  ";
             }
             // The shot spread range comes from the difficulty row and the shot number. After the
             // decrement, 5 arrows left becomes 4, giving column 0. The last arrow uses column 4.
-            float targetDistance = UnityEngine.Random.Range(LevelLoader.VsMin[difficuty, 4 - arrowCountPlayer1], LevelLoader.VsMax[difficuty, 4 - arrowCountPlayer1]);
+            float shotQuality = UnityEngine.Random.Range(LevelLoader.VsMin[difficulty, 4 - arrowCountPlayer1], LevelLoader.VsMax[difficulty, 4 - arrowCountPlayer1]);
             // A higher rolled value lands closer to the centre. For example, 10 gives offset 0 and
             // 8 gives 0.12.
-            float targetRatio = 0.06f * (10 - targetDistance);
-            float targetDirection = (float)UnityEngine.Random.value * 360;
+            float targetRatio = 0.06f * (10 - shotQuality);
+            float targetDirection = UnityEngine.Random.value * 360;
             playerAiming.SetVsTarget(isOpponentFirstShoot, new Vector3(targetRatio * Mathf.Cos(targetDirection), targetRatio * Mathf.Sin(targetDirection), 0));
         }
         
@@ -1114,7 +1114,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
         {
             ShowTips("The bow range is not enough", Color.red);
         }
-        if (!hadTips && GameVar.gameMode == GameMode.VsOnline && playerCurrent == 0)
+        if (!hadTips && GameVar.gameMode == GameMode.VsOnline && playerCurrent == Var.ID_SELF)
         {
             if (timeCountingDown < 10)
             {
@@ -1142,7 +1142,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
     {
         if (dialog_id == 1)
         {
-            warnType = 102;
+            warnType = Var.WARN_PLEASE_WAIT;
             ShowPanel(Panels.PANEL_WARNING, true);
         }
     }
@@ -1234,7 +1234,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
     /// </summary>
     public void AddArrow(int count)
     {
-        if (GameVar.gameMode == GameMode.Single || playerCurrent == 0)
+        if (GameVar.gameMode == GameMode.Single || playerCurrent == Var.ID_SELF)
         {
             arrowCountPlayer0 += count;
             textArrowCount.text = "" + arrowCountPlayer0;
@@ -1264,15 +1264,15 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
 
     public void AddScore(int score)
     {
-        // The raw score is kept in xscore before clamping. CheckGameEnd checks it for -1 to decide
-        // whether to warn about bow range.
-        xscore = score;
+        // The raw score is kept in lastRawScore before clamping. CheckGameEnd checks it for -1 to
+        // decide whether to warn about bow range.
+        lastRawScore = score;
 		isShooted = true;
 		if(score < 0) {
 			score = 0;
 		}
         // In every mode but online, the score always goes to player 0.
-        if (GameVar.gameMode == GameMode.Single || GameVar.gameMode == GameMode.Reward || GameVar.gameMode == GameMode.Gift || playerCurrent == 0)
+        if (GameVar.gameMode == GameMode.Single || GameVar.gameMode == GameMode.Reward || GameVar.gameMode == GameMode.Gift || playerCurrent == Var.ID_SELF)
         {
             scoreTotalPlayer0 += score;
         }
@@ -1289,8 +1289,8 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
             }
 			// Stars are queued on a stack of at most 10. Anything beyond that is dropped. A banner
 			// starts at once only if none is showing; otherwise ShowNextStar pops the next one.
-			if(!starScoreShowed && scoreTotalPlayer0 >= GameVar.dataLevel.scoreTarget && pendingTop < pendingArray.Length) {
-				pendingArray[pendingTop++] = STAR_TYPE_SCORE;
+			if(!starScoreShowed && scoreTotalPlayer0 >= GameVar.dataLevel.scoreTarget && pendingTop < pendingStars.Length) {
+				pendingStars[pendingTop++] = STAR_TYPE_SCORE;
 				starScoreShowed = true;
 				if(!panelShowStarEffect.active) {
 					ShowNextStar();
@@ -1301,9 +1301,9 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                 count9Ring++;
                 // The equality check makes each count star fire once, on the exact shot that
                 // reaches the goal. A goal of 0 means the level has no such star.
-                if (GameVar.dataLevel.target9Count > 0 && GameVar.dataLevel.target9Count == count9Ring && pendingTop < pendingArray.Length)
+                if (GameVar.dataLevel.target9Count > 0 && GameVar.dataLevel.target9Count == count9Ring && pendingTop < pendingStars.Length)
                 {
-                    pendingArray[pendingTop++] = STAR_TYPE_9_RING;
+                    pendingStars[pendingTop++] = STAR_TYPE_9_RING;
 					if(!panelShowStarEffect.active) {
 						ShowNextStar();
 					}
@@ -1312,9 +1312,9 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
             if (score >= 10)
             {
                 count10Ring++;
-                if (GameVar.dataLevel.target10Count > 0 && GameVar.dataLevel.target10Count == count10Ring && pendingTop < pendingArray.Length)
+                if (GameVar.dataLevel.target10Count > 0 && GameVar.dataLevel.target10Count == count10Ring && pendingTop < pendingStars.Length)
                 {
-                    pendingArray[pendingTop++] = STAR_TYPE_10_RING;
+                    pendingStars[pendingTop++] = STAR_TYPE_10_RING;
 					if(!panelShowStarEffect.active) {
 						ShowNextStar();
 					}
@@ -1322,9 +1322,9 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                 if (playerAiming.IsTargetCenterShoot())
                 {
                     countHitBullEye++;
-					if (GameVar.dataLevel.bullEyeCount > 0 && GameVar.dataLevel.bullEyeCount == countHitBullEye && pendingTop < pendingArray.Length)
+					if (GameVar.dataLevel.bullEyeCount > 0 && GameVar.dataLevel.bullEyeCount == countHitBullEye && pendingTop < pendingStars.Length)
 					{
-						pendingArray[pendingTop++] = STAR_TYPE_HIT_BULLEYE;
+						pendingStars[pendingTop++] = STAR_TYPE_HIT_BULLEYE;
 						if(!panelShowStarEffect.active) {
 							ShowNextStar();
 						}
@@ -1392,14 +1392,14 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
     {
 		if (GameHelper.isTutorialFromHelpButton)
         {
-            warnType = 2;
+            warnType = WARN_TYPE_TUTORIAL;
             ShowPanel(Panels.PANEL_WARNING, true);
             GameHelper.isTutorialFromHelpButton = false;
             GameHelper.isTutorialShowed = true;
             return;
         }
-		if (xscore == -1 && !isDialogDistanceWarnShow && playerAiming.IsDistanceNotEnough()) {
-            warnType = 3;
+		if (lastRawScore == -1 && !isDialogDistanceWarnShow && playerAiming.IsDistanceNotEnough()) {
+            warnType = WARN_TYPE_SHOP_BOW;
             ShowPanel(Panels.PANEL_WARNING, true);
 			isDialogDistanceWarnShow = true;
 		}
@@ -1427,9 +1427,9 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
             }
             else
             {
-                if (GameVar.dataLevel.missCount > 0 && countMiss <= GameVar.dataLevel.missCount && pendingTop < pendingArray.Length) 
+                if (GameVar.dataLevel.missCount > 0 && countMiss <= GameVar.dataLevel.missCount && pendingTop < pendingStars.Length) 
                 {
-                    pendingArray[pendingTop++] = STAR_TYPE_MISS;
+                    pendingStars[pendingTop++] = STAR_TYPE_MISS;
                     if (!panelShowStarEffect.active)
                     {
                         ShowNextStar();
@@ -1488,7 +1488,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
 
     private GameState arrowChangeToState;
     private int pendingTop = 0;
-    private int[] pendingArray = new int[10];
+    private int[] pendingStars = new int[10];
     /// <summary>
     /// Waits one frame, then applies the pending state and runs its side effects. arrowState stays
     /// at the old value until then.
@@ -1528,36 +1528,36 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                         // Buy tutorials in the first chapter show in order: navigator from level
                         // 13, stabiliser from 15, arrow 9 from 17. At most one is checked per
                         // attempt, and each is marked shown even when the item is already owned.
-                        int levelCount = GameVar.levelBig * 30 + GameVar.levelSmall;
-                        if (levelCount >= 13 && !GameVar.IsTutorialBuyShowed(0))
+                        int levelIndex = GameVar.levelBig * Var.MAX_LEVEL_SMALL_COUNT + GameVar.levelSmall;
+                        if (levelIndex >= 13 && !GameVar.IsTutorialBuyShowed(0))
                         {
                             GameVar.SetTutorialBuyShowed(0);
-                            if (GameVar.GetPartsStatus(1) == 0)
+                            if (GameVar.GetPartsStatus(Var.EQUIP_NAVIGATOR_INDEX) == 0)
                             {
                                 panelTutorial.SetActiveRecursively(true);
                                 panelTutorial.transform.Find("panel/btArrow").gameObject.SetActiveRecursively(false);
                                 panelTutorial.transform.Find("panel/btStabiliser").gameObject.SetActiveRecursively(false);
-                                string text = Var.partDesp[1];
+                                string text = Var.partDesp[Var.EQUIP_NAVIGATOR_INDEX];
                                 panelTutorial.transform.Find("Sprite/Label").GetComponent<UILabel>().text = text.Replace("\\n", "\n");
-                                Transform remind = panelTutorial.transform.Find("panel/Hand").transform;
-                                remind.localPosition = new Vector3(remind.localPosition.x, panelTutorial.transform.Find("panel/btNavigator").gameObject.transform.localPosition.y, remind.localPosition.z);
+                                Transform hand = panelTutorial.transform.Find("panel/Hand").transform;
+                                hand.localPosition = new Vector3(hand.localPosition.x, panelTutorial.transform.Find("panel/btNavigator").gameObject.transform.localPosition.y, hand.localPosition.z);
                             }
                         }
-                        else if (levelCount >= 15 && !GameVar.IsTutorialBuyShowed(1))
+                        else if (levelIndex >= 15 && !GameVar.IsTutorialBuyShowed(1))
                         {
                             GameVar.SetTutorialBuyShowed(1);
-                            if (GameVar.GetPartsStatus(2) == 0)
+                            if (GameVar.GetPartsStatus(Var.EQUIP_STABILITY_INDEX) == 0)
                             {
                                 panelTutorial.SetActiveRecursively(true);
                                 panelTutorial.transform.Find("panel/btArrow").gameObject.SetActiveRecursively(false);
                                 panelTutorial.transform.Find("panel/btNavigator").gameObject.SetActiveRecursively(false);
-                                string text = Var.partDesp[2];
+                                string text = Var.partDesp[Var.EQUIP_STABILITY_INDEX];
                                 panelTutorial.transform.Find("Sprite/Label").GetComponent<UILabel>().text = text.Replace("\\n", "\n");
-                                Transform remind = panelTutorial.transform.Find("panel/Hand").transform;
-                                remind.localPosition = new Vector3(remind.localPosition.x, panelTutorial.transform.Find("panel/btStabiliser").gameObject.transform.localPosition.y, remind.localPosition.z);
+                                Transform hand = panelTutorial.transform.Find("panel/Hand").transform;
+                                hand.localPosition = new Vector3(hand.localPosition.x, panelTutorial.transform.Find("panel/btStabiliser").gameObject.transform.localPosition.y, hand.localPosition.z);
                             }
                         }
-                        else if (levelCount >= 17 && !GameVar.IsTutorialBuyShowed(2))
+                        else if (levelIndex >= 17 && !GameVar.IsTutorialBuyShowed(2))
                         {
                             GameVar.SetTutorialBuyShowed(2);
                             if (GameVar.GetArrowStatus(9) == 0)
@@ -1567,8 +1567,8 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                                 panelTutorial.transform.Find("panel/btNavigator").gameObject.SetActiveRecursively(false);
                                 string text = Var.arrowDesp[9];
                                 panelTutorial.transform.Find("Sprite/Label").GetComponent<UILabel>().text = text.Replace("\\n", "\n");
-                                Transform remind = panelTutorial.transform.Find("panel/Hand").transform;
-                                remind.localPosition = new Vector3(remind.localPosition.x, panelTutorial.transform.Find("panel/btArrow").gameObject.transform.localPosition.y, remind.localPosition.z);
+                                Transform hand = panelTutorial.transform.Find("panel/Hand").transform;
+                                hand.localPosition = new Vector3(hand.localPosition.x, panelTutorial.transform.Find("panel/btArrow").gameObject.transform.localPosition.y, hand.localPosition.z);
                             }
                         }
                     }
@@ -1650,25 +1650,25 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
 
         UILabel labelName = panelShowStarEffect.transform.Find("xx").GetComponent<UILabel>();
         UILabel labelValue = panelShowStarEffect.transform.Find("yy").GetComponent<UILabel>();
-        int type = pendingArray[pendingTop - 1];
-        labelName.text = starStrings[type];
-        if (type == STAR_TYPE_9_RING)
+        int starType = pendingStars[pendingTop - 1];
+        labelName.text = starStrings[starType];
+        if (starType == STAR_TYPE_9_RING)
         {
             labelValue.text = "" + GameVar.dataLevel.target9Count;
         } 
-        else if (type == STAR_TYPE_10_RING)
+        else if (starType == STAR_TYPE_10_RING)
         {
             labelValue.text = "" + GameVar.dataLevel.target10Count;
         }
-        else if (type == STAR_TYPE_SCORE)
+        else if (starType == STAR_TYPE_SCORE)
         {
             labelValue.text = "" + GameVar.dataLevel.scoreTarget;
         }
-        else if (type == STAR_TYPE_MISS)
+        else if (starType == STAR_TYPE_MISS)
         {
             labelValue.text = "" + GameVar.dataLevel.missCount;
         }
-        else if (type == STAR_TYPE_HIT_BULLEYE) {
+        else if (starType == STAR_TYPE_HIT_BULLEYE) {
             labelValue.text = "" + GameVar.dataLevel.bullEyeCount;
         }                         
         pendingTop--;
@@ -1761,19 +1761,19 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
 
         Transform oppoInfo = panelVSOnlineGameOver.Find("oppo");
         oppoInfo.gameObject.SetActiveRecursively(true);
-        oppoInfo.Find("level").GetComponent<UILabel>().text = "Lv." + ItemManager.Instance().GetLevel(1);
-        oppoInfo.Find("name").GetComponent<UILabel>().text = ItemManager.Instance().GetName(1);
-        oppoInfo.Find("player/head").GetComponent<UISprite>().spriteName = "head" + ItemManager.Instance().GetIconIndex(1);
+        oppoInfo.Find("level").GetComponent<UILabel>().text = "Lv." + ItemManager.Instance().GetLevel(Var.ID_OPPO);
+        oppoInfo.Find("name").GetComponent<UILabel>().text = ItemManager.Instance().GetName(Var.ID_OPPO);
+        oppoInfo.Find("player/head").GetComponent<UISprite>().spriteName = "head" + ItemManager.Instance().GetIconIndex(Var.ID_OPPO);
 
-        GameObject labelCoins = panelVSOnlineGameOver.Find("rewardBg").gameObject;
-        CoinEffect coinEffect = labelCoins.GetComponent<CoinEffect>();
+        GameObject rewardBg = panelVSOnlineGameOver.Find("rewardBg").gameObject;
+        CoinEffect coinEffect = rewardBg.GetComponent<CoinEffect>();
         // Result 1 sends the reward coins toward the player's label and result 2 toward the
         // opponent. Any other result splits twice the entry fee between both.
-        if (GameVar.gameResult == 1)
+        if (GameVar.gameResult == Var.PVP_RESULT_WIN)
         {
             coinEffect.Init(true, GameVar.RewardCoin, 2.5f, false, labelGetCoins, null, true, false);
         }
-        else if (GameVar.gameResult == 2)
+        else if (GameVar.gameResult == Var.PVP_RESULT_LOSE)
         {
             coinEffect.Init(true, GameVar.RewardCoin, 2.5f, false, null, oppoInfo, false, true);
         }
@@ -1781,7 +1781,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
         {
             coinEffect.Init(true, GameVar.EntryFee * 2, 2.5f, false, labelGetCoins, oppoInfo, true, true);
         }
-        TweenScale gameOverTween = labelCoins.GetComponent<TweenScale>();
+        TweenScale gameOverTween = rewardBg.GetComponent<TweenScale>();
         gameOverTween.ResetToBeginning();
         gameOverTween.PlayForward();
     }
@@ -1813,23 +1813,23 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
     public void UpdateAdjustMagnify()
     {
         textMagnifyDistance.text = string.Format("{0:N2}", magnifyGlass.magDis);
-        int i = GameVar.GetMagnifyIndex();
+        int zoom = GameVar.GetMagnifyIndex();
         // Maps magnifier index -1 to 4 onto the zoom factors 0, 1, 2, 4, 8 and 16 shown on the
         // label.
-        if (i == -1) {
-            i = 0;
-        } else if (i == 0) {
-            i = 1;
-        } else if (i == 1) {
-            i = 2;
-        } else if (i == 2) {
-            i = 4;
-        } else if (i == 3) {
-            i = 8;
-        } else if (i == 4) {
-            i = 16;
+        if (zoom == -1) {
+            zoom = 0;
+        } else if (zoom == 0) {
+            zoom = 1;
+        } else if (zoom == 1) {
+            zoom = 2;
+        } else if (zoom == 2) {
+            zoom = 4;
+        } else if (zoom == 3) {
+            zoom = 8;
+        } else if (zoom == 4) {
+            zoom = 16;
         }
-        textMagnifyDesp.text = string.Format("target: {0:N2}  magnify:{1:D}x", targetTransform.transform.position.z, i);
+        textMagnifyDesp.text = string.Format("target: {0:N2}  magnify:{1:D}x", targetTransform.transform.position.z, zoom);
     }
 
 	private void ShowTextEffect() {
@@ -1838,23 +1838,23 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
 		textInfo.alpha = 0;
 		textInfo.transform.localPosition = new Vector3 (0, 200, 0);
 		TweenAlpha ta = textInfo.GetComponent<TweenAlpha> ();
-		UITweener ut = TweenAlpha.Begin (textInfo.gameObject, 0.2f, 1);
+		UITweener fadeIn = TweenAlpha.Begin (textInfo.gameObject, 0.2f, 1);
 		// After a 0.2 s fade-in, the text is reset to y=200 and rises to 270 after a 0.4 s delay.
 		// ShowTextEffect2 fades it out at 0.7 s.
-		ut.AddOnFinished (delegate {
+		fadeIn.AddOnFinished (delegate {
 			textInfo.transform.localPosition = new Vector3 (0, 200, 0);
-			UITweener ut1 = TweenPosition.Begin (textInfo.gameObject, 0.3f, new Vector3 (0, 270, 0));
-			ut1.delay = 0.4f;
+			UITweener rise = TweenPosition.Begin (textInfo.gameObject, 0.3f, new Vector3 (0, 270, 0));
+			rise.delay = 0.4f;
         }
 		);
 		base.Invoke ("ShowTextEffect2", 0.7f);
 	}
 
 	private void ShowTextEffect2() {
-		UITweener ut = TweenAlpha.Begin (textInfo.gameObject, 0.2f, 0);
+		UITweener fadeOut = TweenAlpha.Begin (textInfo.gameObject, 0.2f, 0);
 		// Clears callbacks left by the fade-in so the move step does not run again when the
 		// fade-out ends.
-		ut.onFinished.Clear ();
+		fadeOut.onFinished.Clear ();
 	}
     
     public void OnButtonClick(int buttonId)
@@ -1881,16 +1881,16 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                 ShowScoreBoard(true);
                 break;
             case ButtonIds.BUTTON_HEAD_MINE:
-                dialogProfile.Init(0, null);
+                dialogProfile.Init(Var.ID_SELF, null);
                 dialogProfile.gameObject.SetActiveRecursively(true);
                 break;
             case ButtonIds.BUTTON_HEAD_OPPO:
-                dialogProfile.Init(1, null);
+                dialogProfile.Init(Var.ID_OPPO, null);
                 dialogProfile.gameObject.SetActiveRecursively(true);
                 break;
             case ButtonIds.BUTTON_VSONLINE_CHAT: 
                 if (Application.platform == RuntimePlatform.Android) {
-                    Platform.ShowOriginalDialog(501);
+                    Platform.ShowOriginalDialog(Var.DIALOG_ORIGINAL_CHAT);
                 } else {
                     Platform.Instance().TextMessage("hello~");
                 }
@@ -1913,7 +1913,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                     if (GameVar.gameMode == GameMode.Single) {
                         // The event id encodes the level as 5000 plus levelBig * 30 plus
                         // levelSmall.
-                        Platform.FlurryLogEvent(5000 + (GameVar.levelBig * 30) + GameVar.levelSmall);
+                        Platform.FlurryLogEvent(Var.EVENT_LEVEL_BUY_ONE_MORE + (GameVar.levelBig * Var.MAX_LEVEL_SMALL_COUNT) + GameVar.levelSmall);
                     }
                 }
                 else
@@ -1945,8 +1945,8 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                     GameVar.gameMode = GameMode.Single;
                 }
                 GameVar.levelSmall = smalllevel;
-                GameHelper.NEXTSCENE = 3;
-                Application.LoadLevel(0);
+                GameHelper.NEXTSCENE = GameHelper.SCENE_GAME;
+                Application.LoadLevel(GameHelper.SCENE_LOADING);
                 break;
             case ButtonIds.BUTTON_GAMEOVER_RETRY:
                 ShowPanel(Panels.PANEL_GAME_OVER, false);
@@ -1961,28 +1961,28 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                 break;
             case ButtonIds.BUTTON_GAMEOVER_MENU:
                 ShowPanel(Panels.PANEL_GAME_OVER, false);
-                GameHelper.NEXTSCENE = 2;
-                Application.LoadLevel(0);
+                GameHelper.NEXTSCENE = GameHelper.SCENE_LEVEL;
+                Application.LoadLevel(GameHelper.SCENE_LOADING);
                 break;
             case ButtonIds.BUTTON_GAMEPAUSED_MENU:
                 ShowPanel(Panels.PANEL_GAME_PAUSED, false);
-                GameHelper.menuButtonClickId = 0;
-                GameHelper.NEXTSCENE = 2;
-                Application.LoadLevel(0);
+                GameHelper.menuButtonClickId = GameHelper.PANEL_LEVEL;
+                GameHelper.NEXTSCENE = GameHelper.SCENE_LEVEL;
+                Application.LoadLevel(GameHelper.SCENE_LOADING);
                 break;
             case ButtonIds.BUTTON_BUYARROW0:
                 panelBuyArrow.SetActiveRecursively(true);
                 // Marks each owned arrow 1 to 9 with a light and each unowned one with an add
                 // badge. Missing child buttons are skipped.
-                for (int i = 1; i < 10; i++)
+                for (int i = 1; i < Var.MAX_ARROWTYPE_COUNT; i++)
                 {
                     Transform child = panelBuyArrow.transform.Find("btArrow" + i);
                     if (child == null)
                     {
                         continue;
                     }
-                    int value = GameVar.GetArrowStatus(i);
-                    if (value >= 1)
+                    int arrowStatus = GameVar.GetArrowStatus(i);
+                    if (arrowStatus >= 1)
                     {
                         child.Find("add").gameObject.SetActiveRecursively(false);
                         child.Find("light").gameObject.SetActiveRecursively(true);
@@ -2005,11 +2005,11 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
             case ButtonIds.BUTTON_BUYARROW9:
                 // The arrow index is the offset from BUTTON_BUYARROW0. An owned arrow is equipped
                 // at once; an unowned one opens a buy warning.
-                int status = (int)buttonIds - (int)ButtonIds.BUTTON_BUYARROW0;
-                if (GameVar.GetArrowStatus(status) >= 1)
+                int arrowIndex = (int)buttonIds - (int)ButtonIds.BUTTON_BUYARROW0;
+                if (GameVar.GetArrowStatus(arrowIndex) >= 1)
                 {
-                    GameVar.SetEquipStatus(1, status, 2);
-                    playerAiming.ChangeArrowIndex(status);
+                    GameVar.SetEquipStatus(1, arrowIndex, 2);
+                    playerAiming.ChangeArrowIndex(arrowIndex);
                     panelBuyArrow.SetActiveRecursively(false);
                     ShowEffectStatus();
                     if (panelSuggestArrow != null) {
@@ -2048,7 +2048,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                 ShowEffectStatus();
                 break;
             case ButtonIds.BUTTON_NAVIGATOR:
-                if (GameVar.GetPartsStatus(1) >= 1)
+                if (GameVar.GetPartsStatus(Var.EQUIP_NAVIGATOR_INDEX) >= 1)
                 {
                     playerAiming.SetHasEquipNavigator(true);
                     ShowEffectStatus();
@@ -2060,7 +2060,7 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                 }
                 break;
             case ButtonIds.BUTTON_STABILISER:
-                if (GameVar.GetPartsStatus(2) >= 1)
+                if (GameVar.GetPartsStatus(Var.EQUIP_STABILITY_INDEX) >= 1)
                 {
                     playerAiming.SetHasEquipStabilizer(true);
                     ShowEffectStatus();
@@ -2076,8 +2076,8 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                 panelBuyArrow.SetActiveRecursively(false);
                 if (warnType == WARN_TYPE_TUTORIAL)
                 {
-                    GameHelper.NEXTSCENE = 1;
-                    Application.LoadLevel(0);
+                    GameHelper.NEXTSCENE = GameHelper.SCENE_MENU;
+                    Application.LoadLevel(GameHelper.SCENE_LOADING);
                 }
                 break;
             case ButtonIds.BUTTON_GAMEOVER_COIN:
@@ -2095,23 +2095,23 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                 SetMusicButtonStatus(soundOn);
                 break;
             case ButtonIds.BUTTON_GAMEOVER_SHOP:
-                GameHelper.shopFrom = 3;
-                GameHelper.NEXTSCENE = 2;
-                GameHelper.menuButtonClickId = 2;
+                GameHelper.shopFrom = GameHelper.SCENE_GAME;
+                GameHelper.NEXTSCENE = GameHelper.SCENE_LEVEL;
+                GameHelper.menuButtonClickId = GameHelper.PANEL_SHOP;
                 if (!isGameWin) {
                     GameHelper.shopArrowIndex = 1;
-                    GameHelper.shopButtonId = 1;
+                    GameHelper.shopButtonId = Var.BUTTON_ARROW;
                 } else {
                     GameHelper.shopBowIndex = 1;
-                    GameHelper.shopButtonId = 0;
+                    GameHelper.shopButtonId = Var.BUTTON_BOW;
                 }
-                Application.LoadLevel(0);
+                Application.LoadLevel(GameHelper.SCENE_LOADING);
                 break;
             case ButtonIds.BUTTON_VSONLINE_BACK:
-				NetManager.Instance().Leave(2);
-				GameHelper.menuButtonClickId = 7;
-				GameHelper.NEXTSCENE = 2;
-			    Application.LoadLevel(0);
+				NetManager.Instance().Leave(Var.PVP_LEAVE_AFTER_GAME);
+				GameHelper.menuButtonClickId = GameHelper.PANEL_VS_ONLINE;
+				GameHelper.NEXTSCENE = GameHelper.SCENE_LEVEL;
+			    Application.LoadLevel(GameHelper.SCENE_LOADING);
                 break;
             case ButtonIds.BUTTON_VSONLINE_REMATCH:
                 if (GameVar.GetUserCoins() >= GameVar.EntryFee)
@@ -2128,11 +2128,11 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                 ShowPanel(Panels.PANEL_PURCHASE, true);
                 break;
             case ButtonIds.BUTTON_VSONLINE_SHOP:
-                GameHelper.menuButtonClickId = 2;
-                GameHelper.shopButtonId = 0;
+                GameHelper.menuButtonClickId = GameHelper.PANEL_SHOP;
+                GameHelper.shopButtonId = Var.BUTTON_BOW;
                 GameHelper.shopBowIndex = 1;
-                GameHelper.NEXTSCENE = 2;
-                Application.LoadLevel(0);
+                GameHelper.NEXTSCENE = GameHelper.SCENE_LEVEL;
+                Application.LoadLevel(GameHelper.SCENE_LOADING);
                 break;
             case ButtonIds.BUTTON_VSONLINE_ACCEPT:
                 NetManager.Instance().Accept(true);
@@ -2156,10 +2156,10 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                 ShowPanel(Panels.PANEL_WARNING, false);
                 if (warnType == WARN_TYPE_NAVIGATOR)
                 {
-                    if (GameVar.GetUserCoins() >= Var.partsPrices[1])
+                    if (GameVar.GetUserCoins() >= Var.partsPrices[Var.EQUIP_NAVIGATOR_INDEX])
                     {
-                        GameVar.SaveCoins(-Var.partsPrices[1]);
-                        GameVar.SetEquipStatus(2, 1, 2);
+                        GameVar.SaveCoins(-Var.partsPrices[Var.EQUIP_NAVIGATOR_INDEX]);
+                        GameVar.SetEquipStatus(2, Var.EQUIP_NAVIGATOR_INDEX, 2);
                         playerAiming.SetHasEquipNavigator(true);
                         ShowEffectStatus();
                         Platform.FlurryLogEvent(4000);
@@ -2170,10 +2170,10 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                     }
                 }
                 else if (warnType == WARN_TYPE_STABILIZER) {
-                    if (GameVar.GetUserCoins() >= Var.partsPrices[2])
+                    if (GameVar.GetUserCoins() >= Var.partsPrices[Var.EQUIP_STABILITY_INDEX])
                     {
-                        GameVar.SaveCoins(-Var.partsPrices[2]);
-                        GameVar.SetEquipStatus(2, 2, 2);
+                        GameVar.SaveCoins(-Var.partsPrices[Var.EQUIP_STABILITY_INDEX]);
+                        GameVar.SetEquipStatus(2, Var.EQUIP_STABILITY_INDEX, 2);
                         playerAiming.SetHasEquipStabilizer(true);
                         ShowEffectStatus();
                         Platform.FlurryLogEvent(4001);
@@ -2184,18 +2184,18 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                         ShowPanel(Panels.PANEL_PURCHASE, true);
                     }
                 } else if (warnType >= (WARN_TYPE_SHOP_EQUIP + 1) && warnType <= (WARN_TYPE_SHOP_EQUIP + 9)) {
-                    int tempIndex = (warnType - (WARN_TYPE_SHOP_EQUIP + 1)) + 1;
-                    if (GameVar.GetUserCoins() >= Var.arrowPrices[tempIndex])
+                    int buyArrowIndex = (warnType - (WARN_TYPE_SHOP_EQUIP + 1)) + 1;
+                    if (GameVar.GetUserCoins() >= Var.arrowPrices[buyArrowIndex])
                     {
-                        GameVar.SaveCoins(-Var.arrowPrices[tempIndex]);
-                        GameVar.SetEquipStatus(1, tempIndex, 2);
-						playerAiming.ChangeArrowIndex(tempIndex);
+                        GameVar.SaveCoins(-Var.arrowPrices[buyArrowIndex]);
+                        GameVar.SetEquipStatus(1, buyArrowIndex, 2);
+						playerAiming.ChangeArrowIndex(buyArrowIndex);
                         panelBuyArrow.SetActiveRecursively(false);
                         ShowEffectStatus();
                         if (panelSuggestArrow != null) {
                             panelSuggestArrow.SetActiveRecursively(false);
                         }
-                        Platform.FlurryLogEvent(3020 + tempIndex);
+                        Platform.FlurryLogEvent(Var.EVNET_SHOP_ARROW + buyArrowIndex);
                     }
                     else
                     {
@@ -2204,28 +2204,28 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                 }
                 else if (warnType == WARN_TYPE_TUTORIAL)
                 {
-                    GameHelper.NEXTSCENE = 1;
-                    Application.LoadLevel(0);
+                    GameHelper.NEXTSCENE = GameHelper.SCENE_MENU;
+                    Application.LoadLevel(GameHelper.SCENE_LOADING);
                 }
                 else if (warnType == WARN_TYPE_SHOP_BOW)
                 {
-                    GameHelper.shopFrom = 3;
-                    GameHelper.menuButtonClickId = 2;
-                    int tempIndex = 1;
+                    GameHelper.shopFrom = GameHelper.SCENE_GAME;
+                    GameHelper.menuButtonClickId = GameHelper.PANEL_SHOP;
+                    int shopBowIndex = 1;
                     // Sends the shop to the first bow from 1 to 6 whose range, plus 0.1, reaches
                     // the target. If none does, it uses bow 1.
-                    for (int i = 1; i < 7; i++)
+                    for (int i = 1; i < Var.MAX_BOWTYPE_COUNT; i++)
                     {
                         if (Var.bowDistance[i] + 0.1f >= targetTransform.position.z)
                         {
-                            tempIndex = i;
+                            shopBowIndex = i;
                             break;
                         }
                     }
-                    GameHelper.shopButtonId = 0;
-                    GameHelper.shopBowIndex = tempIndex;
-                    GameHelper.NEXTSCENE = 2;
-                    Application.LoadLevel(0);
+                    GameHelper.shopButtonId = Var.BUTTON_BOW;
+                    GameHelper.shopBowIndex = shopBowIndex;
+                    GameHelper.NEXTSCENE = GameHelper.SCENE_LEVEL;
+                    Application.LoadLevel(GameHelper.SCENE_LOADING);
                 }
                 else if (warnType == WARN_TYPE_OFFLINE)
                 {
@@ -2233,16 +2233,16 @@ public partial class GameController : MonoBehaviour, InputDelegate, OnButtonClic
                     // result, 2 after.
                     if (GameVar.gameResult == -1)
                     {
-                        NetManager.Instance().Leave(1);
+                        NetManager.Instance().Leave(Var.PVP_LEAVE_IN_GAME);
                     }
                     else
                     {
-                        NetManager.Instance().Leave(2);
+                        NetManager.Instance().Leave(Var.PVP_LEAVE_AFTER_GAME);
                     }
                     GameVar.SetScenePlayCount(sceneCurrentIndex);
-                    GameHelper.menuButtonClickId = 7;
-                    GameHelper.NEXTSCENE = 2;
-                    Application.LoadLevel(0);
+                    GameHelper.menuButtonClickId = GameHelper.PANEL_VS_ONLINE;
+                    GameHelper.NEXTSCENE = GameHelper.SCENE_LEVEL;
+                    Application.LoadLevel(GameHelper.SCENE_LOADING);
                 }
                 break;
         }
