@@ -256,9 +256,9 @@ public class CameraMove : MonoBehaviour {
 					// value is measured from flyingEffect0Ratio, the last value recorded by the
 					// fixed shot below, so the blend toward cameraPos[1] starts where the fixed
 					// shot left off.
-					float c = MathUtil.ClampScale (value, this.flyingEffect0Ratio,1f, 0f,1f);
-					this.transform.position = Vector3.Lerp (cameraPos [0], cameraPos [1], c);
-					this.transform.LookAt (playerAiming.getLastAimDirection ());
+					float blend = MathUtil.ClampScale (value, this.flyingEffect0Ratio,1f, 0f,1f);
+					this.transform.position = Vector3.Lerp (cameraPos [0], cameraPos [1], blend);
+					this.transform.LookAt (playerAiming.GetLastAimPosition ());
 
 					// 调整时间速率
 					float distance = Mathf.Abs(targetTransform.position.z + 0.4f - arrowTransform.position.z)/4f;
@@ -266,7 +266,7 @@ public class CameraMove : MonoBehaviour {
 					Time.timeScale = timeScaleValue;
 				} else {
 					this.transform.position = cameraPos [0];
-					this.transform.LookAt (playerAiming.getLastAimDirection());
+					this.transform.LookAt (playerAiming.GetLastAimPosition());
 					// 调整时间速率
 					float distance = Mathf.Abs(this.transform.position.z - 0.22f - arrowTransform.position.z)/4f;
 					float timeScaleValue = this.gameSpeedCurve0.Evaluate(distance);
@@ -288,15 +288,15 @@ public class CameraMove : MonoBehaviour {
 				if (value > 0.9f || 
 					(this.transform.position.z > targetTransform.position.z/2f && 
 						this.transform.position.z + 1.4f <= arrowTransform.position.z)) {
-					float c = MathUtil.ClampScale (value,this.flyingEffect0Ratio, 1f, 0f,1f);
-					this.transform.position = Vector3.Lerp (cameraPos [0], cameraPos [1], c);
-					this.transform.rotation = Quaternion.Lerp (this.transform.rotation, Quaternion.LookRotation (playerAiming.getLastAimDirection () - this.transform.position), 0.2f);
+					float blend = MathUtil.ClampScale (value,this.flyingEffect0Ratio, 1f, 0f,1f);
+					this.transform.position = Vector3.Lerp (cameraPos [0], cameraPos [1], blend);
+					this.transform.rotation = Quaternion.Lerp (this.transform.rotation, Quaternion.LookRotation (playerAiming.GetLastAimPosition () - this.transform.position), 0.2f);
 
 				}
 				else {
 					this.flyingEffect0Ratio = value;
 					this.transform.position = cameraPos [0];
-					this.transform.LookAt (playerAiming.getLastAimDirection());
+					this.transform.LookAt (playerAiming.GetLastAimPosition());
 				}
 				break;
 			case 1:
@@ -344,9 +344,9 @@ public class CameraMove : MonoBehaviour {
 
 		for (int i = 1; i < keyPoints.Length; i++) {
 			if (ratio <= keyPoints[i]) {
-				float temp = MathUtil.ClampScale(ratio, keyPoints[i - 1], keyPoints[i], 0, 1);
-				this.transform.position = Vector3.Lerp(cameraPos[i - 1], cameraPos[i], temp);
-				this.transform.rotation = Quaternion.Lerp(cameraQuaternions[i - 1], cameraQuaternions[i], temp);
+				float blend = MathUtil.ClampScale(ratio, keyPoints[i - 1], keyPoints[i], 0, 1);
+				this.transform.position = Vector3.Lerp(cameraPos[i - 1], cameraPos[i], blend);
+				this.transform.rotation = Quaternion.Lerp(cameraQuaternions[i - 1], cameraQuaternions[i], blend);
 				return;
 			}
 		}

@@ -8,12 +8,12 @@ using UnityEngine;
 public class LoopAnimation : MonoBehaviour
 {
 	private string animationStart;
-	private string animationName;
+	private string animationLoop;
 
 	public void SetAnimationNames(String animationStart, String animationLoop)
 	{
 		this.animationStart = animationStart;
-		this.animationName = animationLoop;
+		this.animationLoop = animationLoop;
 		animation.Play(animationStart);
 	}
 
@@ -21,7 +21,7 @@ public class LoopAnimation : MonoBehaviour
 	{
 		if (!animation.IsPlaying(animationStart))
 		{
-			animation.CrossFade(animationName);
+			animation.CrossFade(animationLoop);
 		}
 	}
 }

@@ -10,7 +10,7 @@ public class MagnifyGlass : MonoBehaviour
 
 	private Camera 		m_MainCamera;
 	private	Vector3		tMainPos;
-	private	Vector3		tempPos;
+	private	Vector3		centerPos;
 
 	// Use this for initialization
 	void Start () {
@@ -59,7 +59,7 @@ public class MagnifyGlass : MonoBehaviour
 		}
 		m_MagnifyingCamera.gameObject.SetActiveRecursively(true);
 
-		tempPos			= m_MagnifierCenter.position; 
+		centerPos			= m_MagnifierCenter.position; 
 		tMainPos 			= m_MagnifierCenter.position; 
 		// The centre is projected through the main camera and re-cast at the target's z, used as
 		// the depth for ScreenToWorldPoint.
@@ -71,11 +71,10 @@ public class MagnifyGlass : MonoBehaviour
 		// crosses y=0. For example, with y values 2 and -2, t=0.5 and the midpoint is used.
 		if(tMainPos.y < 0)
 		{
-			Vector3 tt = Vector3.Lerp(tempPos, tMainPos, tempPos.y/(tempPos.y-tMainPos.y)); 
-			tMainPos = tt; 
+			tMainPos = Vector3.Lerp(centerPos, tMainPos, centerPos.y/(centerPos.y-tMainPos.y)); 
 		}
 		
-		Vector3 v_dir = (tMainPos - tempPos).normalized;
+		Vector3 v_dir = (tMainPos - centerPos).normalized;
 		// The camera sits magDis back along the ray and looks along it.
 		m_MagnifyingCamera.transform.position	= tMainPos - magDis*v_dir;
 		m_MagnifyingCamera.transform.rotation	= Quaternion.LookRotation(v_dir);

@@ -8,7 +8,7 @@ public class Particle2D : MonoBehaviour
 	
 	private bool bPrepared;
 	
-	private long d;
+	private long timeSinceSpawn;
 	
 	public GameObject particlePrefab;
 	
@@ -81,13 +81,13 @@ public class Particle2D : MonoBehaviour
 			}
 		}
 		
-		d+=timeSpan;
+		timeSinceSpawn+=timeSpan;
 		
 		// Spawns one element per frequency ms owed, carrying the remainder; with 100 ms and a 250
 		// ms step, two spawn and 50 ms carry over.
-		while (d >= frequency)
+		while (timeSinceSpawn >= frequency)
 		{
-			d -= frequency;
+			timeSinceSpawn -= frequency;
 
 			var e=Alloc();
 			// Alloc returns null once cap elements are live, so spawns beyond cap are dropped.
@@ -123,14 +123,14 @@ public class Particle2D : MonoBehaviour
 		return elements[index];
 	}
 
-	private void ShowElement(GameObject xx)
+	private void ShowElement(GameObject elementObject)
 	{
-		xx.transform.parent=transform;
-		xx.transform.position=Vector3.zero;
-		xx.transform.rotation=Quaternion.identity;
-		float scale=UnityEngine.Random.value * (maxRadius - minRadius) + minRadius;
-		xx.transform.localScale=new Vector3(scale,scale,scale);
-		var e=xx.GetComponent<Element>();
+		elementObject.transform.parent=transform;
+		elementObject.transform.position=Vector3.zero;
+		elementObject.transform.rotation=Quaternion.identity;
+		float elementScale=UnityEngine.Random.value * (maxRadius - minRadius) + minRadius;
+		elementObject.transform.localScale=new Vector3(elementScale,elementScale,elementScale);
+		var e=elementObject.GetComponent<Element>();
 		e.angle=UnityEngine.Random.value*360;
 		e.deltaAngle=(UnityEngine.Random.value-0.5f)*4;
 	}
@@ -138,19 +138,18 @@ public class Particle2D : MonoBehaviour
 	public Element CreateElement()
 	{
 
-		var element=Instantiate(particlePrefab) as GameObject;
-		var _particle=element.GetComponent<Element>();
+		var elementObject=Instantiate(particlePrefab) as GameObject;
 
-		return _particle;
+		return elementObject.GetComponent<Element>();
 	}
 	
 	public void DeleteAt(int i)
 	{
-		var t=elements[i];
+		var deadElement=elements[i];
 		// Swaps the dead element with the last live one and shrinks the count, keeping live ones
 		// packed and id equal to slot.
 		elements[i]=elements[--elementCount];
-		elements[elementCount]=t;
+		elements[elementCount]=deadElement;
 		elements[i].id=i;
 		elements[elementCount].gameObject.SetActiveRecursively(false);
 		elements[elementCount].id=elementCount;

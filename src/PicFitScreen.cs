@@ -9,10 +9,10 @@ public class PicFitScreen : MonoBehaviour {
             GlobalDefine.init();
         flag = true;
         // Each axis is scaled on its own, e.g. x 100 at screenScale.x 1.5 becomes 150.
-        float allPerlX = (float)guiTexture.pixelInset.x * GlobalDefine.screenScale.x;
-        float allPerlY = (float)guiTexture.pixelInset.y * GlobalDefine.screenScale.y;
-        float allPerlW = (float)guiTexture.pixelInset.width * GlobalDefine.screenScale.x;
-        float allPerlH = (float)guiTexture.pixelInset.height * GlobalDefine.screenScale.y;
-        guiTexture.pixelInset = new Rect(allPerlX, allPerlY, allPerlW, allPerlH);
+        float insetX = guiTexture.pixelInset.x * GlobalDefine.screenScale.x;
+        float insetY = guiTexture.pixelInset.y * GlobalDefine.screenScale.y;
+        float insetWidth = guiTexture.pixelInset.width * GlobalDefine.screenScale.x;
+        float insetHeight = guiTexture.pixelInset.height * GlobalDefine.screenScale.y;
+        guiTexture.pixelInset = new Rect(insetX, insetY, insetWidth, insetHeight);
 	}
 }

@@ -57,14 +57,14 @@ public class PlayerAiming : MonoBehaviour
 
 	private Vector3 targetAimPosition;
 	private Vector3 targetAimAdjustPosition;
-	private Vector3 targetAimSpeed;
+	private Vector3 missDriftVelocity;
 
 	private Vector3 startArrowPosition;
 	private Vector3 targetOffset = new Vector3 (0.01f, 0.03f, 1.0f);
 
 	private float timer = 0.0f;
 
-	private float timerxxx = 0.0f;
+	private float connectionTimer = 0.0f;
 
 	private float arrowYOffset = 0.0f;
 
@@ -310,7 +310,7 @@ public class PlayerAiming : MonoBehaviour
 			    if (this.score == -1) {
 				    if (this.arrowTransform.position.y > 0) {
 					    this.arrowTransform.position = this.arrowTransform.position
-						    + Time.deltaTime * targetAimSpeed;
+						    + Time.deltaTime * missDriftVelocity;
 					    arrowFollowSecondRotator.enabled = true;
 				    } else {
 					    arrowFollowSecondRotator.enabled = false;
@@ -369,13 +369,13 @@ public class PlayerAiming : MonoBehaviour
 		// angles, type 2 fires. With no packet the bow sways at random.
 		if (GameVar.gameMode == GameMode.VsOnline && !GameVar.isMyTurn) {
 			if (GameVar.pvpType == -1) {
-				float a = this.aimVelocityLength * 0.5f / 20;
-				this.aimTargetVelocity = new Vector3 (UnityEngine.Random.Range (-a, a), UnityEngine.Random.Range (-a, a), 0);
+				float velocityIdle = this.aimVelocityLength * 0.5f / 20;
+				this.aimTargetVelocity = new Vector3 (UnityEngine.Random.Range (-velocityIdle, velocityIdle), UnityEngine.Random.Range (-velocityIdle, velocityIdle), 0);
 				this.UpdateArrowDirection(0.5f);
-			} else if (GameVar.pvpType == 1) {
+			} else if (GameVar.pvpType == Var.PVP_TYPE_AIMING) {
 				ChangeArrowIndex (GameVar.pvpArrowIndex);
 				transform.localEulerAngles = Vector3.Lerp (transform.localEulerAngles, GameVar.pvpAimPos, Time.deltaTime);
-			} else if (GameVar.pvpType == 2) {
+			} else if (GameVar.pvpType == Var.PVP_TYPE_SHOOT) {
 				ChangeArrowIndex (GameVar.pvpArrowIndex);
 				StartFire ();
 			}
@@ -419,7 +419,7 @@ public class PlayerAiming : MonoBehaviour
 						if (now - lastUploadAimingTime > 10000 * 100) {	// Upload aiming from client, per 100ms
 							lastUploadAimingTime = now;
 
-							NetManager.Instance().Pvp (transform.localEulerAngles, GameVar.roundIndex, 1, equipArrowIndex);
+							NetManager.Instance().Pvp (transform.localEulerAngles, GameVar.roundIndex, Var.PVP_TYPE_AIMING, equipArrowIndex);
 						}
 					}
 			    }
@@ -439,7 +439,7 @@ public class PlayerAiming : MonoBehaviour
 						if (now - lastUploadAimingTime > 10000 * 100) {	// Upload aiming from client, per 100ms
 							lastUploadAimingTime = now;
 
-							NetManager.Instance().Pvp (transform.localEulerAngles, GameVar.roundIndex, 1, equipArrowIndex);
+							NetManager.Instance().Pvp (transform.localEulerAngles, GameVar.roundIndex, Var.PVP_TYPE_AIMING, equipArrowIndex);
 						}
 					}
 			    }
@@ -459,8 +459,8 @@ public class PlayerAiming : MonoBehaviour
 
 	private void RecordTouchStartPosition ()
 	{
-		Vector3 up = Input.mousePosition;
-		touchInitPos.Set (up.x, up.y, 0);
+		Vector3 mousePos = Input.mousePosition;
+		touchInitPos.Set (mousePos.x, mousePos.y, 0);
 		aimTargetVelocity.Set (0, 0, 0);
 		aimVelocity.Set (0, 0, 0);
 	}
@@ -474,36 +474,36 @@ public class PlayerAiming : MonoBehaviour
 				this.gameController.arrowState == GameState.Touching) {
 				this.timer += Time.deltaTime;
 					
-				float newValue = TIME_TOTAL - this.timer;
-				newValue = Mathf.Clamp (newValue, 0f, TIME_TOTAL);
+				float timeLeft = TIME_TOTAL - this.timer;
+				timeLeft = Mathf.Clamp (timeLeft, 0f, TIME_TOTAL);
 					
-				this.spriteTimeCountingDown.fillAmount = newValue / TIME_TOTAL;
+				this.spriteTimeCountingDown.fillAmount = timeLeft / TIME_TOTAL;
 
-				this.spriteTimeCountingDownVs.fillAmount = newValue / TIME_TOTAL;
+				this.spriteTimeCountingDownVs.fillAmount = timeLeft / TIME_TOTAL;
 		
-				if (newValue < 1) {
+				if (timeLeft < 1) {
 					// The "#.0" format drops the leading zero, so 0.5 would show as ".5"; the '0'
 					// is put back by hand.
-					this.textTimeCountingDownVs.text = '0' + string.Format ("{0:#.0}", newValue);
+					this.textTimeCountingDownVs.text = '0' + string.Format ("{0:#.0}", timeLeft);
 				} else {
-					this.textTimeCountingDownVs.text = string.Format ("{0:#.0}", newValue);
+					this.textTimeCountingDownVs.text = string.Format ("{0:#.0}", timeLeft);
 				}
 			}
 
-			timerxxx += Time.deltaTime;
+			connectionTimer += Time.deltaTime;
 
 			// Network is too slow
-			if ((GameVar.gameResult == -1 && timerxxx > 70f) || !Platform.IsNetworkAccess ()) {
+			if ((GameVar.gameResult == -1 && connectionTimer > Var.TIME_LOST_CONNECTION) || !Platform.IsNetworkAccess ()) {
 				LogUtils.w ("====== lost connection:! ======");
 
 				Platform.checkNetwork = true;
-				Platform.ShowToast (112);
+				Platform.ShowToast (Var.TOAST_ID_LOST_CONNECTION);
 				
 				NetConnect.Instance ().Close_Connection (true);
 				NetManager.Instance ().Connect (false);
 
-				GameHelper.NEXTSCENE = 1;
-				Application.LoadLevel (0);
+				GameHelper.NEXTSCENE = GameHelper.SCENE_MENU;
+				Application.LoadLevel (GameHelper.SCENE_LOADING);
 			
 				return;
 			}
@@ -527,15 +527,15 @@ public class PlayerAiming : MonoBehaviour
 			case GameState.Touching:
 				this.timer += Time.deltaTime;
 				
-				float newValue = TIME_TOTAL - this.timer;
-				newValue = Mathf.Clamp (newValue, 0f, TIME_TOTAL);
+				float timeLeft = TIME_TOTAL - this.timer;
+				timeLeft = Mathf.Clamp (timeLeft, 0f, TIME_TOTAL);
 				
-				this.spriteTimeCountingDown.fillAmount = newValue / TIME_TOTAL;
+				this.spriteTimeCountingDown.fillAmount = timeLeft / TIME_TOTAL;
 
-				if (newValue < 1) {
-					this.textTimeCountingDown.text = '0' + string.Format ("{0:#.0}", newValue);
+				if (timeLeft < 1) {
+					this.textTimeCountingDown.text = '0' + string.Format ("{0:#.0}", timeLeft);
 				} else {
-					this.textTimeCountingDown.text = string.Format ("{0:#.0}", newValue);
+					this.textTimeCountingDown.text = string.Format ("{0:#.0}", timeLeft);
 				}
 				break;
 		}
@@ -600,7 +600,7 @@ public class PlayerAiming : MonoBehaviour
 		isOpponentTurn = false;
 		timer_vsonline = 0;
 		timer = 0;
-		timerxxx = 0;
+		connectionTimer = 0;
 
 		textConnectionIsSlow.SetActiveRecursively(false);
 
@@ -609,17 +609,17 @@ public class PlayerAiming : MonoBehaviour
 		this.DestroyAndDestoryArrows ();
 
 		if (GameVar.gameMode == GameMode.VsOnline) {
-			this.TIME_TOTAL = 25f;
+			this.TIME_TOTAL = Var.TIME_VS_ONLINE;
 		} else {
-			this.TIME_TOTAL = 10f;
+			this.TIME_TOTAL = Var.TIME_NORMAL;
 		}
 	}
 
 	public void DestroyAndDestoryArrows ()
 	{
 		// Destroy all clones
-		foreach (GameObject obj in arrows) {
-			Destroy (obj);
+		foreach (GameObject arrow in arrows) {
+			Destroy (arrow);
 		}
 
 		// Clear arrow list
@@ -710,7 +710,7 @@ public class PlayerAiming : MonoBehaviour
 
 	private Vector3 opponentTargetStartEulerAngle = new Vector3 ();
 
-	private Interpolator opponentTargetInterpolater;
+	private Interpolator opponentTargetInterpolator;
 
 	public AnimationCurve opponentCurve;
 
@@ -755,37 +755,37 @@ public class PlayerAiming : MonoBehaviour
 		if (isOpponentFirstShoot) {
 			CalculateVSTargetAngles (targetAimPos);
 
-			if (opponentTargetInterpolater == null) {
-				opponentTargetInterpolater = Interpolator.CREATE (Interpolator.EaseType.Linear,
+			if (opponentTargetInterpolator == null) {
+				opponentTargetInterpolator = Interpolator.CREATE (Interpolator.EaseType.Linear,
 				                                                  0.0f,
 				                                                  1.0f,
 				                                                  1.0f);
 			}
-			opponentTargetInterpolater.Init (0, 1,
+			opponentTargetInterpolator.Init (0, 1,
 			                                 UnityEngine.Random.value * 3 + 2);
 			// Aiming...
 			gameController.ChangeState (GameState.StartTouching);
 		} else {
 			// Fire last arrow
-			GameObject obj  = Instantiate (arrowObject) as GameObject;
+			GameObject arrow  = Instantiate (arrowObject) as GameObject;
 			posStart = targetAimPos;
 
-			obj.layer = LayerMask.NameToLayer ("Default");
-			obj.GetComponent<TrailRenderer>().time = 0.5f;
+			arrow.layer = LayerMask.NameToLayer ("Default");
+			arrow.GetComponent<TrailRenderer>().time = 0.5f;
 
-			ArrowTypeChanger arrowTypeChanger = obj.GetComponent<ArrowTypeChanger>();
+			ArrowTypeChanger arrowTypeChanger = arrow.GetComponent<ArrowTypeChanger>();
 			arrowTypeChanger.arrows = this.arrowMaterials;
 			arrowTypeChanger.ChangeArrow (equipArrowIndex, false);
 
-			ArrowAuto arrowAuto = obj.GetComponent<ArrowAuto> ();
+			ArrowAuto arrowAuto = arrow.GetComponent<ArrowAuto> ();
 			arrowAuto.SetOnFinished (new EventDelegate (this, "VSAddScore"));
 			// The replayed arrow starts 10 units short of the aim point along the line from the
 			// start position.
 			arrowAuto.Init (gameController, targetTransform, Vector3.Lerp (startArrowPosition, targetAimPos, 1.0f - 10f / (targetAimPos.z - startArrowPosition.z)), targetAimPos, 0.3f);
 			
-			obj.transform.LookAt (targetAimPos);
+			arrow.transform.LookAt (targetAimPos);
 
-			arrows.Add (obj);
+			arrows.Add (arrow);
 		}
 		
 		transform.localEulerAngles = oldAngle;
@@ -803,13 +803,13 @@ public class PlayerAiming : MonoBehaviour
 			gameController.soundManager.PlaySound (SoundIds.SOUND_TARGET);
 		}
 		
-		foreach (GameObject obj in arrows) {
-			if (obj == null) {
+		foreach (GameObject arrow in arrows) {
+			if (arrow == null) {
 				continue;
 			}
 
-			ArrowAuto arrowAuto = obj.GetComponent<ArrowAuto> ();
-			arrowAuto.SetOffset (score, this.targetAimSpeed);
+			ArrowAuto arrowAuto = arrow.GetComponent<ArrowAuto> ();
+			arrowAuto.SetOffset (score, this.missDriftVelocity);
 		}
 
 		if (score != -1) {		// Hit target
@@ -830,8 +830,8 @@ public class PlayerAiming : MonoBehaviour
 			return;
 		}
 		
-		opponentTargetInterpolater.Update ();
-		float i = opponentTargetInterpolater.Get ();
+		opponentTargetInterpolator.Update ();
+		float progress = opponentTargetInterpolator.Get ();
 
 		// Target type 1 has its angles recomputed every frame, so the replayed aim follows that
 		// target.
@@ -842,9 +842,9 @@ public class PlayerAiming : MonoBehaviour
 
 		transform.localEulerAngles = MathUtil.LerpX (opponentTargetStartEulerAngle,
 		                                             opponentTargetEulerAngle,
-		                                             opponentCurve.Evaluate (i));
+		                                             opponentCurve.Evaluate (progress));
 		
-		if (opponentTargetInterpolater.IsCompleted ()) {
+		if (opponentTargetInterpolator.IsCompleted ()) {
 			StartFire ();
 		}
 	}
@@ -852,36 +852,36 @@ public class PlayerAiming : MonoBehaviour
 	private void ArrowClone ()
 	{
 		// Instantiate arrow clone and assign target instance to it
-		GameObject obj  = Instantiate (arrowObject) as GameObject;
+		GameObject arrow  = Instantiate (arrowObject) as GameObject;
 		
-		obj.layer = LayerMask.NameToLayer ("Default");
+		arrow.layer = LayerMask.NameToLayer ("Default");
 
-		obj.transform.position = arrowTransform.position;
-		obj.transform.rotation = arrowTransform.rotation;
+		arrow.transform.position = arrowTransform.position;
+		arrow.transform.rotation = arrowTransform.rotation;
 
-		ArrowTypeChanger arrowTypeChanger = obj.GetComponent<ArrowTypeChanger>();
+		ArrowTypeChanger arrowTypeChanger = arrow.GetComponent<ArrowTypeChanger>();
 		arrowTypeChanger.arrows = this.arrowMaterials;
 		arrowTypeChanger.ChangeArrow (equipArrowIndex, false);
 
-		ArrowAuto arrowAuto = obj.GetComponent<ArrowAuto> ();
+		ArrowAuto arrowAuto = arrow.GetComponent<ArrowAuto> ();
 		arrowAuto.targetTransform = targetTransform;
 		arrowAuto.gameController = gameController;
 		if (GameVar.gameMode == GameMode.Reward || GameVar.gameMode == GameMode.Gift) {
-			arrowAuto.SetOffset (-1, this.targetAimSpeed);
+			arrowAuto.SetOffset (-1, this.missDriftVelocity);
 		} else {
-			arrowAuto.SetOffset (score, this.targetAimSpeed);
+			arrowAuto.SetOffset (score, this.missDriftVelocity);
 		}
 
-		Transform arrowTail = obj.transform.Find ("arrowTail");
-		arrowTail.gameObject.layer = LayerMask.NameToLayer ("Default");
-		arrowTail.position = this.arrowTail.position;
-		arrowTail.rotation = this.arrowTail.rotation;
+		Transform cloneTail = arrow.transform.Find ("arrowTail");
+		cloneTail.gameObject.layer = LayerMask.NameToLayer ("Default");
+		cloneTail.position = this.arrowTail.position;
+		cloneTail.rotation = this.arrowTail.rotation;
 
 		if (arrowTypeChanger.arrowDefault != null) {
 			arrowTypeChanger.arrowDefault.gameObject.layer = LayerMask.NameToLayer ("Default");
 		}
 
-		arrows.Add (obj);
+		arrows.Add (arrow);
 	}
 
 	public Vector3 GetFlyingStartPosition ()
@@ -960,7 +960,7 @@ public class PlayerAiming : MonoBehaviour
 		// with the received point, so both clients land the same arrow.
 		if (GameVar.gameMode == GameMode.VsOnline) {
 			if (GameVar.isMyTurn) {
-				NetManager.Instance ().Pvp (targetAimAdjustPosition, GameVar.roundIndex, 2, equipArrowIndex);
+				NetManager.Instance ().Pvp (targetAimAdjustPosition, GameVar.roundIndex, Var.PVP_TYPE_SHOOT, equipArrowIndex);
 			} else {
 				targetAimAdjustPosition = GameVar.pvpAimPos;
 				aimPos = UnityEngine.Camera.main.WorldToScreenPoint (GameVar.pvpAimPos);
@@ -1028,7 +1028,7 @@ public class PlayerAiming : MonoBehaviour
 			
 			// Saved as a per-second drift used in the Dead state to keep a missed arrow gliding
 			// until it drops below y = 0.
-			this.targetAimSpeed = 0.3f * (this.targetAimAdjustPosition - this.startArrowPosition) / flyingDuration;
+			this.missDriftVelocity = 0.3f * (this.targetAimAdjustPosition - this.startArrowPosition) / flyingDuration;
 
 			// An aim below ground is cut where the line from the start point crosses y = 0.
 			// Example: start y 1.5 and target y -0.5 give ratio 0.75.
@@ -1126,7 +1126,7 @@ public class PlayerAiming : MonoBehaviour
 		}
 	}
 
-	public Vector3 getLastAimDirection ()
+	public Vector3 GetLastAimPosition ()
 	{
 		return this.lastAimPosition;
 	}
@@ -1197,22 +1197,22 @@ public class PlayerAiming : MonoBehaviour
 	{
 		this.balloonCount--;
 
-		int times = this.gameController.GetRewardCoinScale ();
+		int coinScale = this.gameController.GetRewardCoinScale ();
 		if (GameVar.gameMode == GameMode.Gift) {
 			// In Gift mode colours 0, 1 and 2 all score 8 times the coin scale; any other colour
 			// is a miss.
 			if (color == 0 || color == 2 || color == 1) {
-				this.score = 8 * times;
+				this.score = 8 * coinScale;
 			} else {
 				this.score = -1;
 			}
 		} else {
 			if (color == 0) {
-				this.score = 5 * times;
+				this.score = 5 * coinScale;
 			} else if (color == 1) {
-				this.score = 2 * times;
+				this.score = 2 * coinScale;
 			} else if (color == 2) {
-				this.score = 1 * times;
+				this.score = 1 * coinScale;
 			} else {
 				this.score = -1;
 			}
@@ -1247,14 +1247,14 @@ public class PlayerAiming : MonoBehaviour
 		if (hasEquipStabilizer) {
 			hasEquipStabilizer = false;
 
-			GameVar.SetEquipStatus (2, 2, 0);
+			GameVar.SetEquipStatus (2, Var.EQUIP_STABILITY_INDEX, 0);
 			ChangeBowIndex (GameVar.GetBowEquipIndex ());
 		}
 
 		if (hasEquipNavigator) {
 			hasEquipNavigator = false;
 
-			GameVar.SetEquipStatus (2, 1, 0);
+			GameVar.SetEquipStatus (2, Var.EQUIP_NAVIGATOR_INDEX, 0);
 		}
 
 		this.shoot_result.gameObject.active = true;
@@ -1297,69 +1297,69 @@ public class PlayerAiming : MonoBehaviour
 
 		msg = FixString (msg);
 
-		int j = 1;
+		int side = 1;
 		if (is_left) {
-			j = 0;
+			side = 0;
 		}
 
 		// Pending chat is a queue of up to LENGTH_PENDING (10) messages per side. A message equal
 		// to the last queued one is dropped, as is one that arrives when the queue is full.
-		if (pending_chat_top [j] > 0 && pending_chat [j, pending_chat_top [j] - 1].Equals (msg)) {
+		if (pending_chat_top [side] > 0 && pending_chat [side, pending_chat_top [side] - 1].Equals (msg)) {
 			return;
 		}
 
-		if (pending_chat_top [j] >= LENGTH_PENDING) {
+		if (pending_chat_top [side] >= LENGTH_PENDING) {
 			return;
 		}
 
-		if (pending_chat_top [j] < 0) {
-			pending_chat_top [j] = 0;
+		if (pending_chat_top [side] < 0) {
+			pending_chat_top [side] = 0;
 		}
 
-		pending_chat [j, pending_chat_top [j]++] = msg;
+		pending_chat [side, pending_chat_top [side]++] = msg;
 
 		// Display starts only when the bubble is idle; after that the DismissChat → CheckChat
 		// cycle drains the queue every 1.6 s.
-		if (!textChat [j].gameObject.active) {
-			_showChatX (j);
+		if (!textChat [side].gameObject.active) {
+			_showChatX (side);
 		}
 	}
 
-	private void _showChatX (int j)
+	private void _showChatX (int side)
 	{
-		if (pending_chat_top [j] <= 0) {
-			textChat [j].gameObject.SetActiveRecursively (false);
+		if (pending_chat_top [side] <= 0) {
+			textChat [side].gameObject.SetActiveRecursively (false);
 			return;
 		}
 
 		// Takes the oldest message and moves the rest forward by one slot.
-		string msg = pending_chat [j, 0];
-		pending_chat_top [j]--;
+		string msg = pending_chat [side, 0];
+		pending_chat_top [side]--;
 		
-		for (int i = 0; i < pending_chat_top [j]; i++) {
-			pending_chat [j, i] = pending_chat [j, i + 1];
+		for (int i = 0; i < pending_chat_top [side]; i++) {
+			pending_chat [side, i] = pending_chat [side, i + 1];
 		}
 		
-		textChat [j].gameObject.SetActiveRecursively (true);
-		textChat [j].text = msg;
-		textChat [j].MakePixelPerfect ();
-		this.StartTweenAlpha (0f, 1f, 0.2f, textChat [j].GetComponent<TweenAlpha> ());
+		textChat [side].gameObject.SetActiveRecursively (true);
+		textChat [side].text = msg;
+		textChat [side].MakePixelPerfect ();
+		this.StartTweenAlpha (0f, 1f, 0.2f, textChat [side].GetComponent<TweenAlpha> ());
 
-		// The method name is built from j, so the side must be 0 or 1 to match DismissChat0 and
+		// The method name is built from side, so it must be 0 or 1 to match DismissChat0 and
 		// DismissChat1.
-		Invoke ("DismissChat" + j, 1.5f);
+		Invoke ("DismissChat" + side, 1.5f);
 	}
 
-	private void StartTweenAlpha (float a, float b, float duration, TweenAlpha action)
+	private void StartTweenAlpha (float fromAlpha, float toAlpha, float duration, TweenAlpha tween)
 	{
-		action.enabled = true;
-		action.from = a;
-		action.to = b;
+		tween.enabled = true;
+		tween.from = fromAlpha;
+		tween.to = toAlpha;
 		
-		action.duration = duration;
+		tween.duration = duration;
 		
-		action.ResetToBeginning ();
-		action.PlayForward ();
+		tween.ResetToBeginning ();
+		tween.PlayForward ();
 	}
 
 	public void DismissChat0 ()

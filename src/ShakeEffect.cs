@@ -9,7 +9,7 @@ public class ShakeEffect : MonoBehaviour {
 	private Vector3 originalPosition;
 	private float recordProgress = 0;
 	
-	private float lx = 0, ly = 0;
+	private float lastOffsetX = 0, lastOffsetY = 0;
 	
 	/// <summary>
 	/// Must be called once per step. Each call advances progress by frameTime, e.g. 0.04 gives
@@ -38,10 +38,10 @@ public class ShakeEffect : MonoBehaviour {
 				float randomY = (Random.value * 2 - 1) * radius;
 				
 				// Blends 90% new jitter with 10% of the last offset to soften jumps.
-				lx = randomX * 0.9f + lx * 0.1f;
-				ly = randomY * 0.9f + ly * 0.1f;
+				lastOffsetX = randomX * 0.9f + lastOffsetX * 0.1f;
+				lastOffsetY = randomY * 0.9f + lastOffsetY * 0.1f;
 				
-				transform.position = new Vector3(originalPosition.x + lx, originalPosition.y + ly, originalPosition.z);
+				transform.position = new Vector3(originalPosition.x + lastOffsetX, originalPosition.y + lastOffsetY, originalPosition.z);
 			}
 		}
 	}
@@ -55,8 +55,8 @@ public class ShakeEffect : MonoBehaviour {
 	{
 		originalPosition = transform.position;
 		recordProgress = 0;
-		lx = 0;
-		ly = 0;
+		lastOffsetX = 0;
+		lastOffsetY = 0;
 	}
 	
 	public void Shake ()

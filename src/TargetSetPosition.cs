@@ -15,7 +15,7 @@ public class TargetSetPosition : MonoBehaviour {
 	public GameObject targetReward;
 	public GameObject targetGift;
 	private int targetType=0;
-	private float startXX;
+	private float startX;
 	public float targetPositionZ=30;
 	
 	void Awake(){
@@ -33,7 +33,7 @@ public class TargetSetPosition : MonoBehaviour {
 		case GameState.StartTouching:
 		case GameState.Touching:
 			moveOffsetX+=Time.deltaTime*speedX;
-			// Bounces between -2.5 and +2.5 around startXX, clamping to the edge and reversing
+			// Bounces between -2.5 and +2.5 around startX, clamping to the edge and reversing
 			// speed on overshoot.
 			if(speedX>0 && moveOffsetX>moveMaxX){
 				speedX=-speedX;
@@ -44,7 +44,7 @@ public class TargetSetPosition : MonoBehaviour {
 				moveOffsetX=-moveMaxX;
 			}
 			// Only X is driven here; Y and Z keep whatever InitPositions set.
-			transform.position=new Vector3(startXX+moveOffsetX, transform.position.y, transform.position.z);
+			transform.position=new Vector3(startX+moveOffsetX, transform.position.y, transform.position.z);
 			break;
 		case GameState.Dead:
 			shakeEffect.Act();
@@ -109,17 +109,17 @@ public class TargetSetPosition : MonoBehaviour {
 			speedX=GameVar.vsOnlineData.Speedx;
 			targetPositionZ=GameVar.vsOnlineData.Posz;
 			if(GameVar.vsOnlineData.Type==0){
-				// Static targets store X in moveOffsetX, moving ones in startXX; the other is
+				// Static targets store X in moveOffsetX, moving ones in startX; the other is
 				// cleared.
 				moveOffsetX=GameVar.vsOnlineData.Posx;
-				startXX=0;
+				startX=0;
 				transform.position=new Vector3(moveOffsetX, GameVar.vsOnlineData.Posy, targetPositionZ);
 				SetTargetDynamic(0);
 			}
 			else{
-				startXX=GameVar.vsOnlineData.Posx;
+				startX=GameVar.vsOnlineData.Posx;
 				moveOffsetX=0;
-				transform.position=new Vector3(startXX, GameVar.vsOnlineData.Posy, targetPositionZ);
+				transform.position=new Vector3(startX, GameVar.vsOnlineData.Posy, targetPositionZ);
 				SetTargetDynamic(1);
 			}
 			return -1;
@@ -150,14 +150,14 @@ public class TargetSetPosition : MonoBehaviour {
 		targetPositionZ=GameVar.dataLevel.targetPosY;
 		if(GameVar.dataLevel.targetType==0){
 			moveOffsetX=GameVar.dataLevel.targetPosX;
-			startXX=0;
+			startX=0;
 			transform.position=new Vector3(moveOffsetX, transform.position.y, targetPositionZ);
 			SetTargetDynamic(0);
 		}
 		else{
-			startXX=GameVar.dataLevel.targetPosX;
+			startX=GameVar.dataLevel.targetPosX;
 			moveOffsetX=0;
-			transform.position=new Vector3(startXX, transform.position.y, targetPositionZ);
+			transform.position=new Vector3(startX, transform.position.y, targetPositionZ);
 			SetTargetDynamic(1);
 		}
 		return -1;

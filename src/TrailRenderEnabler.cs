@@ -12,8 +12,7 @@ public class TrailRenderEnabler : MonoBehaviour {
 			&& Platform.GetMemoryInfo() >= Var.DISABLE_MEMORY
 		)
 		{
-			TrailRenderer	t	= GetComponent<TrailRenderer>();
-			t.enabled	= true;
+			GetComponent<TrailRenderer>().enabled	= true;
 		}
 	}
 
@@ -24,8 +23,7 @@ public class TrailRenderEnabler : MonoBehaviour {
 			&& Platform.GetMemoryInfo() >= Var.DISABLE_MEMORY
 			)
 		{
-			TrailRenderer	t	= GetComponent<TrailRenderer>();
-			t.enabled	= true;
+			GetComponent<TrailRenderer>().enabled	= true;
 		}
 	}
 }
