@@ -39,13 +39,13 @@ public class GameHelper
     public static Festivals[] festival_types = new Festivals[] { Festivals.NONE, Festivals.NONE,Festivals.NONE,Festivals.NONE, Festivals.Christmas};
 
     //直接去场景需用到的变量
-    public static int NEXTSCENE = 1;
+    public static int NEXTSCENE = SCENE_MENU;
     public static int SCENE_CURRENT = -1;
     public static int gameTimes = 0;
     public static int vsloseTimes = 0;
 
     public static int shopFrom = 0;
-    public static int menuButtonClickId = 7;
+    public static int menuButtonClickId = PANEL_VS_ONLINE;
     public static int shopButtonId = -1;
     public static int shopBowIndex = -1;
     public static int shopArrowIndex = -1;
@@ -171,29 +171,29 @@ public class GameHelper
         LogUtils.w("ngui texture width:" + width);
     }
 
-    public static void InitButtonClickListener(MonoBehaviour xx, int buttonId, OnButtonClickListener listener)
+    public static void InitButtonClickListener(MonoBehaviour behaviour, int buttonId, OnButtonClickListener listener)
     {
-        if (xx == null)
+        if (behaviour == null)
             return;
-        InitButtonClickListener(xx.gameObject, buttonId, listener);
+        InitButtonClickListener(behaviour.gameObject, buttonId, listener);
     }
 
     public static void InitButtonClickListener(GameObject go, int buttonId, OnButtonClickListener listener)
     {
         if (go == null) return;
-        ButtonClickListener buggerClick = go.GetComponent<ButtonClickListener>();
-        if (buggerClick == null) return;
-        buggerClick.buttonClickListener = listener;
-        buggerClick.buttonId = buttonId;
+        ButtonClickListener buttonClick = go.GetComponent<ButtonClickListener>();
+        if (buttonClick == null) return;
+        buttonClick.buttonClickListener = listener;
+        buttonClick.buttonId = buttonId;
     }
 
-    public static void InitButtonClickListener(Transform go, int buttonId, OnButtonClickListener listener)
+    public static void InitButtonClickListener(Transform transform, int buttonId, OnButtonClickListener listener)
     {
-        if (go == null) return;
-        ButtonClickListener buggerClick = go.GetComponent<ButtonClickListener>();
-        if (buggerClick == null) return;
-        buggerClick.buttonClickListener = listener;
-        buggerClick.buttonId = buttonId;
+        if (transform == null) return;
+        ButtonClickListener buttonClick = transform.GetComponent<ButtonClickListener>();
+        if (buttonClick == null) return;
+        buttonClick.buttonClickListener = listener;
+        buttonClick.buttonId = buttonId;
     }
 
     public static void InitButtonClickListener(GameObject go, ButtonIds buttonId, OnButtonClickListener listener)
@@ -201,9 +201,9 @@ public class GameHelper
         InitButtonClickListener(go, (int)buttonId, listener);
     }
 
-    public static void InitButtonClickListener(Transform go, ButtonIds buttonId, OnButtonClickListener listener)
+    public static void InitButtonClickListener(Transform transform, ButtonIds buttonId, OnButtonClickListener listener)
     {
-        InitButtonClickListener(go, (int)buttonId, listener);
+        InitButtonClickListener(transform, (int)buttonId, listener);
     }
 
     public static void DismissDialog(MonoBehaviour go)

@@ -12,7 +12,7 @@ public class GameVar
 	/// <summary>
 	/// One day in seconds, used with the server time in the daily bonus.
 	/// </summary>
-	private const long XDAY = 86400;
+	private const long SECONDS_PER_DAY = 86400;
 	public static long GiftOnSaleTime = 0;
 	private static long onSaleTime;	
 	
@@ -25,7 +25,7 @@ public class GameVar
 	public static float scoreCurrent;
 	public static Vector3 pvpAimPos;
 	
-	private static bool[] statusVS = new bool[5];
+	private static bool[] statusVS = new bool[Var.MAX_VS_LEVEL_COUNT];
 
 	private static int VS_DIFFICULTY_MIN_LEVEL = 0;
 	private static int VS_DIFFICULTY_MAX_LEVEL = 4;
@@ -33,16 +33,16 @@ public class GameVar
 	private static int VSDifficultyLevel = 0;
 	private static int defaultBow = 0;
 	private static int defaultCharacter = 0;
-	private static int[] statusArrow = new int[10];
-	private static int[] statusParts = new int[6];
-	private static int[] statusMagnify = new int[5];
+	private static int[] statusArrow = new int[Var.MAX_ARROWTYPE_COUNT];
+	private static int[] statusParts = new int[Var.MAX_PARTS_COUNT];
+	private static int[] statusMagnify = new int[Var.MAX_MAGNIFY_COUNT];
 	
-	private static bool[] statusBow = new bool[7];
-	private static bool[] statusCharacter = new bool[2];
-	private static int[] sceneCount = new int[5];	
+	private static bool[] statusBow = new bool[Var.MAX_BOWTYPE_COUNT];
+	private static bool[] statusCharacter = new bool[Var.MAX_CHARACTER_COUNT];
+	private static int[] sceneCount = new int[Var.MAX_SCENE_COUNT];	
 	private static int[] ringCount = new int[12];		
 		
-	private static bool initiliazed = false;
+	private static bool initialized = false;
 		
 	public static bool isFirstOpen = false;
 	
@@ -56,7 +56,7 @@ public class GameVar
 	private static int OnSaleBuyCount = 0;
 	
 	private static bool moregamenotification = false;
-	private static bool isNoticeChritstmasShow = false;
+	private static bool isNoticeChristmasShow = false;
 
 	private static int vsonline_index = 0;
 	private static bool is_icon_changed = false;
@@ -111,7 +111,7 @@ public class GameVar
 	/// </summary>
 	public static long GetTimeOnSaleLeft()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -124,7 +124,7 @@ public class GameVar
 	/// </summary>
 	public static void SetTimeOnSale( long timeLast)
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -134,7 +134,7 @@ public class GameVar
 	
 	public static int GetOnSaleType()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -143,7 +143,7 @@ public class GameVar
 	
 	public static void SetOnSaleType( int type)
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -153,7 +153,7 @@ public class GameVar
 	
 	public static int GetOnSaleBowIndex()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -162,7 +162,7 @@ public class GameVar
 	
 	public static void SetOnSaleBowIndex( int index)
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -172,7 +172,7 @@ public class GameVar
 	
 	public static int GetOnSaleBuyCount()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -181,7 +181,7 @@ public class GameVar
 	
 	public static void SetOnSaleBuyCount( int count)
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -191,11 +191,11 @@ public class GameVar
 	
 	public static bool GetVSStatus(int index)
 	{
-		if( index < 0 || index >= 5)
+		if( index < 0 || index >= Var.MAX_VS_LEVEL_COUNT)
 		{
 			return false;
 		}
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -208,7 +208,7 @@ public class GameVar
 	
 	public static bool IsMoreGameNotification()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -217,7 +217,7 @@ public class GameVar
 	
 	public static void SetMoreGameNotification()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -227,20 +227,20 @@ public class GameVar
 	
 	public static bool IsNoticeChritstmasShow()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
-		return isNoticeChritstmasShow;
+		return isNoticeChristmasShow;
 	}	
 	
 	public static void SetIsNoticeChritstmasShow()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
-		isNoticeChritstmasShow = true;
+		isNoticeChristmasShow = true;
 		PlayerPrefs.SetInt("christmasShow", 1);
 	}	
 	
@@ -258,26 +258,26 @@ public class GameVar
 	
 	public static bool IsSnowOn()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
 		return isSnowOn;
 	}
 	
-	public static void SetIsSnowOn(bool isSnowOnx)
+	public static void SetIsSnowOn(bool on)
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
-		isSnowOn = isSnowOnx;
+		isSnowOn = on;
 		PlayerPrefs.SetInt("IsSnowOn",isSnowOn?1:0);
 	}
 	
 	public static bool IsSnowButtonClicked()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -286,7 +286,7 @@ public class GameVar
 	
 	public static void SetIsSnowButtonClicked()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -300,30 +300,30 @@ public class GameVar
 	/// </summary>
 	public static void init()
 	{
-		if( initiliazed)
+		if( initialized)
 		{
 			return;
 		}
 		// The short date string becomes part of the daily ad key, so the "collected today" flag
 		// resets with the calendar day. It follows the device's date format and clock.
 		dateString = DateTime.Now.ToShortDateString();
-		initiliazed = true;
+		initialized = true;
 		
 		moregamenotification = (PlayerPrefs.GetInt("moregamex", 0) == 1);
-		isNoticeChritstmasShow = (PlayerPrefs.GetInt("christmasShow", 0) == 1);
+		isNoticeChristmasShow = (PlayerPrefs.GetInt("christmasShow", 0) == 1);
 		isSnowButtonClicked = (PlayerPrefs.GetInt("IsSnowButton", 0) == 1);
 		isSnowOn = (PlayerPrefs.GetInt("IsSnowOn", 1) == 1);
 		// Progress ratios come from the Var tables, not from saved data, so they are rebuilt on
 		// every start.
-		for( int i = 0; i < 7; i++)
+		for( int i = 0; i < Var.MAX_BOWTYPE_COUNT; i++)
 		{
 			Var.bowStabilityProgress[i] = Var.bowStability[i] * 1f / Var.bowStabilityMax;
 		}
-		for( int i = 0; i < 10; i++)
+		for( int i = 0; i < Var.MAX_ARROWTYPE_COUNT; i++)
 		{
 			Var.arrowStabilityProgress[i] = Var.arrowStability[i] * 1f / Var.arrowStabilityMax;
 		}
-		for( int i=0; i < 5; i++)
+		for( int i=0; i < Var.MAX_SCENE_COUNT; i++)
 		{
 			sceneCount[i] = PlayerPrefs.GetInt("SceneCount"+i, 0);
 		}
@@ -332,12 +332,12 @@ public class GameVar
 			ringCount[i] = PlayerPrefs.GetInt("RingCount"+i, 0);
 		}
 		
-		long date1 = DateTime.Now.Ticks;
+		long now = DateTime.Now.Ticks;
 		isFirstOpen = (PlayerPrefs.GetInt("firstOpen", 1) == 1);
 		if( isFirstOpen)
 		{
 			// 1,728,000,000,000 ticks = 2 days. A first launch opens a two-day sale.
-			onSaleTime = date1 + 1728000000000;
+			onSaleTime = now + 1728000000000;
 			PlayerPrefs.SetString("timeOnSale", onSaleTime.ToString());
 			PlayerPrefs.SetInt("firstOpen", 0);
 		}
@@ -351,7 +351,7 @@ public class GameVar
 			catch(Exception e)
 			{
 				Debug.Log( e.Message);
-				onSaleTime = date1 + 1728000000000; 
+				onSaleTime = now + 1728000000000; 
 				PlayerPrefs.SetString("timeOnSale", onSaleTime.ToString());
 			}
 		}
@@ -360,16 +360,16 @@ public class GameVar
 
 			// 4,320,000,000,000 ticks = 5 days. If the gift sale ended more than five days ago, a
 			// new two-day gift sale starts.
-			if( (date1 - GameVar.GiftOnSaleTime) > 4320000000000)
+			if( (now - GameVar.GiftOnSaleTime) > 4320000000000)
 			{
-				GiftOnSaleTime = date1 + 1728000000000;
+				GiftOnSaleTime = now + 1728000000000;
 				PlayerPrefs.SetString("GiftOnSale", GiftOnSaleTime.ToString());
 			}
 		}
 		catch(Exception e)
 		{
 			Debug.Log( e.Message);
-			GiftOnSaleTime = date1 + 1728000000000; 
+			GiftOnSaleTime = now + 1728000000000; 
 			PlayerPrefs.SetString("GiftOnSale", GiftOnSaleTime.ToString());
 		}
 		OnSaleBuyCount = PlayerPrefs.GetInt("OnSaleBuyCount", 0);
@@ -381,7 +381,7 @@ public class GameVar
 		// -1 means no daily bonus has ever been claimed; GetBonusCount treats it as a fresh start.
 		bonusCount = PlayerPrefs.GetInt("BonusCount", -1);
 		bonusTime = PlayerPrefs.GetString( "BonusTime", "" + 0);
-		for( int i = 0; i<5; i++)
+		for( int i = 0; i<Var.MAX_VS_LEVEL_COUNT; i++)
 		{
 			statusVS[i] = (PlayerPrefs.GetInt("VS"+i, 0) == 1);
 		}
@@ -392,23 +392,23 @@ public class GameVar
 		
 		VSDifficultyLevel = PlayerPrefs.GetInt( "VSDifficultyLevel", 0);
 		
-		for( int i = 0; i < 7; i++)
+		for( int i = 0; i < Var.MAX_BOWTYPE_COUNT; i++)
 		{
 			statusBow[i] = (PlayerPrefs.GetInt("BuyBow"+i, 0) == 1);
 		}
-		for( int i = 0; i < 10; i++)
+		for( int i = 0; i < Var.MAX_ARROWTYPE_COUNT; i++)
 		{
 			statusArrow[i] = PlayerPrefs.GetInt("BuyArrow"+i, 0);
 		}
-		for( int i = 0; i < 6; i++)
+		for( int i = 0; i < Var.MAX_PARTS_COUNT; i++)
 		{
 			statusParts[i] = PlayerPrefs.GetInt("BuyPart" + i, 0);
 		}
-		for( int i = 0; i < 5; i++)
+		for( int i = 0; i < Var.MAX_MAGNIFY_COUNT; i++)
 		{
 			statusMagnify[i] = PlayerPrefs.GetInt("BuyMagnify" + i, 0);
 		}
-		for( int i = 0; i < 2; i++)
+		for( int i = 0; i < Var.MAX_CHARACTER_COUNT; i++)
 		{
 			statusCharacter[i] = (PlayerPrefs.GetInt("BuyCharacter"+i, 0) == 1);
 		}		
@@ -423,7 +423,7 @@ public class GameVar
 		
 		// An equipped bow that is no longer owned falls back to bow 0. Indices outside 1..6 are
 		// left as stored.
-		if( defaultBow > 0 && defaultBow < 7 && !statusBow[defaultBow])
+		if( defaultBow > 0 && defaultBow < Var.MAX_BOWTYPE_COUNT && !statusBow[defaultBow])
 		{
 			defaultBow = 0;
 		}
@@ -433,7 +433,7 @@ public class GameVar
 	
 	public static long GetGiftOnSaleTimeLeft()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -450,20 +450,20 @@ public class GameVar
 		{
 			return 0;
 		}
-		int gifto = 1;
-		int gifte = 2;
+		int magnifyGift = 1;
+		int bowGift = 2;
 		
 		if( GetBestMagnify() >= 2)
 		{
-			gifto = 0;
+			magnifyGift = 0;
 		}
 		
-		if( GetBestBowBuyed() >= 5)
+		if( GetBestBowBought() >= 5)
 		{
-			gifte = 0;
+			bowGift = 0;
 		}
 		
-		return gifto | gifte;
+		return magnifyGift | bowGift;
 	}
 
 	/// <summary>
@@ -497,7 +497,7 @@ public class GameVar
 	
 	public static int GetVsOnlineSceneIndex()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -505,7 +505,7 @@ public class GameVar
 	}
 	public static void SetVsOnlineSceneIndex(int index)
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -515,7 +515,7 @@ public class GameVar
 
 	public static bool GetIsIconChanged()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -556,11 +556,11 @@ public class GameVar
 
 	public static void SetVSStatus(int index)
 	{
-		if( index < 0 || index >= 5)
+		if( index < 0 || index >= Var.MAX_VS_LEVEL_COUNT)
 		{
 			return;
 		}
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -601,7 +601,7 @@ public class GameVar
 	
 	public static bool GetMusicOn()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -610,7 +610,7 @@ public class GameVar
 
 	public static bool GetSoundOn()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -619,7 +619,7 @@ public class GameVar
 
 	public static int GetMaxLoginDays()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -628,7 +628,7 @@ public class GameVar
 	
 	public static void SetMusicOn(bool on)
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -638,7 +638,7 @@ public class GameVar
 	
 	public static void SetSoundOn(bool on)
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -652,7 +652,7 @@ public class GameVar
 	/// </summary>
 	public static bool IsTodayFreeVideoCollected()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -661,7 +661,7 @@ public class GameVar
 
 	public static void SetTodayFreeVideoCollected()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -681,7 +681,7 @@ public class GameVar
 	/// </summary>
 	public static int GetBonusCount()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -691,15 +691,15 @@ public class GameVar
 		{
 			return -1;
 		}
-		long tb = 0;
+		long streakStart = 0;
 		// Unparsable stored time counts as today, so day becomes 0.
-		if( !long.TryParse(bonusTime, out tb))
+		if( !long.TryParse(bonusTime, out streakStart))
 		{
-			tb = time;
+			streakStart = time;
 		}
 		
-		long day = (time / XDAY) - (tb / XDAY);
-		Debug.Log( "days: " + tb + "  " + time + "  " + day + "   " + bonusCount);
+		long day = (time / SECONDS_PER_DAY) - (streakStart / SECONDS_PER_DAY);
+		Debug.Log( "days: " + streakStart + "  " + time + "  " + day + "   " + bonusCount);
 		if( bonusCount == -1 || day > bonusCount + 1)
 		{
 			return 0;
@@ -726,15 +726,15 @@ public class GameVar
 		{
 			return;
 		}
-		long tb = 0;
-		if( !long.TryParse(bonusTime, out tb))
+		long streakStart = 0;
+		if( !long.TryParse(bonusTime, out streakStart))
 		{
-			tb = time;
+			streakStart = time;
 		}
 		
-		long day = time / XDAY - tb / XDAY;
+		long day = time / SECONDS_PER_DAY - streakStart / SECONDS_PER_DAY;
 		
-		Debug.Log( "days: " + tb + "  " + time + "  " + day);
+		Debug.Log( "days: " + streakStart + "  " + time + "  " + day);
 		if( bonusCount == -1 || day > bonusCount + 1)
 		{
 			bonusCount = 0;
@@ -748,7 +748,7 @@ public class GameVar
 		{
 			bonusCount += 1;
 			// The streak start is kept, not moved to today; day is always measured from it.
-			bonusTime = tb.ToString();
+			bonusTime = streakStart.ToString();
 			Platform.FlurryLogEvent( bonusCount % 31);
 			PlayerPrefs.SetString( "BonusTime", bonusTime);
 			PlayerPrefs.SetInt("BonusCount", bonusCount);
@@ -766,20 +766,20 @@ public class GameVar
 	/// drops any other equipped entry back to 1, so at most one is equipped. Particles have no such
 	/// rule here.
 	/// </summary>
-	public static void SetEquipStatus(int type, int equipIndex, int sta)
+	public static void SetEquipStatus(int type, int equipIndex, int status)
 	{
-		if( type == 1) //arrow
+		if( type == Var.BUTTON_ARROW) //arrow
 		{
-			if( equipIndex < 0 || equipIndex >= 10)	  
+			if( equipIndex < 0 || equipIndex >= Var.MAX_ARROWTYPE_COUNT)	  
 			{
 				return;
 			}
 			
-			statusArrow[equipIndex] = sta;
-			PlayerPrefs.SetInt("BuyArrow" + equipIndex, sta);
-			if( sta >= 2)
+			statusArrow[equipIndex] = status;
+			PlayerPrefs.SetInt("BuyArrow" + equipIndex, status);
+			if( status >= 2)
 			{
-				for( int i = 0; i< 10; i++)
+				for( int i = 0; i< Var.MAX_ARROWTYPE_COUNT; i++)
 				{
 					if( i != equipIndex && statusArrow[i] == 2)
 					{
@@ -789,28 +789,28 @@ public class GameVar
 				}
 			}	
 		}	
-		else if( type == 2) //particle
+		else if( type == Var.BUTTON_PART) //particle
 		{
-			if( equipIndex < 0 || equipIndex >= 6)	  
+			if( equipIndex < 0 || equipIndex >= Var.MAX_PARTS_COUNT)	  
 			{
 				return;
 			}
 			
-			statusParts[equipIndex] = sta;
-			PlayerPrefs.SetInt("BuyPart" + equipIndex, sta);			
+			statusParts[equipIndex] = status;
+			PlayerPrefs.SetInt("BuyPart" + equipIndex, status);			
 		}
-		else if( type == 4) //magnify
+		else if( type == Var.BUTTON_MAGNIFY) //magnify
 		{
-			if( equipIndex < 0 || equipIndex >= 5)	  
+			if( equipIndex < 0 || equipIndex >= Var.MAX_MAGNIFY_COUNT)	  
 			{
 				return;
 			}
 			
-			statusMagnify[equipIndex] = sta;
-			PlayerPrefs.SetInt("BuyMagnify" + equipIndex, sta);
-			if( sta >= 2)
+			statusMagnify[equipIndex] = status;
+			PlayerPrefs.SetInt("BuyMagnify" + equipIndex, status);
+			if( status >= 2)
 			{
-				for( int i = 0; i< 5; i++)
+				for( int i = 0; i< Var.MAX_MAGNIFY_COUNT; i++)
 				{
 					if( i != equipIndex && statusMagnify[i] >= 2)
 					{
@@ -830,9 +830,9 @@ public class GameVar
 	/// </summary>
 	public static void ShoppingBuy( int type, int index, int coins)
 	{
-		if( type == 0) //bow
+		if( type == Var.BUTTON_BOW) //bow
 		{
-			if( index < 0 || index >= 7)	  
+			if( index < 0 || index >= Var.MAX_BOWTYPE_COUNT)	  
 			{
 				return;
 			}
@@ -844,9 +844,9 @@ public class GameVar
 			statusBow[index] = true;
 			PlayerPrefs.SetInt("BuyBow" + index, 1);		
 		}
-		else if( type == 1) //arrow
+		else if( type == Var.BUTTON_ARROW) //arrow
 		{
-			if( index < 0 || index >= 10)	  
+			if( index < 0 || index >= Var.MAX_ARROWTYPE_COUNT)	  
 			{
 				return;
 			}
@@ -860,7 +860,7 @@ public class GameVar
 			}
 			if( statusArrow[index] >= 2)
 			{
-				for( int i = 0; i< 10; i++)
+				for( int i = 0; i< Var.MAX_ARROWTYPE_COUNT; i++)
 				{
 					if( i != index && statusArrow[i] == 2)
 					{
@@ -871,9 +871,9 @@ public class GameVar
 			}
 			PlayerPrefs.SetInt("BuyArrow" + index, statusArrow[index]);	
 		}	
-		else if( type == 2) //particle
+		else if( type == Var.BUTTON_PART) //particle
 		{
-			if( index < 0 || index >= 6)	  
+			if( index < 0 || index >= Var.MAX_PARTS_COUNT)	  
 			{
 				return;
 			}
@@ -884,9 +884,9 @@ public class GameVar
 			if( statusParts[index] >= 2)
 			{
 				// Particles 3–5 form one exclusive group; only one of them may be 2 or more.
-				if( index == 3 || index == 4 || index == 5)
+				if( index == Var.EQUIP_PARTICLE_A_INDEX || index == Var.EQUIP_PARTICLE_B_INDEX || index == Var.EQUIP_PARTICLE_C_INDEX)
 				{
-					for( int i = 3; i < 6; i++)
+					for( int i = Var.EQUIP_PARTICLE_A_INDEX; i < Var.MAX_PARTS_COUNT; i++)
 					{
 						if( i != index && statusParts[i] >= 2)
 						{
@@ -897,18 +897,18 @@ public class GameVar
 				}
 			}
 		}
-		else if( type == 3)
+		else if( type == Var.BUTTON_CHARACTER)
 		{
-			if( index < 0 || index >= 2)
+			if( index < 0 || index >= Var.MAX_CHARACTER_COUNT)
 			{
 				return;
 			}
 			statusCharacter[index] = true;
 			PlayerPrefs.SetInt("BuyCharacter" + index, 1);
 		}
-		else if( type == 4) //magnify
+		else if( type == Var.BUTTON_MAGNIFY) //magnify
 		{
-			if( index < 0 || index >= 5)	  
+			if( index < 0 || index >= Var.MAX_MAGNIFY_COUNT)	  
 			{
 				return;
 			}
@@ -931,7 +931,7 @@ public class GameVar
 	public static void SetArrowUsed( int arrowIndex)
 	{
 		init();
-		if( arrowIndex < 0 || arrowIndex >= 10)
+		if( arrowIndex < 0 || arrowIndex >= Var.MAX_ARROWTYPE_COUNT)
 		{
 			return;
 		}
@@ -942,7 +942,7 @@ public class GameVar
 	public static int GetMagnifyIndex()
 	{
 		init();
-		for( int i = 0; i< 5; i++)
+		for( int i = 0; i< Var.MAX_MAGNIFY_COUNT; i++)
 		{
 			if( statusMagnify[i] >= 2)
 			{
@@ -959,7 +959,7 @@ public class GameVar
 	public static int GetArrowIndex()
 	{
 		init();
-		for( int i = 0; i< 10; i++)
+		for( int i = 0; i< Var.MAX_ARROWTYPE_COUNT; i++)
 		{
 			if( statusArrow[i] >= 2)
 			{
@@ -972,7 +972,7 @@ public class GameVar
 	public static int GetParticleEquip()
 	{
 		init();
-		for( int i = 3; i < 6; i++)
+		for( int i = Var.EQUIP_PARTICLE_A_INDEX; i < Var.MAX_PARTS_COUNT; i++)
 		{
 			if( statusParts[i] >= 2)
 			{
@@ -984,11 +984,11 @@ public class GameVar
 	
 	public static int GetScenePlayCount(int scene_index)
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
-		if( scene_index < 0 || scene_index >= 5)
+		if( scene_index < 0 || scene_index >= Var.MAX_SCENE_COUNT)
 		{
 			return 0;
 		}
@@ -1001,7 +1001,7 @@ public class GameVar
 	/// </summary>
 	public static void SetScenePlayCount( int scene_index)
 	{
-		if( scene_index < 0 || scene_index >= 5)
+		if( scene_index < 0 || scene_index >= Var.MAX_SCENE_COUNT)
 		{
 			return;
 		}
@@ -1012,7 +1012,7 @@ public class GameVar
 	
 	public static void SetRingCount( int ringIndex)
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -1026,7 +1026,7 @@ public class GameVar
 	
 	public static int GetRingCount( int ringIndex)
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -1040,7 +1040,7 @@ public class GameVar
 	/// <summary>
 	/// Highest bow index owned. Bow 0 is owned after init, so 0 is the floor.
 	/// </summary>
-	public static int GetBestBowBuyed()
+	public static int GetBestBowBought()
 	{
 		for( int i = statusBow.Length - 1; i >= 0; i--)
 		{
@@ -1105,9 +1105,9 @@ public class GameVar
 	/// </summary>
 	public static int SetShopEquip(int type, int index)
 	{
-		if( type == 0)
+		if( type == Var.BUTTON_BOW)
 		{
-			if( index >= 0 && index < 7 && !statusBow[index])
+			if( index >= 0 && index < Var.MAX_BOWTYPE_COUNT && !statusBow[index])
 			{
 				return defaultBow;
 			}
@@ -1115,9 +1115,9 @@ public class GameVar
 			PlayerPrefs.SetInt("BowDefault", defaultBow);
 			return defaultBow;
 		}
-		else if( type == 3)
+		else if( type == Var.BUTTON_CHARACTER)
 		{
-			if( index >= 0 && index < 2 && !statusCharacter[index])
+			if( index >= 0 && index < Var.MAX_CHARACTER_COUNT && !statusCharacter[index])
 			{
 				return defaultCharacter;
 			}
@@ -1134,7 +1134,7 @@ public class GameVar
 	/// </summary>
 	public static void SaveCoins( int coins)
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -1144,7 +1144,7 @@ public class GameVar
 	
 	public static int GetUserCoins()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -1153,7 +1153,7 @@ public class GameVar
 
 	public static void saveCoins()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -1167,7 +1167,7 @@ public class GameVar
 	
 	public static int DifficultyGet()
 	{
-		if( !initiliazed)
+		if( !initialized)
 		{
 			init();
 		}
@@ -1178,9 +1178,9 @@ public class GameVar
 	/// Steps the difficulty and wraps around the 0..4 range (4 + 1 → 0, 0 - 1 → 4). Nothing is
 	/// saved until DifficultyLevelSave is called.
 	/// </summary>
-	public static int DifficultyLevelChange( int ratio)
+	public static int DifficultyLevelChange( int step)
 	{
-		VSDifficultyLevel += ratio;
+		VSDifficultyLevel += step;
 		if( VSDifficultyLevel < VS_DIFFICULTY_MIN_LEVEL)
 		{
 			VSDifficultyLevel = VS_DIFFICULTY_MAX_LEVEL;
@@ -1222,7 +1222,7 @@ public class GameVar
 	public static int GetLevelSmallStartCountTotal( int levelBig)
 	{
 		int count = 0;
-		for(int i = 0; i < 30; i++)
+		for(int i = 0; i < Var.MAX_LEVEL_SMALL_COUNT; i++)
 		{
 			count += GetLevelSmallStarCount(levelBig, i);
 		}
@@ -1280,20 +1280,20 @@ public class GameVar
 	}
 	
 	/// <summary>
-	/// Fills only the first five of the twenty slots for that player. index is the player row (0 =
+	/// Fills only the first five of the twenty slots for that player. player is the player row (0 =
 	/// A, 1 = B).
 	/// </summary>
-	public static void SetScoreArray( int index, zenradex.CCScoreArray array)
+	public static void SetScoreArray( int player, zenradex.CCScoreArray scores)
 	{
-		if( array == null)
+		if( scores == null)
 		{
 			return;
 		}
-		scoreArray[index, 0] = array.Score1;
-		scoreArray[index, 1] = array.Score2;
-		scoreArray[index, 2] = array.Score3;
-		scoreArray[index, 3] = array.Score4;
-		scoreArray[index, 4] = array.Score5;		
+		scoreArray[player, 0] = scores.Score1;
+		scoreArray[player, 1] = scores.Score2;
+		scoreArray[player, 2] = scores.Score3;
+		scoreArray[player, 3] = scores.Score4;
+		scoreArray[player, 4] = scores.Score5;		
 	}
 
 	/// <summary>
@@ -1363,7 +1363,7 @@ public class GameVar
 		}
 		if( response.HasSelfInfo)
 		{
-			ItemManager.Instance().UpdatePlayerInfo( 2, response.SelfInfo, -1);
+			ItemManager.Instance().UpdatePlayerInfo( ApiCode.API_MATCH_REQUEST, response.SelfInfo, -1);
 		}
 		gameResult = -1;
 		pvpType = -1;

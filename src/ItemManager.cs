@@ -68,20 +68,20 @@ public class ItemManager
         {
             return;
         }
-        bool flag = false;
+        bool registered = false;
         int i = 0;
-        int num = listener_list.Count;
-        while (i < num)
+        int count = listener_list.Count;
+        while (i < count)
         {
             ChangeListener changeListener = listener_list[i] as ChangeListener;
             if (changeListener != null && listener == changeListener)
             {
-                flag = true;
+                registered = true;
                 break;
             }
             i++;
         }
-        if (!flag)
+        if (!registered)
         {
             listener_list.Add(listener);
         }
@@ -99,20 +99,20 @@ public class ItemManager
     public void notifyChangeListeners()
     {
         // Missing fields fall back to level 1, an empty name and icon 0.
-        int num = (user == null) ? 1 : user.level;
+        int level = (user == null) ? 1 : user.level;
         string userName = (user == null) ? string.Empty : user.user_name;
         long expCurrent = GetExpCurrent();
         long expToNext = GetExpToNext();
         float levelProgress = GetLevelProgress();
         int iconIndex = (user == null) ? 0 : user.icon_index;
         int i = 0;
-        int num2 = listener_list.Count;
-        while (i < num2)
+        int count = listener_list.Count;
+        while (i < count)
         {
             ChangeListener changeListener = listener_list[i] as ChangeListener;
             if (changeListener != null)
             {
-                changeListener.addExp(num, expCurrent, expToNext, levelProgress);
+                changeListener.addExp(level, expCurrent, expToNext, levelProgress);
                 changeListener.setUserName(userName);
                 changeListener.setIconIndex(iconIndex);
             }
@@ -125,8 +125,8 @@ public class ItemManager
         int iconIndex = (user == null) ? 0 : user.icon_index;
         LogUtils.w("====notifyAll " + listener_list.Count + this);
         int i = 0;
-        int num = listener_list.Count;
-        while (i < num)
+        int count = listener_list.Count;
+        while (i < count)
         {
             ChangeListener changeListener = listener_list[i] as ChangeListener;
             LogUtils.w("notify listeners:" + changeListener);
@@ -143,8 +143,8 @@ public class ItemManager
         string userName = (user == null) ? string.Empty : user.user_name;
         LogUtils.w("=== notify change name: " + userName);
         int i = 0;
-        int num = listener_list.Count;
-        while (i < num)
+        int count = listener_list.Count;
+        while (i < count)
         {
             ChangeListener changeListener = listener_list[i] as ChangeListener;
             if (changeListener != null)
@@ -190,21 +190,21 @@ public class ItemManager
     /// </summary>
     public int GetBowIndex(int id)
     {
-        if (id == 0)
+        if (id == Var.ID_SELF)
         {
             return GameVar.GetBowEquipIndex();
         }
         return (oppo_user != null) ? oppo_user.bow_index : 0;
     }
 
-    public Player GetPlayer(int type)
+    public Player GetPlayer(int id)
     {
-        return (type == 0) ? user : oppo_user;
+        return (id == Var.ID_SELF) ? user : oppo_user;
     }
 
-    public ArrayList GetAchievements(int type)
+    public ArrayList GetAchievements(int id)
     {
-        if (type == 0)
+        if (id == Var.ID_SELF)
         {
             return (user == null) ? new ArrayList() : user.GetAchievements();
         }
@@ -226,10 +226,10 @@ public class ItemManager
         int count = map_list.Count;
         while (i < count)
         {
-            CCMap ccmap = map_list[i];
-            if (ccmap.MapId == pvp_index)
+            CCMap map = map_list[i];
+            if (map.MapId == pvp_index)
             {
-                return ccmap;
+                return map;
             }
             i++;
         }
@@ -246,10 +246,10 @@ public class ItemManager
         int count = map_list.Count;
         while (i < count)
         {
-            CCMap ccmap = map_list[i];
-            if (ccmap.MapId == pvp_index)
+            CCMap map = map_list[i];
+            if (map.MapId == pvp_index)
             {
-                return ccmap.EntryFee;
+                return map.EntryFee;
             }
             i++;
         }
@@ -275,7 +275,7 @@ public class ItemManager
     /// Returns -2 when the id is null or empty by Utils.isNull, and -1 when no rank has been
     /// recorded for that id.
     /// </summary>
-    private int GetRankX(string user_id)
+    private int GetRankByUserId(string user_id)
     {
         if (Utils.isNull(user_id))
         {
@@ -290,16 +290,16 @@ public class ItemManager
 
     public int GetRank(int id)
     {
-        if (id == 0)
+        if (id == Var.ID_SELF)
         {
-            return (user == null) ? -1 : GetRankX(user.user_id);
+            return (user == null) ? -1 : GetRankByUserId(user.user_id);
         }
-        return (oppo_user == null) ? -1 : GetRankX(oppo_user.user_id);
+        return (oppo_user == null) ? -1 : GetRankByUserId(oppo_user.user_id);
     }
 
     public long GetTotalAward(int id)
     {
-        if (id == 0)
+        if (id == Var.ID_SELF)
         {
             return (user == null) ? 0L : user.total_award;
         }
@@ -308,28 +308,28 @@ public class ItemManager
 
     public string GetWinningRate(int id)
     {
-        Player player = (id == 0) ? user : oppo_user;
+        Player player = (id == Var.ID_SELF) ? user : oppo_user;
         if (player == null || player.total_game <= 0)
         {
             return "0/0(0%)";
         }
         // Percentage truncated toward zero: 2 wins out of 3 games gives "2/3(66%)". Zero games is
         // handled above so that there is no division by zero.
-        int num = (int)(player.wins * 100f / player.total_game);
+        int percent = (int)(player.wins * 100f / player.total_game);
         return string.Concat(new object[]
         {
             player.wins,
             "/",
             player.total_game,
             "(",
-            num,
+            percent,
             "%)"
         });
     }
 
     public int GetBullEyeCount(int id)
     {
-        if (id == 0)
+        if (id == Var.ID_SELF)
         {
             return GameVar.GetRingCount(11);
         }
@@ -360,13 +360,13 @@ public class ItemManager
     {
         Player player = new Player(playerInfo);
         unique_id = player.user_id;
-        if (apiCode == 1)
+        if (apiCode == ApiCode.API_LOGIN_REQUEST)
         {
             // Offset between server and local clocks in ticks. It is set only on apiCode 1, and
             // GetCurrentTime adds it to local time.
             time_gap = server_time - DateTime.Now.Ticks;
         }
-        else if (apiCode == 5)
+        else if (apiCode == ApiCode.API_WIN_REQUEST)
         {
             // The old level is read here because user is replaced further down, after which the
             // old value is gone.
@@ -414,7 +414,7 @@ public class ItemManager
 
     public string GetUserId(int id)
     {
-        if (id == 0)
+        if (id == Var.ID_SELF)
         {
             return (user == null) ? null : user.user_id;
         }
@@ -423,7 +423,7 @@ public class ItemManager
 
     public string GetName(int id)
     {
-        if (id == 0)
+        if (id == Var.ID_SELF)
         {
             // With no player loaded, a random placeholder from player1000 to player9999 is built,
             // which can differ on every call.
@@ -434,7 +434,7 @@ public class ItemManager
 
     public int GetLevel(int id)
     {
-        if (id == 0)
+        if (id == Var.ID_SELF)
         {
             return (user == null) ? 1 : user.level;
         }
@@ -444,7 +444,7 @@ public class ItemManager
     public void SetIconIndex(int index)
     {
         // Only icon indices 0 to 6 are accepted; anything outside that range is ignored.
-        if (user == null || index < 0 || index >= 7)
+        if (user == null || index < 0 || index >= Var.MAX_ICON_COUNT)
         {
             return;
         }
@@ -453,7 +453,7 @@ public class ItemManager
 
     public int GetIconIndex(int id)
     {
-        if (id == 0)
+        if (id == Var.ID_SELF)
         {
             return (user == null) ? 0 : user.icon_index;
         }
@@ -462,31 +462,31 @@ public class ItemManager
 
     public float GetLevelProgress()
     {
-        return GetLevelProgress(0);
+        return GetLevelProgress(Var.ID_SELF);
     }
 
     public float GetLevelProgress(int id)
     {
-        Player player = (id == 0) ? user : oppo_user;
+        Player player = (id == Var.ID_SELF) ? user : oppo_user;
         if (player == null)
         {
             return 1f;
         }
-        int num = player.level;
+        int level = player.level;
         // Level 99 reports a full bar and skips the table, whose next entry is only the sentinel.
-        if (num == 99)
+        if (level == MAX_LEVEL)
         {
             return 1f;
         }
-        // Levels below 1 are treated as level 1 so that indexing with num - 1 never goes negative.
-        if (num < 1)
+        // Levels below 1 are treated as level 1 so that indexing with level - 1 never goes negative.
+        if (level < 1)
         {
-            num = 1;
+            level = 1;
         }
         // Fraction of the way through the current level. A level 2 player with 180 total exp gives
         // (180 - 100) / (265 - 100) = 80 / 165, about 0.48. The result is not clamped, so a total
         // outside the level's range gives a value below 0 or above 1.
-        return (player.exp_total - exp_array[num - 1]) * 1f / (exp_array[num] - exp_array[num - 1]);
+        return (player.exp_total - exp_array[level - 1]) * 1f / (exp_array[level] - exp_array[level - 1]);
     }
 
     public long GetExpToNext()
@@ -497,7 +497,7 @@ public class ItemManager
         }
         // Without a user, and at level 99 or below 1, both this method and GetExpCurrent return
         // 100, so a bar built from the pair shows as full.
-        if (user.level == 99 || user.level < 1)
+        if (user.level == MAX_LEVEL || user.level < 1)
         {
             return 100L;
         }
@@ -510,7 +510,7 @@ public class ItemManager
         {
             return 100L;
         }
-        if (user.level == 99 || user.level < 1)
+        if (user.level == MAX_LEVEL || user.level < 1)
         {
             return 100L;
         }
@@ -527,24 +527,24 @@ public class ItemManager
     public static int GetLevelFromExp(long exp)
     {
         int i = 0;
-        int num = exp_array.Length;
-        while (i < num)
+        int count = exp_array.Length;
+        while (i < count)
         {
             if (exp < exp_array[i])
             {
                 // Only the sentinel at index 99 could give an index past 99, and the cap holds the
                 // result at 99 regardless.
-                return (i > 99) ? 99 : i;
+                return (i > MAX_LEVEL) ? MAX_LEVEL : i;
             }
             i++;
         }
-        return 99;
+        return MAX_LEVEL;
     }
 
     public static float GetLevelProgress(long exp)
     {
         int levelFromExp = GetLevelFromExp(exp);
-        if (levelFromExp == 99)
+        if (levelFromExp == MAX_LEVEL)
         {
             return 1f;
         }

@@ -42,44 +42,44 @@ public static class LevelLoader
 		}
 		levels = new DataLevel[Var.MAX_LEVEL_BIG_COUNT, Var.MAX_LEVEL_SMALL_COUNT];
 		foreach (string line in ReadLines("levels")) {
-			string[] v = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-			int big = int.Parse(v[0]);
-			int small = int.Parse(v[1]);
+			string[] fields = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+			int big = int.Parse(fields[0]);
+			int small = int.Parse(fields[1]);
 			if (big < 0 || big >= Var.MAX_LEVEL_BIG_COUNT || small < 0 || small >= Var.MAX_LEVEL_SMALL_COUNT) {
 				continue;
 			}
 			DataLevel level = new DataLevel();
-			level.mapType = int.Parse(v[2]);
-			level.arrowCount = int.Parse(v[3]);
-			level.arrowCountMax = int.Parse(v[4]);
-			level.scoreTarget = int.Parse(v[5]);
-			level.scoreTargetMax = int.Parse(v[6]);
-			level.airSpeedMin = ParseFloat(v[7]);
-			level.airSpeedMax = ParseFloat(v[8]);
-			level.targetType = int.Parse(v[9]);
-			level.targetPosX = ParseFloat(v[10]);
-			level.targetPosY = ParseFloat(v[11]);
-			level.targetMoveSpeedX = ParseFloat(v[12]);
-			level.target9Count = int.Parse(v[13]);
-			level.target10Count = int.Parse(v[14]);
-			level.bullEyeCount = int.Parse(v[15]);
-			level.missCount = int.Parse(v[16]);
-			level.coinReward = int.Parse(v[17]);
+			level.mapType = int.Parse(fields[2]);
+			level.arrowCount = int.Parse(fields[3]);
+			level.arrowCountMax = int.Parse(fields[4]);
+			level.scoreTarget = int.Parse(fields[5]);
+			level.scoreTargetMax = int.Parse(fields[6]);
+			level.airSpeedMin = ParseFloat(fields[7]);
+			level.airSpeedMax = ParseFloat(fields[8]);
+			level.targetType = int.Parse(fields[9]);
+			level.targetPosX = ParseFloat(fields[10]);
+			level.targetPosY = ParseFloat(fields[11]);
+			level.targetMoveSpeedX = ParseFloat(fields[12]);
+			level.target9Count = int.Parse(fields[13]);
+			level.target10Count = int.Parse(fields[14]);
+			level.bullEyeCount = int.Parse(fields[15]);
+			level.missCount = int.Parse(fields[16]);
+			level.coinReward = int.Parse(fields[17]);
 			levels[big, small] = level;
 		}
 
 		List<ItemTask> tasks = new List<ItemTask>();
 		foreach (string line in ReadLines("tasks")) {
-			string[] v = line.Split('|');
+			string[] fields = line.Split('|');
 			ItemTask task = new ItemTask();
-			task.id = int.Parse(v[0].Trim());
-			task.id_big = int.Parse(v[1].Trim());
-			task.id_small = int.Parse(v[2].Trim());
-			task.icon_index = int.Parse(v[3].Trim());
-			task.count = int.Parse(v[4].Trim());
-			task.reward = int.Parse(v[5].Trim());
-			task.name = v[6].Trim();
-			task.desp = v[7].Trim();
+			task.id = int.Parse(fields[0].Trim());
+			task.id_big = int.Parse(fields[1].Trim());
+			task.id_small = int.Parse(fields[2].Trim());
+			task.icon_index = int.Parse(fields[3].Trim());
+			task.count = int.Parse(fields[4].Trim());
+			task.reward = int.Parse(fields[5].Trim());
+			task.name = fields[6].Trim();
+			task.desp = fields[7].Trim();
 			tasks.Add(task);
 		}
 		tasks.Sort((a, b) => a.id_big != b.id_big ? a.id_big.CompareTo(b.id_big) : a.id_small.CompareTo(b.id_small));

@@ -31,7 +31,7 @@ public class LoadingScene : MonoBehaviour
 		// The loaded flag makes the load start once per enable cycle.
 		if (timeElapsed > 0.1f && !loaded) {	
 			loaded = true;	
-			if (GameHelper.NEXTSCENE == 2 || GameHelper.NEXTSCENE == 1) {
+			if (GameHelper.NEXTSCENE == GameHelper.SCENE_LEVEL || GameHelper.NEXTSCENE == GameHelper.SCENE_MENU) {
 				SceneManager.is_random_scene = true;
 			}
 			StartCoroutine (Loading (GameHelper.NEXTSCENE));

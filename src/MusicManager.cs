@@ -92,12 +92,12 @@ public class MusicManager : MonoBehaviour
 			// false and restart whatever clip is set.
 			switch(Application.loadedLevel)
 			{
-			case 1:		// menu
-			case 2:		// scene choose
+			case GameHelper.SCENE_MENU:		// menu
+			case GameHelper.SCENE_LEVEL:		// scene choose
 				dontRecreate	= LoadMusic(-1);
 				break;
 				
-			case 3:		// game main	select different music according to the game mode different scene
+			case GameHelper.SCENE_GAME:		// game main	select different music according to the game mode different scene
 				if (GameVar.gameMode == GameMode.Classic)
 				{
 					dontRecreate	= LoadMusic(GameVar.levelBig);
@@ -125,18 +125,18 @@ public class MusicManager : MonoBehaviour
 	{
 		switch(Application.loadedLevel)
 		{
-		case 3:	// game main
+		case GameHelper.SCENE_GAME:	// game main
 			// hard to stop and play at its current position (the audio is not really stopped, like pause ???)
 			_instance.SetMusicOn(GameVar.GetMusicOn());
 			break;
 
-		case 1:
-		case 2:
+		case GameHelper.SCENE_MENU:
+		case GameHelper.SCENE_LEVEL:
 			_instance.SetMusicOn(GameVar.GetMusicOn());
 			break;
 
 		// Level 0 pauses rather than stops.
-		case 0:
+		case GameHelper.SCENE_LOADING:
 			if (_instance.audio != null)
 				_instance.audio.Pause();
 			break;

@@ -56,7 +56,7 @@ public class SceneManager : MonoBehaviour
 		// Christmas always uses scene 4, the same index GetEffectCloudX checks.
 		if (GameHelper.GetFestivalType() == Festivals.Christmas)
 		{
-			SetScene(4);	// christmas
+			SetScene(Var.SCENE_CHRISTMAS_INDEX);	// christmas
 		}
 		else
 		{
@@ -110,7 +110,7 @@ public class SceneManager : MonoBehaviour
 
 	public EffectCloudX GetEffectCloudX()
 	{
-		if (sceneCurrentIndex == 4)	// christmas
+		if (sceneCurrentIndex == Var.SCENE_CHRISTMAS_INDEX)	// christmas
 		{
 			Transform	cloud	= sceneCurrent.transform.FindChild("cloud");
 			if (cloud != null)
@@ -124,7 +124,7 @@ public class SceneManager : MonoBehaviour
 	public void ShowLightOrNot(int scene_index)
 	{
 		// is_scene_has_light is read only for indices 0–4.
-		if (scene_index < 0 || scene_index >= 5)
+		if (scene_index < 0 || scene_index >= Var.MAX_SCENE_COUNT)
 			return;
 			
 		if (sceneLighting == null)
@@ -149,7 +149,7 @@ public class SceneManager : MonoBehaviour
 		
 		switch (Application.loadedLevel) {
 
-			case 1:
+			case GameHelper.SCENE_MENU:
 
 				// On level 1, a scene is picked when none exists or a random one was requested.
 				// The flag is cleared so later enables keep that scene.
@@ -163,9 +163,9 @@ public class SceneManager : MonoBehaviour
 				break;
 			
 				
-			case 0:
-			case 2:
-			case 3: break;
+			case GameHelper.SCENE_LOADING:
+			case GameHelper.SCENE_LEVEL:
+			case GameHelper.SCENE_GAME: break;
 			
 			default: break;
 			

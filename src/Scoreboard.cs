@@ -16,10 +16,10 @@ public class Scoreboard : MonoBehaviour {
 	private UISprite bgB;
 
 	/// <summary>
-	/// The 2 and 5 must match the two player ids and Var.SCORE_COUNT, which the loops use as
-	/// bounds.
+	/// The 2 must match the two player ids, which the loops use as a bound along with
+	/// Var.SCORE_COUNT.
 	/// </summary>
-	private UILabel[,] scoreLabel = new UILabel[2,5];
+	private UILabel[,] scoreLabel = new UILabel[2,Var.SCORE_COUNT];
 
 	void Awake() {  
 		playerIconA = transform.Find("boardMe/head").GetComponent<UISprite>();
@@ -54,10 +54,10 @@ public class Scoreboard : MonoBehaviour {
 				}
 			}
 		}
-		scoreTotalA.text = string.Empty+totalScores[0];
-		scoreTotalB.text = string.Empty+totalScores[1];
-		playerIconA.spriteName = "head"+ItemManager.Instance().GetIconIndex(0);  		//MAGIC: index of sprite
-		playerIconB.spriteName = "head"+ItemManager.Instance().GetIconIndex(1);
+		scoreTotalA.text = string.Empty+totalScores[Var.ID_SELF];
+		scoreTotalB.text = string.Empty+totalScores[Var.ID_OPPO];
+		playerIconA.spriteName = "head"+ItemManager.Instance().GetIconIndex(Var.ID_SELF);  		//MAGIC: index of sprite
+		playerIconB.spriteName = "head"+ItemManager.Instance().GetIconIndex(Var.ID_OPPO);
 		playerIconA.MakePixelPerfect();
 		playerIconB.MakePixelPerfect();
 

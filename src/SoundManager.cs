@@ -13,7 +13,7 @@ public class SoundManager : SingletonDontDestroy<SoundManager>
 	/// soundIds and audioSources pair by index. Every matching slot plays, and ids past the end of
 	/// audioSources are ignored.
 	/// </summary>
-	public void PlaySound(SoundIds SOUND_ID)
+	public void PlaySound(SoundIds soundId)
 	{
 		if (!GameVar.GetSoundOn())
 			return;
@@ -23,7 +23,7 @@ public class SoundManager : SingletonDontDestroy<SoundManager>
 
 		for (int	i=0; i<soundIds.Length; i++)
 		{
-			if (soundIds[i] == SOUND_ID && i < audioSources.Length)
+			if (soundIds[i] == soundId && i < audioSources.Length)
 			{
 				audioSources[i].Play();
 			}
