@@ -64,9 +64,9 @@ public class CoinEffect : MonoBehaviour {
 		}
 	}
 
-	public void Init(bool isDismissSelf, int moneyTotal, float time, bool isAdding, Transform transformUpper, Transform transformLower, bool isShowUpper, bool isShowLower){
+	public void Init(bool isDismissSelf, int moneyTotal, float duration, bool isAdding, Transform transformUpper, Transform transformLower, bool isShowUpper, bool isShowLower){
 		this.moneyCountTotal = moneyTotal;
-		this.timeCoinLast = time;
+		this.timeCoinLast = duration;
 		this.isAdding = isAdding;
 		this.transformUpper = transformUpper;
 		this.transformLower = transformLower;
@@ -82,12 +82,12 @@ public class CoinEffect : MonoBehaviour {
 	/// the 0.5 s move does.
 	/// </summary>
 	private void ShowCoinX(bool upper){
-		GameObject efx = Instantiate(coinPrefab) as GameObject;
-		efx.transform.parent = transform;
-		efx.transform.rotation = Quaternion.identity;
-		efx.transform.localScale = new Vector3(1.5f, 1.5f ,1f);
+		GameObject coin = Instantiate(coinPrefab) as GameObject;
+		coin.transform.parent = transform;
+		coin.transform.rotation = Quaternion.identity;
+		coin.transform.localScale = new Vector3(1.5f, 1.5f ,1f);
 
-		TweenPosition tweenPos = efx.GetComponent<TweenPosition>();
+		TweenPosition tweenPos = coin.GetComponent<TweenPosition>();
 		tweenPos.enabled = true;
 		if( isAdding ){
 			tweenPos.from = upper?transformUpper.localPosition:transformLower.localPosition;
@@ -100,7 +100,7 @@ public class CoinEffect : MonoBehaviour {
 		tweenPos.ResetToBeginning();
 		tweenPos.PlayForward();
 		
-		TweenAlpha tweenAlpha = efx.GetComponent<TweenAlpha>();
+		TweenAlpha tweenAlpha = coin.GetComponent<TweenAlpha>();
 		tweenAlpha.enabled = true;
 		tweenAlpha.duration = 0.1f;
 		tweenAlpha.delay = 0.4f;

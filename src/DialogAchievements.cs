@@ -110,13 +110,13 @@ public class DialogAchievements : MonoBehaviour,OnButtonClickListener
 	{
 		Transform	new_item	= NGUITools.AddChild(grid.gameObject, itemPrefab).transform;
 
-		UISprite		sprite_item	= (UISprite)(new_item.Find("ItemAchievement").GetComponent<UISprite>());
-		UISprite		check	= (UISprite)(new_item.Find("check").GetComponent<UISprite>());
-		UILabel			label_item_count	= (UILabel)(new_item.Find("ItemAchievement/count").GetComponent<UILabel>());
-		UILabel			label_desps	= (UILabel)(new_item.Find("desp").GetComponent<UILabel>());
-		UILabel			label_coin	= (UILabel)(new_item.Find("coin").GetComponent<UILabel>());
-		UILabel			label_money	= (UILabel)(new_item.Find("Sprite/money").GetComponent<UILabel>());
-		UIButton		button_collect	= (UIButton)(new_item.Find("Sprite").GetComponent<UIButton>());
+		UISprite		sprite_item	= new_item.Find("ItemAchievement").GetComponent<UISprite>();
+		UISprite		check	= new_item.Find("check").GetComponent<UISprite>();
+		UILabel			label_item_count	= new_item.Find("ItemAchievement/count").GetComponent<UILabel>();
+		UILabel			label_desps	= new_item.Find("desp").GetComponent<UILabel>();
+		UILabel			label_coin	= new_item.Find("coin").GetComponent<UILabel>();
+		UILabel			label_money	= new_item.Find("Sprite/money").GetComponent<UILabel>();
+		UIButton		button_collect	= new_item.Find("Sprite").GetComponent<UIButton>();
 	
 		sprite_item.spriteName	= "task"+task.icon_index;
 		label_item_count.text	= string.Empty + task.count;
@@ -127,41 +127,41 @@ public class DialogAchievements : MonoBehaviour,OnButtonClickListener
 
 		// Stays -1 for groups with no counter below, so the row shows "-1/count" with the button
 		// disabled.
-		int value	= -1;
+		int progress	= -1;
 
 		// personal
-		if (task.id_big == 13)
+		if (task.id_big == Var.ACHIEVEMENT_TYPE_LOGIN_DAYS)
 		{
-			value	= GameVar.GetMaxLoginDays();
+			progress	= GameVar.GetMaxLoginDays();
 		}
-		else if (task.id_big == 12)
+		else if (task.id_big == Var.ACHIEVEMENT_TYPE_LEVEL)
 		{
-			value	= itemManager.GetLevel(0);
+			progress	= itemManager.GetLevel(Var.ID_SELF);
 		}
 
 		// me
-		else if (task.id_big == 10)
+		else if (task.id_big == Var.ACHIEVEMENT_TYPE_WINS)
 		{
-			value	= itemManager.GetPlayer(0).wins;
+			progress	= itemManager.GetPlayer(Var.ID_SELF).wins;
 		}
-		else if (task.id_big == 11)
+		else if (task.id_big == Var.ACHIEVEMENT_TYPE_WINS_STREAK)
 		{
-			value	= itemManager.GetPlayer(0).max_win_streak;
+			progress	= itemManager.GetPlayer(Var.ID_SELF).max_win_streak;
 		}
 
 		// per scene
-		else if ((task.id_big <= 5) && (task.id_big >=1))
+		else if ((task.id_big <= Var.ACHIEVEMENT_TYPE_SCENE_4) && (task.id_big >=Var.ACHIEVEMENT_TYPE_SCENE_0))
 		{
-			value	= GameVar.GetScenePlayCount(task.id_big-1);
+			progress	= GameVar.GetScenePlayCount(task.id_big-Var.ACHIEVEMENT_TYPE_SCENE_0);
 		}
 			// per item
-		else if ((task.id_big <= 9) && (task.id_big >= 6))		// 6 - 9 is particular reward count
+		else if ((task.id_big <= Var.ACHIEVEMENT_TYPE_RING11) && (task.id_big >= Var.ACHIEVEMENT_TYPE_RING8))		// 6 - 9 is particular reward count
 		{
 			// Groups 6–9 map to ring counts 8–11. For example, group 7 reads GetRingCount(9).
-			value	= GameVar.GetRingCount(task.id_big-6+8);
+			progress	= GameVar.GetRingCount(task.id_big-Var.ACHIEVEMENT_TYPE_RING8+8);
 		}
 
-		label_coin.text		= value.ToString() + "/" + task.count;
+		label_coin.text		= progress.ToString() + "/" + task.count;
 
 		if (itemManager.IsTaskAwardCollected(task.id))
 		{
@@ -170,7 +170,7 @@ public class DialogAchievements : MonoBehaviour,OnButtonClickListener
 		}
 		else
 		{
-			if (value >=task.count)
+			if (progress >=task.count)
 			{
 				check.gameObject.SetActiveRecursively(false);
 				button_collect.gameObject.SetActiveRecursively(true);
@@ -211,7 +211,7 @@ public class DialogAchievements : MonoBehaviour,OnButtonClickListener
 			if (!ItemManager.Instance().IsTaskAwardCollected(taskId))
 			{
 				// collect award
-				ItemManager.Instance().GetAchievements(0).Add (taskId);	// record the achievement collected (not the award collected !!!)
+				ItemManager.Instance().GetAchievements(Var.ID_SELF).Add (taskId);	// record the achievement collected (not the award collected !!!)
 				NetManager.Instance().CollectAchievement(taskId);
 			}
 		}

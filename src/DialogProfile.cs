@@ -50,12 +50,12 @@ public class DialogProfile : MonoBehaviour,OnButtonClickListener
 	
 	void Awake()
 	{
-		// These literal ids must match the BUTTON_ID constants checked in OnButtonClick.
-		GameHelper.InitButtonClickListener (buttonClose, 0, this);
-		GameHelper.InitButtonClickListener (buttonAchievement, 1, this);
-		GameHelper.InitButtonClickListener (playerHead, 2, this);
-		GameHelper.InitButtonClickListener (buttonEdit, 3, this);
-		GameHelper.InitButtonClickListener (buttonConfirm, 4, this);
+		// These ids are the BUTTON_ID constants checked in OnButtonClick.
+		GameHelper.InitButtonClickListener (buttonClose, BUTTON_ID_CLOSE, this);
+		GameHelper.InitButtonClickListener (buttonAchievement, BUTTON_ID_ACHIEVEMENT, this);
+		GameHelper.InitButtonClickListener (playerHead, BUTTON_ID_HEAD, this);
+		GameHelper.InitButtonClickListener (buttonEdit, BUTTON_ID_CHANGE_NAME, this);
+		GameHelper.InitButtonClickListener (buttonConfirm, BUTTON_ID_CONFIRM_ICON_INDEX, this);
 	}
 
 	void OnEnable()
@@ -72,7 +72,7 @@ public class DialogProfile : MonoBehaviour,OnButtonClickListener
 		playerName.text		= itemManager.GetName(player_type);
 		buttonConfirm.gameObject.SetActiveRecursively(false);
 		TweenColor		tweenColor	= playerHeadPos.GetComponent<TweenColor>();
-		if (player_type == 0)
+		if (player_type == Var.ID_SELF)
 		{
 			buttonEdit.gameObject.SetActiveRecursively(true);
 			playerHead.enabled	= true;
@@ -117,7 +117,7 @@ public class DialogProfile : MonoBehaviour,OnButtonClickListener
 		while (grid.transform.childCount > 0)
 			DestroyImmediate(grid.transform.GetChild(0).gameObject);
 
-		if (player_type == 0 && showAchievement != null)
+		if (player_type == Var.ID_SELF && showAchievement != null)
 		{
 			buttonAchievement.gameObject.SetActiveRecursively(true);
 		}
@@ -148,7 +148,7 @@ public class DialogProfile : MonoBehaviour,OnButtonClickListener
 		Transform	new_item	= NGUITools.AddChild(grid.gameObject, itemPrefab).transform;
 		new_item.localScale	= new Vector3(0.8f, 0.8f, 0.8f);
 		UISprite		sprite_item	= new_item.GetComponent<UISprite>();
-		UILabel			label_item_count	= (UILabel)(new_item.Find("count").GetComponent<UILabel>());
+		UILabel			label_item_count	= new_item.Find("count").GetComponent<UILabel>();
 
 		sprite_item.spriteName	= "task"+task.icon_index;
 		label_item_count.text	= task.count+"+";
@@ -161,7 +161,7 @@ public class DialogProfile : MonoBehaviour,OnButtonClickListener
 
 		// A preview different from the saved avatar stops the pulse and resets the tint to white,
 		// so the head isn't left at a mid-tween colour.
-		if (index != icon_default && player_type == 0)
+		if (index != icon_default && player_type == Var.ID_SELF)
 		{
 			buttonConfirm.gameObject.SetActiveRecursively(true);
 			playerHeadPos.GetComponent<TweenColor>().enabled	= false;
@@ -173,10 +173,10 @@ public class DialogProfile : MonoBehaviour,OnButtonClickListener
 	{
 		// For every type except 1, the name of player 0 is copied each frame, so a rename made
 		// while the dialog is open shows without reopening.
-		if (player_type == 1)
+		if (player_type == Var.ID_OPPO)
 			return;
 
-		playerName.text		= ItemManager.Instance().GetName(0);
+		playerName.text		= ItemManager.Instance().GetName(Var.ID_SELF);
 	}
 
 	public void OnButtonClick(int buttonId)
@@ -192,8 +192,8 @@ public class DialogProfile : MonoBehaviour,OnButtonClickListener
 		}
 		else if (buttonId ==  BUTTON_ID_HEAD)
 		{
-			// Cycles 0–6, so 6 wraps to 0. The 7 must match the number of head sprites.
-			icon_current	= (icon_current+1)%7;	// there is 7 types of head pictures
+			// Cycles 0–6, so 6 wraps to 0. MAX_ICON_COUNT must match the number of head sprites.
+			icon_current	= (icon_current+1)%Var.MAX_ICON_COUNT;	// there is 7 types of head pictures
 			ChangeIconIndex(icon_current);
 		}
 		else if (buttonId == BUTTON_ID_CONFIRM_ICON_INDEX)
@@ -210,7 +210,7 @@ public class DialogProfile : MonoBehaviour,OnButtonClickListener
 		}
 		else if (buttonId == BUTTON_ID_CHANGE_NAME)
 		{
-			Platform.ShowOriginalDialog (502);
+			Platform.ShowOriginalDialog (Var.DIALOG_ORIGINAL_CHANGENAME);
 		}
 	}
 }

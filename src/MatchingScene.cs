@@ -43,7 +43,7 @@ public class MatchingScene : MonoBehaviour
 	/// </summary>
 	public void ShowResult ()
 	{	
-		oppo_icon_index = ItemManager.Instance ().GetIconIndex (1);
+		oppo_icon_index = ItemManager.Instance ().GetIconIndex (Var.ID_OPPO);
 		oppoWheel.SetResult (oppo_icon_index);			
 	}
 	
@@ -64,10 +64,10 @@ public class MatchingScene : MonoBehaviour
 	
 	void OnEnable ()
 	{		
-		playerHeadA.spriteName = "head" + ItemManager.Instance ().GetIconIndex (0);
+		playerHeadA.spriteName = "head" + ItemManager.Instance ().GetIconIndex (Var.ID_SELF);
 		playerHeadA.MakePixelPerfect ();		
-		playerLevelA.text = "Lv." + ItemManager.Instance ().GetLevel (0);
-		playerNameA.text = "" + ItemManager.Instance ().GetName (0);	
+		playerLevelA.text = "Lv." + ItemManager.Instance ().GetLevel (Var.ID_SELF);
+		playerNameA.text = "" + ItemManager.Instance ().GetName (Var.ID_SELF);	
 		playerCoinA.text = "*" + GameVar.EntryFee;
 			
 		// Set up on every enable so the reward shown always matches the current RewardCoin.
@@ -87,8 +87,8 @@ public class MatchingScene : MonoBehaviour
 				// the stage manager with id -100; time is reset only by ChangeState, so this
 				// repeats each frame until the state changes.
 				if (time > 58.0f) {
-					Platform.ShowToast(104);
-					vsOnlineScene.OnButtonClick(-100);
+					Platform.ShowToast(Var.TOAST_ID_MATCH_FAILED);
+					vsOnlineScene.OnButtonClick(Var.BUTTON_ID_BACK);
 				}
 			}
 			ShowTimeCountingDown();
@@ -120,7 +120,7 @@ public class MatchingScene : MonoBehaviour
 		switch (state) {
 		case STATE_ROLLING:
 			// Starts a long roll that ends only when SetResult stops it.
-			oppoWheel.StartRolling (18000000, 0, 2);
+			oppoWheel.StartRolling (18000000, 0, Wheel.STATE_RUNNING);
 			oppoWheel.GetComponent<TweenAlpha> ().enabled = false;
 			oppoWheel.GetComponent<UITexture> ().alpha = 1f;
 			playerOppo.SetActiveRecursively (false);
@@ -153,8 +153,8 @@ public class MatchingScene : MonoBehaviour
 		UISprite playerHeadB = playerOppo.transform.Find ("playerHead/head").GetComponent<UISprite> ();
 		playerHeadB.spriteName = "head" + oppo_icon_index;
 		playerHeadB.MakePixelPerfect ();
-		playerLevelB.text = "Lv." + ItemManager.Instance ().GetLevel (1);
-		playerNameB.text = ItemManager.Instance ().GetName (1);
+		playerLevelB.text = "Lv." + ItemManager.Instance ().GetLevel (Var.ID_OPPO);
+		playerNameB.text = ItemManager.Instance ().GetName (Var.ID_OPPO);
 		playerCoinB.text = "*" + GameVar.EntryFee;
 		
 		tween = playerOppo.GetComponent<TweenAlpha> ();

@@ -40,7 +40,7 @@ public class NetManager : MonoBehaviour,SocketCallBack
 
 	private const int TOAST_OPPO_LEFT = 101;
 	private const int TOAST_MATCH_CANCELED = 102;
-	private const int TOAST_WAITTING_OPPO = 103;
+	private const int TOAST_WAITING_OPPO = 103;
 	private const int TOAST_CHANGE_USER_NAME_SUCCESS = 105;
 	private const int TOAST_CHANGE_USER_NAME_FAILED = 106;
 	private const int TOAST_CONNECT_SUCCESS = 109;
@@ -147,7 +147,7 @@ public class NetManager : MonoBehaviour,SocketCallBack
 		{
 			// Api 401 closes the connection and reports a kick-off; it is not passed to
 			// socketCallBack.
-			if (response.api == 401)
+			if (response.api == ApiCode.API_KICKOFF_RESPONSE)
 			{
 				NetConnect.Instance().Close_Connection(true);
 				//called when player's account has logined on another device
@@ -294,7 +294,7 @@ public class NetManager : MonoBehaviour,SocketCallBack
 		Platform.event_id = CONNECTION_FAILED;
 		if (isShowConnectingDialog)
 		{
-			Platform.toast_id = 110;
+			Platform.toast_id = Var.TOAST_ID_CONNECT_FAILED;
 		}
 	}
 
@@ -312,7 +312,7 @@ public class NetManager : MonoBehaviour,SocketCallBack
 				int count = 0;
 				// Up to 50 tries with a linearly growing wait: 200 ms after the first failure, 400
 				// ms after the second, and so on, about 4.1 minutes of sleep in total.
-				while (!NetConnect.Instance().GetStatus() && count < 50)
+				while (!NetConnect.Instance().GetStatus() && count < Var.MAX_CONNECT_TIMES)
 				{
 					try
 					{
@@ -340,7 +340,7 @@ public class NetManager : MonoBehaviour,SocketCallBack
 				}
 				// Success is also reported when the loop ends because the status became true
 				// without this thread connecting.
-				if (count >= 50)
+				if (count >= Var.MAX_CONNECT_TIMES)
 				{
 					NetManager.Instance().PushEvent(EVENT_CONNECT_FAILED);
 				}
@@ -358,8 +358,8 @@ public class NetManager : MonoBehaviour,SocketCallBack
 				// released.
 				try{
 					NetManager.Instance().PushEvent(EVENT_CONNECT_OVER);
-				}catch (Exception exception3){
-					Debug.Log(exception3.Message);
+				}catch (Exception e){
+					Debug.Log(e.Message);
 				}
 			}
 		}
@@ -475,7 +475,7 @@ public class NetManager : MonoBehaviour,SocketCallBack
 		else if (response.api == RESPONSE_WIN)
 		{
 			CCWinResponse winResponse = CCWinResponse.ParseFrom(response.content);
-			ItemManager.Instance().UpdatePlayerInfo(5, winResponse.Player, -1);
+			ItemManager.Instance().UpdatePlayerInfo(ApiCode.API_WIN_REQUEST, winResponse.Player, -1);
 			ItemManager.Instance().SetReward(winResponse.CoinAdd, winResponse.ExprAdd);
 			
 			GameVar.gameResult = winResponse.GameResult;
@@ -508,7 +508,7 @@ public class NetManager : MonoBehaviour,SocketCallBack
 			// rematch.
 			if (type == ROOM_LEAVE_WIN || type == ROOM_MATCH_ABORT)
 			{
-				ItemManager.Instance().UpdatePlayerInfo(4, leaveRoomResponse.Player, -1);
+				ItemManager.Instance().UpdatePlayerInfo(ApiCode.API_LEAVE_ROOM_REQUEST, leaveRoomResponse.Player, -1);
 
 				ItemManager.Instance().SetReward(leaveRoomResponse.CoinAdd, leaveRoomResponse.ExprAdd);
 				
@@ -551,7 +551,7 @@ public class NetManager : MonoBehaviour,SocketCallBack
 
 			GameHelper.getInstance().dismissDialog(DIALOG_CONNECT);
 			
-			ItemManager.Instance().UpdatePlayerInfo(1, loginResponse.Player, loginResponse.CurrTimestamp);
+			ItemManager.Instance().UpdatePlayerInfo(ApiCode.API_LOGIN_REQUEST, loginResponse.Player, loginResponse.CurrTimestamp);
 			ItemManager.is_using_online_player = loginResponse.IsShowOnlinePlayer;
 			ItemManager.is_show_rank = loginResponse.IsShowRank;
 
@@ -646,14 +646,14 @@ public class NetManager : MonoBehaviour,SocketCallBack
 				else
 				{
 					Resources.UnloadUnusedAssets();
-					GameHelper.menuButtonClickId = 7;
+					GameHelper.menuButtonClickId = GameHelper.PANEL_VS_ONLINE;
 					GameHelper.GotoGameScene(GameMode.VsOnline);
 				}
 			}
 			else
 			{
 				Resources.UnloadUnusedAssets();
-				GameHelper.menuButtonClickId = 7;
+				GameHelper.menuButtonClickId = GameHelper.PANEL_VS_ONLINE;
 				GameHelper.GotoGameScene(GameMode.VsOnline);
 			}
 		}
@@ -689,7 +689,7 @@ public class NetManager : MonoBehaviour,SocketCallBack
 			}
 			if (updatePlayerResponse.HasPlayer)
 			{
-				ItemManager.Instance().UpdatePlayerInfo(9, updatePlayerResponse.Player, -1);
+				ItemManager.Instance().UpdatePlayerInfo(ApiCode.API_COLLECT_ACHIEVEMENT_REQUEST, updatePlayerResponse.Player, -1);
 				DialogAchievements.Instance().OnCollectSuccess();
 			}
 		}
@@ -896,7 +896,7 @@ public class NetManager : MonoBehaviour,SocketCallBack
 			return;
 		}
 
-		Platform.ShowToast(TOAST_WAITTING_OPPO);
+		Platform.ShowToast(TOAST_WAITING_OPPO);
 
 		NetConnect.Instance().call(false, now(),ACODE_QUIT, CCReMatchRequest.CreateBuilder().
 		                           SetUserId(user_id).SetOppoId(ItemManager.Instance().GetOppoId()).

@@ -70,20 +70,20 @@ public class Player  {
 
 			// Tasks come as '#'-separated ids; empty parts are skipped and repeats kept once, e.g.
 			// "3##5#3" gives [3, 5]. A non-numeric part makes int.Parse throw.
-			string[] arr = tasks.Split('#');
-			int value;
-			for (int i=0;i<arr.Length;i++)
+			string[] taskIds = tasks.Split('#');
+			int taskId;
+			for (int i=0;i<taskIds.Length;i++)
 			{
-				if (Utils.isNull(arr[i]))
+				if (Utils.isNull(taskIds[i]))
 				{
 					continue;
 				}
-				value = int.Parse(arr[i]);
+				taskId = int.Parse(taskIds[i]);
 				//duplicate check
 				bool duplicate = false;
 				for (int j=0;j<achievements.Count;j++)
 				{
-					if (value == (int)achievements[j])
+					if (taskId == (int)achievements[j])
 					{
 						duplicate = true;
 						break;
@@ -91,7 +91,7 @@ public class Player  {
 				}
 				if (!duplicate)
 				{
-					achievements.Add(value);
+					achievements.Add(taskId);
 				}
 			}
 		}
@@ -100,23 +100,23 @@ public class Player  {
 		if (player.HasRingCount)
 		{
 			string ringCount = player.RingCount;
-			string[] arr = ringCount.Split('#');
+			string[] ringCounts = ringCount.Split('#');
 
-			if (arr.Length > 0 && !Utils.isNull(arr[0]))
+			if (ringCounts.Length > 0 && !Utils.isNull(ringCounts[0]))
 			{
-				ring8_count = int.Parse(arr[0]);
+				ring8_count = int.Parse(ringCounts[0]);
 			}
-			if (arr.Length > 1 && !Utils.isNull(arr[1]))
+			if (ringCounts.Length > 1 && !Utils.isNull(ringCounts[1]))
 			{
-				ring9_count = int.Parse(arr[1]);
+				ring9_count = int.Parse(ringCounts[1]);
 			}
-			if (arr.Length > 2 && !Utils.isNull(arr[2]))
+			if (ringCounts.Length > 2 && !Utils.isNull(ringCounts[2]))
 			{
-				ring10_count = int.Parse(arr[2]);
+				ring10_count = int.Parse(ringCounts[2]);
 			}
-			if (arr.Length > 3 && !Utils.isNull(arr[3]))
+			if (ringCounts.Length > 3 && !Utils.isNull(ringCounts[3]))
 			{
-				ring11_count = int.Parse(arr[3]);
+				ring11_count = int.Parse(ringCounts[3]);
 			}
 		}
 	}

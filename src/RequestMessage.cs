@@ -9,7 +9,6 @@ public class RequestMessage
 		{
 			return;
 		}
-		RequestMessage req = this;
 		if (!call_back_listener.accept(msg.api))
 		{
 			return;
@@ -20,7 +19,7 @@ public class RequestMessage
 		{
             try
             {
-                call_back_listener.socketCallBack(req, msg);
+                call_back_listener.socketCallBack(this, msg);
             }
             catch (Exception ex)
             {
@@ -33,13 +32,12 @@ public class RequestMessage
 	public bool resend()
 	{
 		resend_count++;
-		bool result = true;
 		// Returns true for the first three resends and false from the fourth call onward.
 		if (resend_count > 3)
 		{
 			return false;
 		}
-        return result;
+        return true;
 	}
 
 	public int api;

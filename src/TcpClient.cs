@@ -15,10 +15,10 @@ public class TcpClient
 
     private    Socket mSocket;
 	public Thread receivingThread;
-	private TcpThreadReceiving st;
+	private TcpThreadReceiving receiver;
 	private TcpCallBack callback;
 	private static TcpClient _instance;
-	private byte[] bytes_temp = new byte[65536];
+	private byte[] bytes_frame = new byte[65536];
 
     private TcpClient(){}
 
@@ -47,9 +47,9 @@ public class TcpClient
 				throw new Exception("Please set TcpCallBack before making connection!");
 			}
 			try{
-				if (st != null)
+				if (receiver != null)
 				{
-					st.quit();
+					receiver.quit();
 				}
 				if (receivingThread != null)
 				{
@@ -71,21 +71,21 @@ public class TcpClient
 			mSocket = new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp);
 			if (!GameHelper.isUseDns)
 			{
-				IPAddress IP = IPAddress.Parse(address);
-				IPEndPoint endPoint = new IPEndPoint(IP,port);
+				IPAddress ip = IPAddress.Parse(address);
+				IPEndPoint endPoint = new IPEndPoint(ip,port);
 				mSocket.Connect(endPoint);
 			}
 			else
 			{
-				IPAddress[] IPArr = Dns.GetHostEntry(addressDns).AddressList;
-				System.Random r = new System.Random();
+				IPAddress[] addresses = Dns.GetHostEntry(addressDns).AddressList;
+				System.Random random = new System.Random();
 				// With DNS on, one resolved address is picked at random for each connect.
-				IPEndPoint endPoint = new IPEndPoint(IPArr[r.Next(0,IPArr.Length)],port);
+				IPEndPoint endPoint = new IPEndPoint(addresses[random.Next(0,addresses.Length)],port);
 				mSocket.Connect(endPoint);
 			}
 
-			st = new TcpThreadReceiving(mSocket,callback);
-			receivingThread = new Thread(new ThreadStart(st.run));
+			receiver = new TcpThreadReceiving(mSocket,callback);
+			receivingThread = new Thread(new ThreadStart(receiver.run));
 			receivingThread.Start();
 
 			return true;
@@ -98,24 +98,24 @@ public class TcpClient
 	}
 
 	/// <summary>
-	/// Frames are a 4-byte length followed by the data; bytes_temp is shared, so a send plus 4
+	/// Frames are a 4-byte length followed by the data; bytes_frame is shared, so a send plus 4
 	/// bytes must fit in 65536 bytes.
 	/// </summary>
 	public  void Send(byte[] bytes_data,int len)
 	{
 		byte[] bytes_len = Utils.getBytes(len, true);
-		Array.Copy(bytes_len, 0, bytes_temp, 0, bytes_len.Length);
-		Array.Copy(bytes_data, 0, bytes_temp, bytes_len.Length, bytes_data.Length);
+		Array.Copy(bytes_len, 0, bytes_frame, 0, bytes_len.Length);
+		Array.Copy(bytes_data, 0, bytes_frame, bytes_len.Length, bytes_data.Length);
 
-		mSocket.Send(bytes_temp, len + 4, 0);
+		mSocket.Send(bytes_frame, len + 4, 0);
 	}
 
 	public  void Dispose()
 	{
 		try{
-			if (st != null)
+			if (receiver != null)
 			{
-				st.quit();
+				receiver.quit();
 			}
 			if (receivingThread != null)
 			{
@@ -136,7 +136,7 @@ public class TcpClient
 			Debug.Log(e.Message);
 		}
 
-		st = null;
+		receiver = null;
 		receivingThread = null;
 		mSocket = null;
 	}
@@ -147,9 +147,9 @@ public class TcpClient
 	public void Close()
 	{
 		try{
-			if (st != null)
+			if (receiver != null)
 			{
-				st.quit();
+				receiver.quit();
 			}
 		}catch(Exception e)
 		{
@@ -166,7 +166,7 @@ public class TcpClient
 			Debug.Log(e.Message);
 		}
 
-		st = null;
+		receiver = null;
 		receivingThread = null;
 		mSocket = null;
 	}
@@ -221,12 +221,12 @@ public class TcpThreadReceiving
 					break;
 				}
 				
-				int io = Utils.getInt(bytes, true);
-				if (io < 4)
+				int bodyLength = Utils.getInt(bytes, true);
+				if (bodyLength < 4)
 				{
 					break;
 				}
-				io -= 4;
+				bodyLength -= 4;
 				
 				for (int i=0;i<4;i++)
 				{
@@ -256,19 +256,19 @@ public class TcpThreadReceiving
 				
 				//check api applications
 				// Codes outside 0 to 9999 are skipped once their body is read.
-				bool known = apiCode >= 0 && apiCode < 10000;
+				bool known = apiCode >= 0 && apiCode < ApiCode.APICODE_MAX;
 
-				if (io > 0)
+				if (bodyLength > 0)
 				{
-					// Reads the body in chunks no bigger than the socket buffer until exactly io
+					// Reads the body in chunks no bigger than the socket buffer until exactly bodyLength
 					// bytes are collected.
-					byte[] chunk = new byte[Math.Min(io, Math.Max(socket.ReceiveBufferSize, 1))];
+					byte[] chunk = new byte[Math.Min(bodyLength, Math.Max(socket.ReceiveBufferSize, 1))];
 					System.IO.MemoryStream received = new System.IO.MemoryStream();
 					len = -1;
 					byte_rec_len = 0;
-					while (byte_rec_len < io)
+					while (byte_rec_len < bodyLength)
 					{
-						len = socket.Receive(chunk, 0, Math.Min(chunk.Length, io-byte_rec_len),SocketFlags.None);
+						len = socket.Receive(chunk, 0, Math.Min(chunk.Length, bodyLength-byte_rec_len),SocketFlags.None);
 						if (len == 0)
 						{
 							throw new SocketException((int)SocketError.ConnectionReset);
@@ -285,10 +285,10 @@ public class TcpThreadReceiving
 						break;
 					}
 
-					byte[] bytes2 = received.ToArray();
+					byte[] body = received.ToArray();
 					if (known)
 					{
-						callback.onMessageReceived(apiCode, bytes2);
+						callback.onMessageReceived(apiCode, body);
 					}
 				}
 				else if (known)

@@ -6,28 +6,28 @@ public class TcpThreadSending
 {
     private NetConnect communication;
     private bool running = true;
-    private System.Object lockx = new System.Object();
-    private byte[] bytes_apix = new byte[4];
+    private System.Object signal = new System.Object();
+    private byte[] bytes_api = new byte[4];
     private byte[] bytes_tran = new byte[8];
     private byte[] bytes_send = new byte[65532];
     public TcpThreadSending(NetConnect communication)
     {
         this.communication = communication;
     }
-    static int SOCKET_RESTART_TIME = 0;
+    static int socket_restart_count = 0;
     public void quit()
     {
         running = false;
-        lock (lockx)
+        lock (signal)
         {
-            System.Threading.Monitor.PulseAll(lockx);
+            System.Threading.Monitor.PulseAll(signal);
         }
     }
     public void notifyMessage()
     {
-        lock (lockx)
+        lock (signal)
         {
-            System.Threading.Monitor.PulseAll(lockx);
+            System.Threading.Monitor.PulseAll(signal);
         }
     }
 
@@ -38,25 +38,25 @@ public class TcpThreadSending
         {
             while (running)
             {
-                NetConnect n = NetConnect.Instance();
-                if (n == null)
+                NetConnect netConnect = NetConnect.Instance();
+                if (netConnect == null)
                     continue;
 
-                TcpClient client = n.getTcpClient();
+                TcpClient client = netConnect.getTcpClient();
                 if (client == null)
                 {
                     running = false;
                 }
 
-                RequestMessage msg = n.request_queue.Dequeue();
+                RequestMessage msg = netConnect.request_queue.Dequeue();
                 if (msg == null)
                 {
                     // Checked again under the lock, so a notify between Dequeue and Wait is not lost.
-                    lock (lockx)
+                    lock (signal)
                     {
-                        if (running && n.request_queue.Count == 0)
+                        if (running && netConnect.request_queue.Count == 0)
                         {
-                            System.Threading.Monitor.Wait(lockx);
+                            System.Threading.Monitor.Wait(signal);
                         }
                     }
                     continue;
@@ -64,14 +64,14 @@ public class TcpThreadSending
 
                 if (msg.call_back_listener != null)
                 {
-                    n.setCallFilters(msg.api + 100);
-                    n.setResponseMessage(null);
+                    netConnect.setCallFilters(msg.api + ApiCode.REQUEST_RESPONSE);
+                    netConnect.setResponseMessage(null);
                 }
 
                 //send to socket
-                Utils.getBytes(msg.api, true, bytes_apix);
+                Utils.getBytes(msg.api, true, bytes_api);
                 Utils.getBytes(msg.transaction_id, true, bytes_tran);
-                Array.Copy(bytes_apix, 0, bytes_send, 0, 4);
+                Array.Copy(bytes_api, 0, bytes_send, 0, 4);
                 Array.Copy(bytes_tran, 0, bytes_send, 4, 8);
                 Array.Copy(msg.request, 0, bytes_send, 12, msg.request.Length);
                 Debug.Log("send thread to socket: " + msg.api + "  " + msg.transaction_id);
@@ -95,7 +95,7 @@ public class TcpThreadSending
                 {
                     ResponseMessage response = null;
                     int wait_count = 0;
-                    while ((response = n.getResponseMessage()) == null)
+                    while ((response = netConnect.getResponseMessage()) == null)
                     {
                         if (wait_count > msg.time_time_out)//waite to much
                         {
@@ -104,8 +104,8 @@ public class TcpThreadSending
                                 break;
                             }
 
-                            SOCKET_RESTART_TIME++;
-                            if (SOCKET_RESTART_TIME > 4)
+                            socket_restart_count++;
+                            if (socket_restart_count > 4)
                             {
                                 communication.Close_Connection(true);
 
@@ -137,11 +137,11 @@ public class TcpThreadSending
                     }
                     else  //time out and call
                     {
-                        msg.callBack(new ResponseMessage(-2, null));
+                        msg.callBack(new ResponseMessage(ApiCode.TIME_OUT, null));
                     }
                 }
 
-                SOCKET_RESTART_TIME = 0;
+                socket_restart_count = 0;
             }
         }
         catch (Exception ex)
@@ -162,8 +162,8 @@ public class TcpThreadSending
         try
         {
             communication.Close_Connection(true);
-            bool re = communication.Connect();
-            if (re == false)
+            bool connected = communication.Connect();
+            if (connected == false)
             {
                 communication.Close_Connection(true);
                 NetManager.Instance().Connect(false);

@@ -28,22 +28,22 @@ public class UIGameVsOnline : MonoBehaviour {
 	}
 
 	void Update(){
-		ItemManager iItem = ItemManager.Instance();
+		ItemManager itemManager = ItemManager.Instance();
 		// Keeps the headers unchanged while ItemManager has no instance.
-		if( iItem == null ){
+		if( itemManager == null ){
 			return;
 		}
 		// Sprite names are "head" followed by the icon index from ItemManager.
-		playerHeadA.spriteName = "head"+iItem.GetIconIndex(0);
-		playerHeadB.spriteName = "head"+iItem.GetIconIndex(1);
+		playerHeadA.spriteName = "head"+itemManager.GetIconIndex(Var.ID_SELF);
+		playerHeadB.spriteName = "head"+itemManager.GetIconIndex(Var.ID_OPPO);
 		playerHeadA.MakePixelPerfect();
 		playerHeadB.MakePixelPerfect();
 
-		playerLevelA.text = "Lv."+iItem.GetLevel(Var.ID_SELF);
-		playerLevelB.text = "Lv."+iItem.GetLevel(Var.ID_OPPO);
+		playerLevelA.text = "Lv."+itemManager.GetLevel(Var.ID_SELF);
+		playerLevelB.text = "Lv."+itemManager.GetLevel(Var.ID_OPPO);
 
-		playerNameA.text = iItem.GetName(Var.ID_SELF);
-		playerNameB.text = iItem.GetName(Var.ID_OPPO);
+		playerNameA.text = itemManager.GetName(Var.ID_SELF);
+		playerNameB.text = itemManager.GetName(Var.ID_OPPO);
 	}	
 
 

@@ -134,16 +134,16 @@ public class VsOnlineStageManager : MonoBehaviour, OnButtonClickListener
 	/// refreshed every frame in Update.
 	/// </summary>
 	void OnEnable() {
-		playerLevel.text = "Lv." + ItemManager.Instance().GetLevel(0);
-		playerLevelProgress.fillAmount = ItemManager.Instance().GetLevelProgress(0);
+		playerLevel.text = "Lv." + ItemManager.Instance().GetLevel(Var.ID_SELF);
+		playerLevelProgress.fillAmount = ItemManager.Instance().GetLevelProgress(Var.ID_SELF);
 	}
 
 	// Update is called once per frame
 	void Update()
 	{
-		playerName.text = ItemManager.Instance().GetName(0);
+		playerName.text = ItemManager.Instance().GetName(Var.ID_SELF);
 		playerName.MakePixelPerfect();
-		playerHead.spriteName = "head" + ItemManager.Instance().GetIconIndex(0);
+		playerHead.spriteName = "head" + ItemManager.Instance().GetIconIndex(Var.ID_SELF);
 		playerHead.MakePixelPerfect();
 
 		if (stageCurrent == STAGE_MATCHING)
@@ -194,7 +194,7 @@ public class VsOnlineStageManager : MonoBehaviour, OnButtonClickListener
 			{
 				// Back closes the top dialog first. With no dialog open it leaves the menu from
 				// selection, or cancels matching and returns to selection.
-				case -100:
+				case Var.BUTTON_ID_BACK:
 				if (dialogProfile.gameObject.active)
 				{
 					GameHelper.DismissDialog(dialogProfile);
@@ -206,7 +206,7 @@ public class VsOnlineStageManager : MonoBehaviour, OnButtonClickListener
 				{
 					if (this.stageCurrent == STAGE_SELECT)
 					{
-						Application.LoadLevel(1);
+						Application.LoadLevel(GameHelper.SCENE_MENU);
 					}
 					else
 					{
@@ -237,8 +237,8 @@ public class VsOnlineStageManager : MonoBehaviour, OnButtonClickListener
 				if (GameVar.GetUserCoins() >= fee)
 				{
 					int bowID = GameVar.GetBowEquipIndex();
-					int needed_distance = Var.bowDistance[bowID];
-					if (needed_distance < map.Distance)
+					int bowDistance = Var.bowDistance[bowID];
+					if (bowDistance < map.Distance)
 					{//warn! You need a bow with larger distance!
 						levelScene.WarnDistance();
 					}
@@ -256,7 +256,7 @@ public class VsOnlineStageManager : MonoBehaviour, OnButtonClickListener
 				}
 				break;
 				case 3://head
-				dialogProfile.Init(0, new EventDelegate(this, "ShowDialogAchievement"));
+				dialogProfile.Init(Var.ID_SELF, new EventDelegate(this, "ShowDialogAchievement"));
 					dialogProfile.gameObject.SetActiveRecursively(true);
 					break;
 			case 4://trophy and achievements
@@ -421,27 +421,27 @@ public class VsOnlineStageManager : MonoBehaviour, OnButtonClickListener
 			ItemTask task = taskList[i];
 			if (task == null || im.IsTaskAwardCollected(task.id))
 				continue;
-			int cnt = -1;
-			if (task.id_big == 13)
+			int progress = -1;
+			if (task.id_big == Var.ACHIEVEMENT_TYPE_LOGIN_DAYS)
 			{
-				cnt = GameVar.GetMaxLoginDays();
-			} else if (task.id_big == 12) //level_up
+				progress = GameVar.GetMaxLoginDays();
+			} else if (task.id_big == Var.ACHIEVEMENT_TYPE_LEVEL) //level_up
 			{
-				cnt = im.GetLevel(0);
-			} else if (task.id_big == 10) //win
+				progress = im.GetLevel(Var.ID_SELF);
+			} else if (task.id_big == Var.ACHIEVEMENT_TYPE_WINS) //win
 			{
-				cnt = im.GetPlayer(0).wins;
-			} else if ( task.id_big == 11) // win_streak
+				progress = im.GetPlayer(Var.ID_SELF).wins;
+			} else if ( task.id_big == Var.ACHIEVEMENT_TYPE_WINS_STREAK) // win_streak
 			{
-				cnt = im.GetPlayer(0).max_win_streak;
-			}else if (task.id_big <= 5 && task.id_big >= 1) //times
+				progress = im.GetPlayer(Var.ID_SELF).max_win_streak;
+			}else if (task.id_big <= Var.ACHIEVEMENT_TYPE_SCENE_4 && task.id_big >= Var.ACHIEVEMENT_TYPE_SCENE_0) //times
 			{
-				cnt = GameVar.GetScenePlayCount(task.id_big - 1);
-			} else if (task.id_big <=9 && task.id_big >= 6){
-				cnt = GameVar.GetRingCount(task.id_big - 6 + 8);
+				progress = GameVar.GetScenePlayCount(task.id_big - Var.ACHIEVEMENT_TYPE_SCENE_0);
+			} else if (task.id_big <=Var.ACHIEVEMENT_TYPE_RING11 && task.id_big >= Var.ACHIEVEMENT_TYPE_RING8){
+				progress = GameVar.GetRingCount(task.id_big - Var.ACHIEVEMENT_TYPE_RING8 + 8);
 			}
 			
-			if (cnt >= task.count)
+			if (progress >= task.count)
 			{
 				return true;
 			}

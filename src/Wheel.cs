@@ -34,7 +34,7 @@ public class Wheel : MonoBehaviour {
 
 	private int slot_result;
 
-	private int[] arr = new int[CARD_COUNT];
+	private int[] card_heads = new int[CARD_COUNT];
 	private UISprite[] sprite_arr = new UISprite[CARD_COUNT];
 
 	private bool is_re_reverse;
@@ -51,12 +51,12 @@ public class Wheel : MonoBehaviour {
 		{
 			// Picks one of seven heads. A repeat of the previous card is shifted by 2 mod 7, so
 			// neighbours are never equal. The first and last card can still match.
-			arr[i] = Mathf.FloorToInt(Random.value * 7);
-			if (i > 0 && arr[i] == arr[i - 1])
+			card_heads[i] = Mathf.FloorToInt(Random.value * Var.MAX_ICON_COUNT);
+			if (i > 0 && card_heads[i] == card_heads[i - 1])
 			{
-				arr[i] = (arr[i] + 2) % 7;
+				card_heads[i] = (card_heads[i] + 2) % Var.MAX_ICON_COUNT;
 			}
-			AddChild(sprite_arr[i] = AllocSprite(arr[i]));
+			AddChild(sprite_arr[i] = AllocSprite(card_heads[i]));
 		}
 		LogUtils.w("wheel awake:");
 	}
@@ -105,11 +105,11 @@ public class Wheel : MonoBehaviour {
 	}
 
 
-	public void setCurrentShowIcon(int slot_result)
+	public void setCurrentShowIcon(int iconIndex)
 	{
 		current_pos = 0;
 		RemoveChild(sprite_arr[1]);
-		AddChild( sprite_arr[1] = AllocSprite(slot_result));
+		AddChild( sprite_arr[1] = AllocSprite(iconIndex));
 	}
 
 
@@ -121,20 +121,20 @@ public class Wheel : MonoBehaviour {
 
 	private UISprite AllocSprite(int index)
 	{
-		GameObject ret = null;
+		GameObject headObject = null;
 		if (spritePool.Count <= 0)
 		{
-			ret = GameObject.Instantiate(headPrefab) as GameObject;
+			headObject = GameObject.Instantiate(headPrefab) as GameObject;
 		}
 		else
 		{
-			ret = spritePool[0] as GameObject;
+			headObject = spritePool[0] as GameObject;
 			spritePool.RemoveAt(0);
 		}
-		UISprite sprite = ret.transform.Find("head").GetComponent<UISprite>();
+		UISprite sprite = headObject.transform.Find("head").GetComponent<UISprite>();
 		sprite.spriteName = "head" + index;
 		sprite.MakePixelPerfect();
-		return ret.GetComponent<UISprite>();
+		return headObject.GetComponent<UISprite>();
 	}
 
 	public void StartRolling(float length, int result, int state_init)
@@ -194,7 +194,7 @@ public class Wheel : MonoBehaviour {
 				// up. The +2 absorbs float error, and the double modulo keeps the index in 0..9.
 				int index = (int)(current_pos - roll_length + WHEEL_LENGTH + 2) / CARD_LENGTH;
 				index = ((index + 1) % CARD_COUNT + CARD_COUNT) % CARD_COUNT;
-				arr[index] = slot_result;
+				card_heads[index] = slot_result;
 				RemoveChild(sprite_arr[index]);
 				AddChild(sprite_arr[index] = AllocSprite(slot_result));
 			}
@@ -252,12 +252,12 @@ public class Wheel : MonoBehaviour {
 				float move = relative_x + offset_x - i * CARD_LENGTH;
 				// Scale is 1.0 at the centre and 0.8 at a distance of one card or more. Alpha
 				// reaches zero at a distance of 300.
-				float tmpScale = Mathf.Clamp((CARD_LENGTH - Mathf.Abs(move)) * 0.2f / CARD_LENGTH, 0, 0.2f) + 0.8f;
+				float scale = Mathf.Clamp((CARD_LENGTH - Mathf.Abs(move)) * 0.2f / CARD_LENGTH, 0, 0.2f) + 0.8f;
 
 			sprite_arr[j].gameObject.SetActiveRecursively(true);
 			sprite_arr[j].transform.localPosition = new Vector3(move, 0, 0);
 			sprite_arr[j].alpha = Mathf.Clamp01(1 - Mathf.Abs(move) / 300);
-			sprite_arr[j].transform.localScale = new Vector3(tmpScale, tmpScale, 1);
+			sprite_arr[j].transform.localScale = new Vector3(scale, scale, 1);
 			}
 
 			

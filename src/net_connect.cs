@@ -8,17 +8,17 @@ public class NetConnect : TcpCallBack
         try
         {
             ResponseMessage responseMessage = new ResponseMessage(api, msg);
-            bool flag = true;
+            bool queueForMainThread = true;
             // A reply that matches the pending filter is handed to the waiting call instead of the
-            // queue. A filter of -2 accepts any api, and -100000 turns the filter off. After a
+            // queue. A filter of -2 accepts any api, and APICODE_NONE turns the filter off. After a
             // match the filter is reset to -1.
-            if (call_filter != -100000 && (call_filter == responseMessage.api || call_filter == -2))
+            if (call_filter != ApiCode.APICODE_NONE && (call_filter == responseMessage.api || call_filter == -2))
             {
                 call_responsemessage = responseMessage;
                 call_filter = -1;
-                flag = false;
+                queueForMainThread = false;
             }
-            if (flag)
+            if (queueForMainThread)
             {
                 // Every other reply is queued for the main thread to drain through On_Message.
                 response_queue.Enqueue(responseMessage);
@@ -42,15 +42,15 @@ public class NetConnect : TcpCallBack
 
     public void DisposeX()
     {
-        if (sending_x != null)
+        if (sending_worker != null)
         {
-            sending_x.quit();
+            sending_worker.quit();
         }
         if (sending_thread != null)
         {
             sending_thread.Abort();
         }
-        sending_x = null;
+        sending_worker = null;
         sending_thread = null;
         try
         {
@@ -75,11 +75,11 @@ public class NetConnect : TcpCallBack
     /// </summary>
     public void Close_Connection(bool quiet)
     {
-        if (sending_x != null)
+        if (sending_worker != null)
         {
-            sending_x.quit();
+            sending_worker.quit();
         }
-        sending_x = null;
+        sending_worker = null;
         sending_thread = null;
         try
         {
@@ -166,20 +166,20 @@ public class NetConnect : TcpCallBack
         if (client == null)
         {
             Close_Connection(false);
-            // With no client, the connection is closed and a reply with api -1 is queued so that
+            // With no client, the connection is closed and a reply with api LOST_CONNECTION is queued so that
             // the main thread sees the failure.
-            response_queue.Enqueue(new ResponseMessage(-1, null));
+            response_queue.Enqueue(new ResponseMessage(ApiCode.LOST_CONNECTION, null));
             return;
         }
         // The sending worker is started lazily on the first send after a connect or a close.
         if (sending_thread == null)
         {
-            sending_x = new TcpThreadSending(this);
-            sending_thread = new System.Threading.Thread(sending_x.run);
+            sending_worker = new TcpThreadSending(this);
+            sending_thread = new System.Threading.Thread(sending_worker.run);
             sending_thread.Start();
         }
         request_queue.Enqueue(request);
-        sending_x.notifyMessage();
+        sending_worker.notifyMessage();
     }
 
     public bool checkNetwork()
@@ -245,16 +245,16 @@ public class NetConnect : TcpCallBack
             {
                 // Any previous worker is stopped and replaced so that only one thread drains
                 // request_queue.
-                if (sending_x != null)
+                if (sending_worker != null)
                 {
-                    sending_x.quit();
+                    sending_worker.quit();
                 }
-                sending_x = new TcpThreadSending(this);
+                sending_worker = new TcpThreadSending(this);
                 if (sending_thread != null)
                 {
                     sending_thread.Abort();
                 }
-                sending_thread = new System.Threading.Thread(sending_x.run);
+                sending_thread = new System.Threading.Thread(sending_worker.run);
                 sending_thread.Start();
             }
             Debug.Log("=== tcpclient connect status: " + connect_status);
@@ -282,7 +282,7 @@ public class NetConnect : TcpCallBack
 
     private TcpClient client = null;
 
-    private TcpThreadSending sending_x = null;
+    private TcpThreadSending sending_worker = null;
 
     private System.Threading.Thread sending_thread;
 
