@@ -3,7 +3,7 @@ using UnityEngine;
 public class ChristmasMan : MonoBehaviour 
 {
 	private float time;
-	private float timeDelta;
+	private float pauseLeft;
 	public Vector3 startPos;
 	public Vector3 endPos;
 	public float timeDelay = 1.0f;
@@ -23,7 +23,7 @@ public class ChristmasMan : MonoBehaviour
 	{
 		time = 0;
 		
-		timeDelta = 3.0f + Random.value;
+		pauseLeft = 3.0f + Random.value;
 	}
 	
 	// Update is called once per frame
@@ -35,18 +35,18 @@ public class ChristmasMan : MonoBehaviour
 			return;
 		}
 
-		float left = (time - timeDelay) * speed;
+		float progress = (time - timeDelay) * speed;
 		
 		// Lerp clamps past 1, so it rests at endPos while the pause counts down.
-		transform.position = Vector3.Lerp (startPos, endPos, left);
+		transform.position = Vector3.Lerp (startPos, endPos, progress);
 
 		
-		if (left > 1) 
+		if (progress > 1) 
 		{
-			timeDelta -= Time.deltaTime;
-			if(timeDelta < 0)
+			pauseLeft -= Time.deltaTime;
+			if(pauseLeft < 0)
 			{
-				timeDelta = 3.0f + Random.value;
+				pauseLeft = 3.0f + Random.value;
 				// The restart skips the initial delay and jumps straight back to startPos. With
 				// speed 1, each trip takes one second.
 				time = timeDelay;

@@ -34,7 +34,7 @@ public class DialogTweener : MonoBehaviour
             }
             else if (showActions[i] is TweenAlpha)
             {
-                TweenAlpha a = (TweenAlpha)showActions[i] as TweenAlpha;
+                TweenAlpha a = (TweenAlpha)showActions[i];
 
                 a.from = 0;
                 a.to = 1;
@@ -61,7 +61,7 @@ public class DialogTweener : MonoBehaviour
             }
             else if (dismissActions[i] is TweenAlpha)
             {
-                TweenAlpha a = (TweenAlpha)dismissActions[i] as TweenAlpha;
+                TweenAlpha a = (TweenAlpha)dismissActions[i];
 
                 a.from = 0;
                 a.to = 1;

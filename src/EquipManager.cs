@@ -8,28 +8,28 @@ public class EquipManager: MonoBehaviour {
 	float[] progressSpriteAmount1;
 	float[] progressSpriteAmount2;
 	float[] progressSpriteAmount3;
-	string[] spriteNames;
-	int difficultyLevel = -1;
+	string[] textNames;
+	int shownIndex = -1;
 	public void SetTextNames(string[] names){
-		this.spriteNames = names;
+		this.textNames = names;
 	}
 	
-	public void SetProgressSpriteAmount(float[] aa, float[] bb = null, float[] cc = null){
-		progressSpriteAmount1 = aa;
-		progressSpriteAmount2 = bb;
-		progressSpriteAmount3 = cc;
+	public void SetProgressSpriteAmount(float[] amounts1, float[] amounts2 = null, float[] amounts3 = null){
+		progressSpriteAmount1 = amounts1;
+		progressSpriteAmount2 = amounts2;
+		progressSpriteAmount3 = amounts3;
 	}
 	/// <summary>
-	/// level indexes sprites, spriteNames and every progress array that was given, so it must be in
+	/// index is used for sprites, textNames and every progress array that was given, so it must be in
 	/// range for all of them. Progress bars 0..2 take their fill from arrays 1..3 respectively.
 	/// Null arrays or null bars are skipped.
 	/// </summary>
-	public void SetIndex(int level){
-		difficultyLevel = level;
+	public void SetIndex(int index){
+		shownIndex = index;
 		for(int i = 0; i < sprites.Length; i++){
 			sprites[i].spriteName = "difa";
 		}
-		sprites[level].spriteName = "difb";
+		sprites[index].spriteName = "difb";
 		if (progressSprite != null)
 		{
 			for (int i = 0; i < progressSprite.Length; i++)
@@ -38,15 +38,15 @@ public class EquipManager: MonoBehaviour {
 					continue;
 				if (i == 0 && progressSpriteAmount1 != null)
 				{
-					this.progressSprite[0].fillAmount = this.progressSpriteAmount1[level];
+					this.progressSprite[0].fillAmount = this.progressSpriteAmount1[index];
 				}
 				if (i == 1 && progressSpriteAmount2 != null)
 				{
-					this.progressSprite[1].fillAmount = this.progressSpriteAmount2[level];
+					this.progressSprite[1].fillAmount = this.progressSpriteAmount2[index];
 				}
 				if (i == 2 && progressSpriteAmount3 != null)
 				{
-					this.progressSprite[2].fillAmount = this.progressSpriteAmount3[level];
+					this.progressSprite[2].fillAmount = this.progressSpriteAmount3[index];
 				}
 			}
 		}
@@ -55,13 +55,13 @@ public class EquipManager: MonoBehaviour {
 		actionText.duration = 0.2f;
 		actionText.ResetToBeginning();
 		actionText.PlayForward();
-		// SetTextNames must be called before this fires, or spriteNames is null.
+		// SetTextNames must be called before this fires, or textNames is null.
 		Invoke("ChangeText", actionText.delay + actionText.duration);
 	}
 
 	private void ChangeText()
 	{
-		text.text = spriteNames[difficultyLevel];
+		text.text = textNames[shownIndex];
 		actionText.from = 0;
 		actionText.to = 1;
 		actionText.duration = 0.2f;

@@ -13,7 +13,7 @@ public class GiftEffect : MonoBehaviour
 	private float speedY;
 	private float moveTime = 2f;
 	private Vector3[] pos;
-	private int i;
+	private int pointIndex;
 	private float angle = 0f;
 	private bool rotate_linear;
 	private bool rotate_up = false;
@@ -43,7 +43,7 @@ public class GiftEffect : MonoBehaviour
 		// The array is kept by reference. Gifts sharing one loop array each start at their own
 		// index.
 		this.pos = pos;
-		this.i = index;
+		this.pointIndex = index;
 		this.rotate_linear = rotate;
 		
 		rotate_up = (Random.value > 0.5) ? true : false;
@@ -67,7 +67,7 @@ public class GiftEffect : MonoBehaviour
 		
 		if (type == 0)	// rotate
 		{
-			transform.localPosition = new Vector3 (pos[i].x + offsetX, pos[i].y + offsetY, 0);
+			transform.localPosition = new Vector3 (pos[pointIndex].x + offsetX, pos[pointIndex].y + offsetY, 0);
 			
 			transform.localEulerAngles = new Vector3 (0, angle += (rotate_up ? 0.2f : -0.2f), 0);
 		} 
@@ -75,18 +75,18 @@ public class GiftEffect : MonoBehaviour
 		{
 			moveInterpolator.Update();
 			float moveLinear = moveInterpolator.Get();
-			int next = (i+1) % pos.Length;
+			int next = (pointIndex+1) % pos.Length;
 			
 			if(!rotate_linear)
 			{
 				// Walks the loop backwards. Adding pos.Length keeps the index non-negative, e.g.
-				// i=0 with 8 points gives 7.
-				next =  (i + pos.Length - 1) % pos.Length; 
+				// pointIndex=0 with 8 points gives 7.
+				next =  (pointIndex + pos.Length - 1) % pos.Length; 
 			}
 			
-			Vector3 moveaPos = Vector3.Lerp(pos[i],pos[next],moveLinear);
+			Vector3 movePos = Vector3.Lerp(pos[pointIndex],pos[next],moveLinear);
 			
-			transform.localPosition = new Vector3 (moveaPos.x + offsetX, moveaPos.y + offsetY, 0);
+			transform.localPosition = new Vector3 (movePos.x + offsetX, movePos.y + offsetY, 0);
 			
 			transform.localEulerAngles = new Vector3 (0, angle += (rotate_up ? 0.2f : -0.2f), 0);
 			
@@ -94,7 +94,7 @@ public class GiftEffect : MonoBehaviour
 			{
 				moveInterpolator.Init(0,1,moveTime);
 				// Advance only after a full leg so every leg starts exactly on a loop point.
-				i = next;
+				pointIndex = next;
 			}
 		}
 		

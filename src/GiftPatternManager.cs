@@ -62,7 +62,7 @@ public class GiftPatternManager : MonoBehaviour {
 		}
 		
 		// Every pattern yields nine gifts: 8+1, 4+5 and 0+9.
-		int pindex = Random.Range (0, pos.Length);
+		int patternIndex = Random.Range (0, pos.Length);
 		
 		int count = 0;
 		
@@ -72,18 +72,18 @@ public class GiftPatternManager : MonoBehaviour {
 		bool rotate = (Random.value > 0.5) ?false : true;
 		// All moving gifts share one random direction, so they circulate without overtaking each
 		// other.
-		for (int i = 0; i < pos[pindex].Length; i ++)
+		for (int i = 0; i < pos[patternIndex].Length; i ++)
 		{
 			// type = 1: move
-			AddItem(1,ids[i], pos[pindex], i, rotate);
+			AddItem(1,ids[i], pos[patternIndex], i, rotate);
 			++count;
 		}
 		
 		// static 
-		for(int i=0;i<pos_stay[pindex].Length;i++)
+		for(int i=0;i<pos_stay[patternIndex].Length;i++)
 		{
 			// type = 0: rotate
-			AddItem(0,Random.Range(0,3), pos_stay[pindex], i, false);
+			AddItem(0,Random.Range(0,3), pos_stay[patternIndex], i, false);
 			++count;
 		}
 		

@@ -20,23 +20,23 @@ public class LevelBigData:System.IComparable{
 			is_tutorial=true;
 		}
 	}
-	public int CompareTo(object yy) 
+	public int CompareTo(object otherObject) 
 	{
-		LevelBigData y = yy as LevelBigData; 
-		if(is_tutorial && !y.is_tutorial){
+		LevelBigData other = otherObject as LevelBigData; 
+		if(is_tutorial && !other.is_tutorial){
 			return -1;
 		}
-		else if(!is_tutorial && y.is_tutorial){
+		else if(!is_tutorial && other.is_tutorial){
 			return 1;
 		}
-		if(locked && !y.locked){
+		if(locked && !other.locked){
 			return 1;
 		}
-		else if(!locked && y.locked){
+		else if(!locked && other.locked){
 			return -1;
 		}
 		// Equal indices return 1, so an item never compares equal, even to itself.
-		if(index<y.index)
+		if(index<other.index)
 			return -1;
 		else
 			return 1;
@@ -48,14 +48,14 @@ public class LevelBigManager : MonoBehaviour, OnItemClickerListener {
 	public UIScrollView scrollView;
 	public GameObject itemResource;
 	public GameObject itemPaddingResource;
-	private bool initliazed=false;
+	private bool initialized=false;
 
 	private List<LevelBigData> level_list=new List<LevelBigData>();
 
 	public bool scroll_to_end=false;
 	private Texture2D[] bgTexture=new Texture2D[2];
-	private Texture2D[] sceneTexture=new Texture2D[5];
-	private LevelBigData[] scene_list=new LevelBigData[5];
+	private Texture2D[] sceneTexture=new Texture2D[Var.MAX_SCENE_COUNT];
+	private LevelBigData[] scene_list=new LevelBigData[Var.MAX_LEVEL_BIG_COUNT];
 	
 	void Awake(){
 		// Frees textures from the previous screen before loading the scene art.
@@ -64,7 +64,7 @@ public class LevelBigManager : MonoBehaviour, OnItemClickerListener {
 		bgTexture[0]=(Texture2D)Resources.Load("bglock", typeof(Texture2D));
 		bgTexture[1]=(Texture2D)Resources.Load("bgpass", typeof(Texture2D));
 		
-		for(int i=0; i<5; i++){			
+		for(int i=0; i<Var.MAX_SCENE_COUNT; i++){			
 			sceneTexture[i]=(Texture2D)Resources.Load("changjing"+(i+1), typeof(Texture2D));
 		}
 	}
@@ -73,7 +73,7 @@ public class LevelBigManager : MonoBehaviour, OnItemClickerListener {
 	/// Rebuilds the list on each enable since unlock and star state may have changed.
 	/// </summary>
 	void OnEnable(){
-		initliazed=false;
+		initialized=false;
 		Clear();
 	}
 	
@@ -81,14 +81,14 @@ public class LevelBigManager : MonoBehaviour, OnItemClickerListener {
 	
 	private float timer;
 	void Update() {
-		if(!initliazed){
+		if(!initialized){
 			Init();
 		}
 		// Warns about the Christmas scene once it is unlocked, after a 0.8 s delay; the timer
 		// keeps running.
 		if(GameHelper.GetFestivalType()==Festivals.Christmas 
 			&& !GameVar.IsNoticeChritstmasShow()
-			&& !scene_list[4].locked){
+			&& !scene_list[Var.SCENE_CHRISTMAS_INDEX].locked){
 			timer+=Time.deltaTime;
 			if(timer>0.8f){
 				levelScene.WarnChristmasLevel();
@@ -108,14 +108,14 @@ public class LevelBigManager : MonoBehaviour, OnItemClickerListener {
 	}
 	
 	public void ReInit(){
-		initliazed=false;
+		initialized=false;
 	}
 	
 	private void Init(){
-		if(initliazed){
+		if(initialized){
 			return;
 		}
-		initliazed=true;
+		initialized=true;
 		
 		Clear();
 		
@@ -125,29 +125,29 @@ public class LevelBigManager : MonoBehaviour, OnItemClickerListener {
 		
 		Festivals festival_type=GameHelper.GetFestivalType();
 		last_unlock_level=-1;
-		for(int i=0; i<5; i++){
+		for(int i=0; i<Var.MAX_LEVEL_BIG_COUNT; i++){
 			LevelBigData data=new LevelBigData(i);
 			data.levelIndex=i+1;
-			data.passLevel=GameVar.GetLevelSmallUnlockCount((int)i);
-			data.starGet=GameVar.GetLevelSmallStartCountTotal((int)i);
+			data.passLevel=GameVar.GetLevelSmallUnlockCount(i);
+			data.starGet=GameVar.GetLevelSmallStartCountTotal(i);
 			data.medalGet=0;
 			// Scene 0 is always open; others open when the previous scene's stars reach its
 			// threshold or a saved unlock exists.
-			if((i==0) ||(star_by_last>=Var.LEVEL_PASS_STAR_COUNT[i] || GameVar.GetLevelBigLockStatus((int)i))){
+			if((i==0) ||(star_by_last>=Var.LEVEL_PASS_STAR_COUNT[i] || GameVar.GetLevelBigLockStatus(i))){
 				data.locked=false;
 				last_unlock_level=i;
 				// Medals count levels 0 to 29 of type 0 whose high score reaches scoreTargetMax;
 				// missing levels are skipped.
-				for(int j=0; j<30; j++){
-					DataLevel level=LevelLoader.getLevel((int)i, j);
+				for(int j=0; j<Var.MAX_LEVEL_SMALL_COUNT; j++){
+					DataLevel level=LevelLoader.getLevel(i, j);
 					if(level==null)continue;
-					int score=GameVar.GetLevelHighestScore((int)i, j);
+					int score=GameVar.GetLevelHighestScore(i, j);
 					if(level.mapType==0 && score>=level.scoreTargetMax){
 						data.medalGet+=1;
 					}
 				}
 			}
-			else if(i==4){
+			else if(i==Var.SCENE_CHRISTMAS_INDEX){
 				if(festival_type==Festivals.Christmas){
 					if(last_unlock_level>=2){
 						data.locked=false;
@@ -183,7 +183,7 @@ public class LevelBigManager : MonoBehaviour, OnItemClickerListener {
 		// Items and paddings stack downward: each is centred at -(pos + height/2) and pos grows by
 		// its height.
 		pos=AddItemPadding(pos);
-		for(int i=0; i<5; i++){
+		for(int i=0; i<Var.MAX_LEVEL_BIG_COUNT; i++){
 			LevelBigData data=scene_list[i];
 			level_list.Add(data);
 			pos=AddItem(data, pos, width);
@@ -201,14 +201,14 @@ public class LevelBigManager : MonoBehaviour, OnItemClickerListener {
 	private float AddItemPadding(float pos){
 		GameObject go=Object.Instantiate(itemPaddingResource) as GameObject;
 		go.GetComponent<UIDragScrollView>().scrollView=scrollView;
-		float ho=go.GetComponent<UIWidget>().height;
+		float height=go.GetComponent<UIWidget>().height;
 		Transform tran=go.transform;
 		tran.parent=transform;
 		// Centres the padding below everything placed so far, e.g. pos 100 and height 40 gives y
 		// -120.
-		tran.localPosition=new Vector3(0, -pos-ho/2, 0);
+		tran.localPosition=new Vector3(0, -pos-height/2, 0);
 		tran.localScale=Vector3.one;
-		return pos+ho;
+		return pos+height;
 	}
 	
 	private float AddItem(LevelBigData data, float pos, int width){
@@ -219,10 +219,10 @@ public class LevelBigManager : MonoBehaviour, OnItemClickerListener {
 		go_content.GetComponent<ItemClicker>().id=data.levelIndex;
 		
 		
-		float ho=go.GetComponent<UIWidget>().height;
+		float height=go.GetComponent<UIWidget>().height;
 		Transform tran=go.transform;
 		tran.parent=transform;
-		tran.localPosition=new Vector3(0, -pos-ho/2, 0);
+		tran.localPosition=new Vector3(0, -pos-height/2, 0);
 		tran.localScale=Vector3.one;
 
 		// The outer widget is 2 wider than the content.
@@ -238,22 +238,22 @@ public class LevelBigManager : MonoBehaviour, OnItemClickerListener {
 		UISprite pass=tran.Find("Content/pass").GetComponent<UISprite>();
 		UITexture texture_level=tran.Find("Content/levelImage").GetComponent<UITexture>();
 		UISprite levelCountBg=tran.Find("Content/levelCountBg").GetComponent<UISprite>();
-		UILabel levelCountTextText=tran.Find("Content/levelCountText").GetComponent<UILabel>();
+		UILabel levelCountText=tran.Find("Content/levelCountText").GetComponent<UILabel>();
 		UILabel levelNameText=tran.Find("Content/levelName/Label").GetComponent<UILabel>();
 		UILabel starCountText=tran.Find("Content/stars/Label").GetComponent<UILabel>();
 		UILabel medalCountText=tran.Find("Content/stars/medalCount").GetComponent<UILabel>();
 		UISprite medalSprite=tran.Find("Content/stars/medal").GetComponent<UISprite>();
 
 		// levelIndex is 1-based, so subtract 1 for the 5-entry texture and name arrays.
-		texture_level.mainTexture=sceneTexture[(int)(data.levelIndex-1)];
+		texture_level.mainTexture=sceneTexture[data.levelIndex-1];
 		
 		// Scene 4 is shown in red with a star marker and no number.
-		if(data.index==4){
-			levelNameText.text="* "+Var.sceneNames[(int)(data.levelIndex-1)];
+		if(data.index==Var.SCENE_CHRISTMAS_INDEX){
+			levelNameText.text="* "+Var.sceneNames[data.levelIndex-1];
 			levelNameText.color=Color.red;
 		}
 		else{
-			levelNameText.text=(data.index+1)+". "+Var.sceneNames[(int)(data.levelIndex-1)];
+			levelNameText.text=(data.index+1)+". "+Var.sceneNames[data.levelIndex-1];
 			levelNameText.color=Color.white;
 		}
 		
@@ -268,7 +268,7 @@ public class LevelBigManager : MonoBehaviour, OnItemClickerListener {
 			lock_sprite.enabled=true;
 			levelCountBg.enabled=false;
 			
-			levelCountTextText.enabled=false;
+			levelCountText.enabled=false;
 			pass.enabled=false;
 			
 			texture_bg.mainTexture=bgTexture[0];
@@ -286,30 +286,30 @@ public class LevelBigManager : MonoBehaviour, OnItemClickerListener {
 			lock_sprite.enabled=false;
 			levelCountBg.enabled=false;
 			
-			levelCountTextText.enabled=false;
+			levelCountText.enabled=false;
 			pass.enabled=false;
 			
 			texture_bg.mainTexture=bgTexture[1];
 			// Totals assume 30 levels at up to 3 stars (75) and 25 medals.
-			starCountText.text=data.starGet+"/"+75;
+			starCountText.text=data.starGet+"/"+Var.LEVEL_STAR_TOTAL;
 			medalCountText.text=data.medalGet+"/25";
 			medalSprite.gameObject.active=true;
 			medalCountText.gameObject.active=true;
 			
-			if(data.passLevel==30){
+			if(data.passLevel==Var.MAX_LEVEL_SMALL_COUNT){
 				levelCountBg.enabled=false;
-				levelCountTextText.enabled=false;
+				levelCountText.enabled=false;
 				pass.enabled=true;
 			}
 			else{
 				levelCountBg.enabled=true;
-				levelCountTextText.enabled=true;
+				levelCountText.enabled=true;
 				pass.enabled=false;
-				levelCountTextText.text=data.passLevel+"/"+30;
+				levelCountText.text=data.passLevel+"/"+Var.MAX_LEVEL_SMALL_COUNT;
 			}
 		}
 		
-		return pos+ho;
+		return pos+height;
 	}
 	
 	public void OnItemClick(int scrollViewId, int itemId){
@@ -321,7 +321,7 @@ public class LevelBigManager : MonoBehaviour, OnItemClickerListener {
 			}
 		}
 		// data stays null if no item matches itemId.
-		levelScene.SelectLevelBig((int)itemId, data);
+		levelScene.SelectLevelBig(itemId, data);
 	}
 	
 }

@@ -31,7 +31,7 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 	/// Holds up to PANEL_STACK_MAX panel ids, and top is the count in use. PushPanel keeps the
 	/// count at PANEL_STACK_MAX - 1 or less, so the last slot is never written.
 	/// </summary>
-	int[] panelIdStack = new int[5]; 
+	int[] panelIdStack = new int[PANEL_STACK_MAX]; 
 	int top=0;
 	ShopScene shopScene;
 	private static LevelScene _instance;
@@ -54,7 +54,7 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 		levelBigManager = levelBig.GetComponent<LevelBigManager>();
 		GameHelper.InitButtonClickListener (buttonBack, BUTTON_BACK, this);
 		GameHelper.InitButtonClickListener (buttonShop, BUTTON_MENU_SHOP, this);
-		GameHelper.InitButtonClickListener (dialogWarning.transform.Find ("panel/BtOK").gameObject, BUTTON_DIALOG_BENGIN, this);
+		GameHelper.InitButtonClickListener (dialogWarning.transform.Find ("panel/BtOK").gameObject, BUTTON_DIALOG_BEGIN, this);
 		GameHelper.InitButtonClickListener (dialogWarning.transform.Find ("panel/BtClose").gameObject, BUTTON_DIALOG_CANCEL, this);
 		if(buttonFreeVideo != null) {
 			GameHelper.InitButtonClickListener (buttonFreeVideo, BUTTON_FREE_VIDEO, this);
@@ -76,13 +76,13 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 	/// </summary>
 	void  OnEnable () {
 		EnableTopButtons (true, true);
-		if (GameHelper.menuButtonClickId == 0) {
+		if (GameHelper.menuButtonClickId == GameHelper.PANEL_LEVEL) {
 			if (GameVar.levelBig >= 0) {
-				PushPanel(6, true);
+				PushPanel(PANEL_SINGLE, true);
 			}else{
-				PushPanel(0, true);
+				PushPanel(PANEL_MENU, true);
 			}
-		} else if (GameHelper.menuButtonClickId == 7) {
+		} else if (GameHelper.menuButtonClickId == GameHelper.PANEL_VS_ONLINE) {
 			PushPanel(GameHelper.menuButtonClickId, true);
 		}else{
 			PushPanel(GameHelper.menuButtonClickId, true);
@@ -130,7 +130,7 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 		}
 		if (top <= 0) {
 			top = 0;
-			Application.LoadLevel(1);
+			Application.LoadLevel(GameHelper.SCENE_MENU);
 			return;
 		}
 
@@ -213,17 +213,17 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 			levelBig.gameObject.SetActiveRecursively(false);
 			levelSmall.gameObject.SetActiveRecursively(false);
 			this.dialogWarning.SetActiveRecursively(true);
-			if(this.warnType == 4){
+			if(this.warnType == Var.WARN_UNLOCK_LEVEL){
 				// warnType picks the message: 4 unlocks a region, 3 is the bow range, 96 is a coin
 				// shortage and 104 is the seasonal level notice. The unlock cost is indexed by the
 				// current levelBig, so levelBig has to be set before pushing the warning for type
 				// 4.
 				this.dialogWarningContent.text = "Do you want to speed " + Var.unlockCoins[GameVar.levelBig] + "* to unlock this scene right now?";
-			}else if(this.warnType == 3){
+			}else if(this.warnType == Var.WARN_DISTANCE_PROBLEM){
 				this.dialogWarningContent.text = "Your bow's range is too low for this stage, do you want to purchase a better one?";
 			}else if(this.warnType == 96){
 				this.dialogWarningContent.text = "Coins Shortage";
-			}else if(this.warnType == 104){
+			}else if(this.warnType == Var.WARN_CHRISTMAS_LEVEL){
 				this.dialogWarningContent.text = "We have added the [ff0000]Christmas Eve[-] Level, Would you want to have a try?";
 			}
 		}
@@ -255,15 +255,15 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 		// otherwise 1. Example: a gap of 1500 takes 499, 499 and 99 (403 left), then 99 four times
 		// (7 left), then 7 single steps.
 		if (userCoins != GameVar.GetUserCoins ()) {
-			int delataCoins = userCoins - GameVar.GetUserCoins();
-			if(Mathf.Abs(delataCoins) > 10000){
-				userCoins += delataCoins < 0 ? 4999 : -4999;
-			}else if(Mathf.Abs(delataCoins) > 1000){
-				userCoins += delataCoins < 0 ? 499 : -499;
-			}else if(Mathf.Abs(delataCoins) > 100){
-				userCoins += delataCoins < 0 ? 99 : -99;
+			int deltaCoins = userCoins - GameVar.GetUserCoins();
+			if(Mathf.Abs(deltaCoins) > 10000){
+				userCoins += deltaCoins < 0 ? 4999 : -4999;
+			}else if(Mathf.Abs(deltaCoins) > 1000){
+				userCoins += deltaCoins < 0 ? 499 : -499;
+			}else if(Mathf.Abs(deltaCoins) > 100){
+				userCoins += deltaCoins < 0 ? 99 : -99;
 			}else{
-				userCoins += delataCoins < 0 ? 1 : -1;
+				userCoins += deltaCoins < 0 ? 1 : -1;
 			}
 			coinsTotal.text = "" + userCoins;
 		}
@@ -316,11 +316,11 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 		// The caller passes a 1-based region number, and levelBig is stored 0-based.
 		GameVar.levelBig = level - 1;
 		if (data.locked) {
-			this.warnType = 4;
+			this.warnType = Var.WARN_UNLOCK_LEVEL;
 			PushPanel(PANEL_WARNING, false);
 			return;
 		}
-		PushPanel(6, false);
+		PushPanel(PANEL_SINGLE, false);
 	}
 
 	public void SelectLevelSmall(int level){
@@ -329,7 +329,7 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 
 		// The event id has 30 slots per region. Example: region 2 (levelBig 1), stage 4 gives 100
 		// + 30 + 4 = 134.
-		Platform.FlurryLogEvent (100 + GameVar.levelBig * 30 + GameVar.levelSmall);
+		Platform.FlurryLogEvent (Var.EVENT_LEVEL_CLICK + GameVar.levelBig * Var.MAX_LEVEL_SMALL_COUNT + GameVar.levelSmall);
 		DataLevel dataLevel = LevelLoader.getLevel (GameVar.levelBig, GameVar.levelSmall);
 		if (dataLevel.mapType == 1) {
 			GameVar.gameMode = GameMode.Reward;
@@ -345,17 +345,17 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 		if (!(GameVar.levelBig == 0 && GameVar.levelSmall == 0)) {
 			GameHelper.isTutorialShowed = true;
 		}
-		GameHelper.menuButtonClickId = 0;
+		GameHelper.menuButtonClickId = GameHelper.PANEL_LEVEL;
 		// Goes to scene 0 with NEXTSCENE set to 3. menuButtonClickId is reset so the stage grid
 		// reopens on return.
-		GameHelper.NEXTSCENE = 3;
-		Application.LoadLevel(0);
+		GameHelper.NEXTSCENE = GameHelper.SCENE_GAME;
+		Application.LoadLevel(GameHelper.SCENE_LOADING);
 	}
 
 
 	const int BUTTON_BACK=-100;
 	const int BUTTON_MENU_SHOP = 2;
-	const int BUTTON_DIALOG_BENGIN = 4;
+	const int BUTTON_DIALOG_BEGIN = 4;
 	const int BUTTON_DIALOG_CANCEL = 5;
 	const int BUTTON_FREE_VIDEO = 101;
 	const int BUTTON_GOTO_PURCHASE = 1;
@@ -377,7 +377,7 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 			// Points the dialog OK button back to its usual handler. The coin-shortage path remaps
 			// it to BUTTON_BACK.
 			GameHelper.InitButtonClickListener(dialogWarning.transform.Find ("panel/BtOK").gameObject, 
-			                                   BUTTON_DIALOG_BENGIN, this);
+			                                   BUTTON_DIALOG_BEGIN, this);
 			OnButtonBackClick();	
 			break;
 		case BUTTON_FREE_VIDEO:
@@ -390,14 +390,14 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 		case BUTTON_MENU_SHOP:
 			PushPanel(PANEL_SHOP, false);
 			break;
-		case BUTTON_DIALOG_BENGIN:
-			if (warnType == 104) {
+		case BUTTON_DIALOG_BEGIN:
+			if (warnType == Var.WARN_CHRISTMAS_LEVEL) {
 				GameVar.SetIsNoticeChritstmasShow ();
 				this.dialogWarning.SetActiveRecursively (false);
 				GameVar.levelBig = -1;
 				this.levelBigManager.scroll_to_end = true;
 				PopPanel ();
-			}else if(warnType == 3){
+			}else if(warnType == Var.WARN_DISTANCE_PROBLEM){
 				PopPanel();	
 				GameHelper.DismissDialog(this.dialogWarning);
 				this.OnButtonClick(BUTTON_MENU_SHOP);
@@ -424,13 +424,13 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 			}
 			break;
 		case BUTTON_DIALOG_CANCEL:
-			if (warnType == 104) {
+			if (warnType == Var.WARN_CHRISTMAS_LEVEL) {
 				GameVar.SetIsNoticeChritstmasShow();
 				this.levelBigManager.scroll_to_end = true;
 			}
 			this.dialogWarning.SetActiveRecursively (false);
 			// Only the warnings raised from the region list drop the chosen region.
-			if (warnType == 4 || warnType == 104) {
+			if (warnType == Var.WARN_UNLOCK_LEVEL || warnType == Var.WARN_CHRISTMAS_LEVEL) {
 				GameVar.levelBig = -1;
 			}
 			PopPanel ();
@@ -450,12 +450,12 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 			return;
 		}
 		if (dialogWarning.active) {
-			if (warnType == 104) {
+			if (warnType == Var.WARN_CHRISTMAS_LEVEL) {
 				GameVar.SetIsNoticeChritstmasShow();
 				this.levelBigManager.scroll_to_end = true;
 			}
 			this.dialogWarning.SetActiveRecursively (false);
-			if (warnType == 4 || warnType == 104) {
+			if (warnType == Var.WARN_UNLOCK_LEVEL || warnType == Var.WARN_CHRISTMAS_LEVEL) {
 				GameVar.levelBig = -1;
 			}
 			PopPanel ();
@@ -468,9 +468,9 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 			ShopScene shop = panelShopUI.GetComponent<ShopScene>();
 			if(shop != null){
 				if(!shop.OnButtonBackClick()){
-					// A shop opened from outside this scene (shopFrom 3) with nothing under it
+					// A shop opened from outside this scene (shopFrom SCENE_GAME) with nothing under it
 					// returns to the mode's own panel instead of leaving the scene.
-					if (top > 1 || GameHelper.shopFrom != 3) {
+					if (top > 1 || GameHelper.shopFrom != GameHelper.SCENE_GAME) {
 						PopPanel ();
 					} else if (GameVar.gameMode == GameMode.VsOnline) {
 						PushPanel(PANEL_VSONLINE, true);
@@ -480,9 +480,9 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 				}
 			}
 		} else if (this.panelVSOnlineSelect.gameObject.active) {
-			Application.LoadLevel (1);
+			Application.LoadLevel(GameHelper.SCENE_MENU);
 		} else if (this.levelBig.gameObject.active) {
-			Application.LoadLevel(1);
+			Application.LoadLevel(GameHelper.SCENE_MENU);
 		}else{
 			PushPanel(PANEL_MENU, true);
 		}
@@ -493,12 +493,12 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 		if (dialogWarning.active) {
 			return;
 		}
-		warnType = 104;
+		warnType = Var.WARN_CHRISTMAS_LEVEL;
 		PushPanel(PANEL_WARNING, false);
 	}
 
 	public void WarnDistance(){
-		warnType = 3;
+		warnType = Var.WARN_DISTANCE_PROBLEM;
 		PushPanel(PANEL_WARNING, false);
 	}
 

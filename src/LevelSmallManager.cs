@@ -26,7 +26,7 @@ public class LevelSmallManager : MonoBehaviour, OnItemClickerListener {
 		
 		int unlockLevel = GameVar.GetLevelSmallUnlockCount(GameVar.levelBig);
 		
-		for (int i = 0; i < 30; i++) {
+		for (int i = 0; i < Var.MAX_LEVEL_SMALL_COUNT; i++) {
 			LevelSmallData itemData = new LevelSmallData();
 			itemData.levelIndex = i + 1;
 			// Stage i is open when i <= the unlock count, so the count is the index of the next
@@ -62,7 +62,7 @@ public class LevelSmallManager : MonoBehaviour, OnItemClickerListener {
 		Transform t = prefabItem.transform;
 		t.parent = scrollView.transform;
 		// Three columns 140 apart centered on x = 0. Example: index 4 goes to (0, -140).
-		t.localPosition = new Vector3((int)(index % 3) * 140 - 140, (int)(-(index / 3)) * 140, 0);
+		t.localPosition = new Vector3((index % 3) * 140 - 140, -(index / 3) * 140, 0);
 		t.localScale = Vector3.one;
 
 		itemClicker.itemClickListener = this;

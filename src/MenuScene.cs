@@ -148,9 +148,9 @@ public class MenuScene : Singleton<MenuScene>, OnButtonClickListener
 	
 	void OnEnable ()
 	{
-		GameObject arrowObject = arrowTypeChanger.ChangeArrow (GameVar.GetCharacterIndex (), true);
-		LoopAnimation arrowAnimation = arrowObject.GetComponent<LoopAnimation> ();
-		arrowAnimation.SetAnimationNames ("shejianposs", "huxi");
+		GameObject characterObject = arrowTypeChanger.ChangeArrow (GameVar.GetCharacterIndex (), true);
+		LoopAnimation characterAnimation = characterObject.GetComponent<LoopAnimation> ();
+		characterAnimation.SetAnimationNames ("shejianposs", "huxi");
 		MusicManager.GetInstance ().SetMusicOn (GameVar.GetMusicOn ());
 		
 		// Hides the sale once it has been bought once, has expired, or the sale bow is already
@@ -186,7 +186,7 @@ public class MenuScene : Singleton<MenuScene>, OnButtonClickListener
 		// A warning other than "no network" (103) closes as soon as the connection finishes, and
 		// the VS online click is retried.
 		if ( !is_showing_connecting && dialogWarning.active) {
-			if (warnType != 103) {
+			if (warnType != Var.WARN_NO_NETWORK_ACCESS) {
 				ShowPanel (DIALOG_WARNING, false);
 				OnButtonClick (BUTTON_VS_ONLINE);
 			}
@@ -252,8 +252,8 @@ public class MenuScene : Singleton<MenuScene>, OnButtonClickListener
 			}	else if (dialogWarning.active) {
 				ShowPanel (DIALOG_WARNING, false);
 			}	else if (panelExit == null) {
-				GameObject o = Instantiate (Resources.Load ("ui/" + "PanelExitGame")) as GameObject;
-				panelExit = o.GetComponent<DialogExitController> ();
+				GameObject dialogObject = Instantiate (Resources.Load ("ui/" + "PanelExitGame")) as GameObject;
+				panelExit = dialogObject.GetComponent<DialogExitController> ();
 			} else
 				panelExit.Hide ();
 		}
@@ -298,10 +298,10 @@ public class MenuScene : Singleton<MenuScene>, OnButtonClickListener
 		switch (panelId) {
 		case DIALOG_WARNING:
 			if (visible) {
-				if (warnType == 101) {
+				if (warnType == Var.WARN_CONNECTING_SERVER) {
 					warnText.text = "connecting to the server, please wait...";
 					warnTextTips.text = string.Empty;
-				} else if(warnType==103){
+				} else if(warnType==Var.WARN_NO_NETWORK_ACCESS){
 					warnText.text="No network access, please check it.";
 					warnTextTips.text=string.Empty;
 				}
@@ -321,9 +321,9 @@ public class MenuScene : Singleton<MenuScene>, OnButtonClickListener
 					if(count>=0)
 					{
 						if (panelDailyBonus == null) {
-							GameObject o = Instantiate (Resources.Load ("ui/PanelDailyBonus")) as GameObject;
+							GameObject dialogObject = Instantiate (Resources.Load ("ui/PanelDailyBonus")) as GameObject;
 						
-							panelDailyBonus = o.GetComponent<DailyBonusManager> ();
+							panelDailyBonus = dialogObject.GetComponent<DailyBonusManager> ();
 						}
 						if(panelExit!=null)
 						{
@@ -334,9 +334,9 @@ public class MenuScene : Singleton<MenuScene>, OnButtonClickListener
 				{
 					GameHelper.isDailyBonusShow = true;
 					if (panelDailyBonus == null) {
-						GameObject o = Instantiate (Resources.Load ("ui/PanelDailyBonus")) as GameObject;
+						GameObject dialogObject = Instantiate (Resources.Load ("ui/PanelDailyBonus")) as GameObject;
 						
-						panelDailyBonus = o.GetComponent<DailyBonusManager> ();
+						panelDailyBonus = dialogObject.GetComponent<DailyBonusManager> ();
 				}
 				}
 			} else {
@@ -351,9 +351,9 @@ public class MenuScene : Singleton<MenuScene>, OnButtonClickListener
 		case PANEL_PURCHASE:
 			if (visible) {
 				if (panelPurchase == null) {
-					GameObject o = Instantiate (Resources.Load ("ui/PanelPurchase")) as GameObject;
+					GameObject dialogObject = Instantiate (Resources.Load ("ui/PanelPurchase")) as GameObject;
 					
-					panelPurchase = o.GetComponent<PurchaseManager> ();
+					panelPurchase = dialogObject.GetComponent<PurchaseManager> ();
 				}
 			} else {
 				if (panelPurchase != null) {
@@ -373,7 +373,7 @@ public class MenuScene : Singleton<MenuScene>, OnButtonClickListener
 	public void ShowDialog (int dialog_id)
 	{
 		if (dialog_id == 1) {
-			warnType = 101;
+			warnType = Var.WARN_CONNECTING_SERVER;
 			ShowPanel (DIALOG_WARNING, true);
 		} 
 	}
@@ -393,10 +393,10 @@ public class MenuScene : Singleton<MenuScene>, OnButtonClickListener
 		}
 		switch (buttonId) {
 		case BUTTON_PLAY:
-			GameHelper.menuButtonClickId=0;
+			GameHelper.menuButtonClickId=GameHelper.PANEL_LEVEL;
 			GameVar.levelBig=-1;
 			GameVar.levelSmall=-1;
-			Application.LoadLevel (2);
+			Application.LoadLevel(GameHelper.SCENE_LEVEL);
 			break;
 		
 		case BUTTON_DIALOG_CANCEL:
@@ -411,14 +411,14 @@ public class MenuScene : Singleton<MenuScene>, OnButtonClickListener
 			// the warning loop in Update retries once connected.
 			if(!NetConnect.Instance().GetStatus() || Utils.isNull(userId)){
 				if (!Platform.IsNetworkAccess ()) {
-					warnType=103;
+					warnType=Var.WARN_NO_NETWORK_ACCESS;
 					ShowPanel (DIALOG_WARNING, true);
 				} else {
 					NetManager.Instance().Connect(true);
 				}
 			}else{
-				GameHelper.menuButtonClickId=7;
-				Application.LoadLevel (2);
+				GameHelper.menuButtonClickId=GameHelper.PANEL_VS_ONLINE;
+				Application.LoadLevel(GameHelper.SCENE_LEVEL);
 			}
 			break;
 		
@@ -426,7 +426,7 @@ public class MenuScene : Singleton<MenuScene>, OnButtonClickListener
 			GameVar.SetMoreGameNotification ();
 			moreGameNotifaction.SetActiveRecursively (false);
 			
-			Platform.FlurryLogEvent (52);
+			Platform.FlurryLogEvent (Var.EVENT_BUTTON_MOREGAME);
 			Platform.ShowMoreGames ();
 			break;
 		
@@ -455,9 +455,9 @@ public class MenuScene : Singleton<MenuScene>, OnButtonClickListener
 			
 		case BUTTON_ONSALE_NEW:
 			if (dialogPromote == null) {
-				GameObject o = Instantiate (Resources.Load ("ui/DialogPromote")) as GameObject;
+				GameObject dialogObject = Instantiate (Resources.Load ("ui/DialogPromote")) as GameObject;
 				
-				dialogPromote = o.GetComponent<DialogPromote> ();
+				dialogPromote = dialogObject.GetComponent<DialogPromote> ();
 			}
 			
 			
@@ -475,16 +475,16 @@ public class MenuScene : Singleton<MenuScene>, OnButtonClickListener
 			break;
 		
 		case BUTTON_SHOP:
-			GameHelper.shopFrom=1;
-			GameHelper.menuButtonClickId=2;
+			GameHelper.shopFrom=GameHelper.SCENE_MENU;
+			GameHelper.menuButtonClickId=GameHelper.PANEL_SHOP;
 			GameHelper.shopButtonId=0;
 			// Goes through the loading scene (0), which then loads scene 2 as a random scene.
-			GameHelper.NEXTSCENE = 2;
-			Application.LoadLevel (0);
+			GameHelper.NEXTSCENE = GameHelper.SCENE_LEVEL;
+			Application.LoadLevel(GameHelper.SCENE_LOADING);
 			break;
 			
 		case BUTTON_HELP:
-			Platform.FlurryLogEvent (51);
+			Platform.FlurryLogEvent (Var.EVENT_BUTTON_HELP);
 			Platform.HideFeatureView ();
 			GameVar.gameMode = GameMode.Single;
 			GameVar.levelBig = 0;
@@ -492,8 +492,8 @@ public class MenuScene : Singleton<MenuScene>, OnButtonClickListener
 			GameHelper.isTutorialShowed=false;
 			GameHelper.isTutorialFromHelpButton=true;
 			// Loading scene then loads scene 3 with level 0-0 in tutorial mode.
-			GameHelper.NEXTSCENE = 3;
-			Application.LoadLevel (0);
+			GameHelper.NEXTSCENE = GameHelper.SCENE_GAME;
+			Application.LoadLevel(GameHelper.SCENE_LOADING);
 			break;
 		}
 	}

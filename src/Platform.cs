@@ -85,7 +85,7 @@ public class Platform : MonoBehaviour
                 if (curr_time - last_check_time > 10000000)
                 {
                     last_check_time = curr_time;
-                    ShowToast(113);
+                    ShowToast(Var.TOAST_ID_NO_INTERNET_ACCESS);
                 }
             }
         }

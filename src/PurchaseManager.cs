@@ -17,9 +17,9 @@ public class PurchaseManager : MonoBehaviour, OnButtonClickListener
 			GameHelper.InitButtonClickListener(buttonCoins[i].transform.Find("Sprite").gameObject, i, this);
 			// The Var coin arrays must have at least as many entries as buttonCoins.
 			buttonCoins[i].transform.Find("Sprite/money").GetComponent<UILabel>().text = Var.coinStrings[i];
-			UISprite jinbi = buttonCoins[i].transform.Find("coinS").GetComponent<UISprite>();
-			jinbi.spriteName = "jinbi" + (i + 1);
-			jinbi.MakePixelPerfect();
+			UISprite coinSprite = buttonCoins[i].transform.Find("coinS").GetComponent<UISprite>();
+			coinSprite.spriteName = "jinbi" + (i + 1);
+			coinSprite.MakePixelPerfect();
 
 			UILabel despLabel = buttonCoins[i].transform.Find("desp").GetComponent<UILabel>();
 			despLabel.text = "" + Var.coinDesp[i];

@@ -242,7 +242,7 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 				int status = GameVar.GetPartsStatus(indexParts);
 				// Part 0 is the quiver, which is upgraded rather than equipped; the equip button
 				// acts as the upgrade button up to level 5.
-				if (indexParts==0) { //upgrade quiver
+				if (indexParts==Var.EQUIP_ARROW_PACKAGE_INDEX) { //upgrade quiver
 					if (status < 5) {
 						textUpgradeCoin.text = "Do you want to cost "+Var.arrowPackagePrices[status+1]+" * to upgrade the quiver?";
 						ShowShopUpgrade(true);
@@ -275,7 +275,7 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 				if (GameVar.GetUserCoins() >= Var.bowPrices[indexBow]) {
                     // Analytics event ids are a per-category base plus the item index, e.g. arrow
                     // 3 logs 3023.
-                    Platform.FlurryLogEvent( 3010 + indexBow );
+                    Platform.FlurryLogEvent( Var.EVNET_SHOP_BOW + indexBow );
                     GameVar.ShoppingBuy( 0, indexBow, Var.bowPrices[ indexBow ] );
                     GameVar.SetShopEquip( 0, indexBow );
 					ShowBow( indexBow );
@@ -286,7 +286,7 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 				break;
 			case 1:
 				if (GameVar.GetUserCoins() >= Var.arrowPrices[indexArrow]) {
-                    Platform.FlurryLogEvent( 3020 + indexArrow );
+                    Platform.FlurryLogEvent( Var.EVNET_SHOP_ARROW + indexArrow );
                     GameVar.ShoppingBuy( 1, indexArrow, Var.arrowPrices[ indexArrow ] );
                     // Buying an arrow or part is followed by a free ShoppingBuy so the item is
                     // also equipped at once.
@@ -304,7 +304,7 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 					textUpgradeCoin.text = "Do you want to cost "+Var.arrowPackagePrices[1]+" * to get the quiver?";
 					ShowShopUpgrade(true);
 				} else if (GameVar.GetUserCoins() >= Var.partsPrices[indexParts]) {
-                    Platform.FlurryLogEvent( 3040 + indexParts );
+                    Platform.FlurryLogEvent( Var.EVENT_SHOP_PARTS + indexParts );
                     GameVar.ShoppingBuy( 2, indexParts, Var.partsPrices[ indexParts ] );
                     GameVar.ShoppingBuy( 2, indexParts, 0 );
 					ShowParts( indexParts);
@@ -314,7 +314,7 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 				break;
 			case 3:
 				if (GameVar.GetUserCoins() >= Var.characterPrices[indexCharacter]) {
-                    Platform.FlurryLogEvent( 3030 + indexCharacter );
+                    Platform.FlurryLogEvent( Var.EVENT_SHOP_CHARACTER + indexCharacter );
                     GameVar.ShoppingBuy( 3, indexCharacter, Var.characterPrices[ indexCharacter ] );
                     GameVar.SetShopEquip( 3, indexCharacter );
 					ShowCharacter( indexCharacter );
@@ -325,7 +325,7 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 				break;
 			case 4:
 				if (GameVar.GetUserCoins() >= Var.magnifyPrices[indexMagnify]) {
-                    Platform.FlurryLogEvent( 3050 + indexMagnify );
+                    Platform.FlurryLogEvent( Var.EVENT_SHOP_MAGNIFY + indexMagnify );
                     GameVar.ShoppingBuy( 4, indexMagnify, Var.magnifyPrices[ indexMagnify ] );
                     GameVar.SetEquipStatus( 4, indexMagnify, 2 );
 					ShowMagnify( indexMagnify );
@@ -345,7 +345,7 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 			// 0..4. These bounds must match the lengths of the Var price and name arrays.
 			if (indexBow < 0) {
 				indexBow = 6;
-			} else if (indexBow >= 7) {
+			} else if (indexBow >= Var.MAX_BOWTYPE_COUNT) {
 				indexBow = 0;
 			}
 			ShowBow(indexBow);
@@ -358,7 +358,7 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 			}
 			if (indexArrow < 0) {
 				indexArrow = 9;
-			} else if (indexArrow >= 10) {
+			} else if (indexArrow >= Var.MAX_ARROWTYPE_COUNT) {
 				indexArrow = 0;
 			}
 			ShowArrow(indexArrow);
@@ -372,7 +372,7 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 			}
 			if (indexParts < 0) {
 				indexParts = 5;
-			} else if (indexParts >= 6) {
+			} else if (indexParts >= Var.MAX_PARTS_COUNT) {
 				indexParts = 0;
 			}
 			ShowParts(indexParts);
@@ -386,7 +386,7 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 			}
 			if (indexCharacter < 0) {
 				indexCharacter = 1;
-			} else if (indexCharacter >= 2) {
+			} else if (indexCharacter >= Var.MAX_CHARACTER_COUNT) {
 				indexCharacter = 0;
 			}
 			ShowCharacter(indexCharacter);
@@ -399,7 +399,7 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 			}
 			if (indexMagnify < 0) {
 				indexMagnify = 4;
-			} else if (indexMagnify >= 5) {
+			} else if (indexMagnify >= Var.MAX_MAGNIFY_COUNT) {
 				indexMagnify = 0;
 			}
 			ShowMagnify(indexMagnify);
@@ -416,15 +416,15 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 			sprite.topAnchor.absolute = -68;
 			sprite.bottomAnchor.absolute = -132;
 			
-            UISprite sprite2;
+            UISprite otherSprite;
 			for (int i = 0; i < buttonHeaders.Length; i++) {
 				if (i==buttonId || buttonHeaders[i] == null) {
 					continue;
 				}
-				sprite2 = (UISprite)(buttonHeaders[i].GetComponent("UISprite"));
-                sprite2.spriteName = "button00x";
-                sprite2.topAnchor.absolute = -74;
-                sprite2.bottomAnchor.absolute = -138;
+				otherSprite = (UISprite)(buttonHeaders[i].GetComponent("UISprite"));
+                otherSprite.spriteName = "button00x";
+                otherSprite.topAnchor.absolute = -74;
+                otherSprite.bottomAnchor.absolute = -138;
 			}
 			
 			
@@ -539,16 +539,16 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 			buttonEquip.SetActiveRecursively(true);
 			if (GameVar.GetBowEquipIndex() == indexBow) {
 				buttonEquip.GetComponent<UISprite>().spriteName = "btshopequipx";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).normalSprite = "btshopequipx";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).pressedSprite = "btshopequipx";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).hoverSprite = "btshopequipx";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).isEnabled = false;
+				buttonEquip.GetComponent<UIButton>().normalSprite = "btshopequipx";
+				buttonEquip.GetComponent<UIButton>().pressedSprite = "btshopequipx";
+				buttonEquip.GetComponent<UIButton>().hoverSprite = "btshopequipx";
+				buttonEquip.GetComponent<UIButton>().isEnabled = false;
 			} else {
 				buttonEquip.GetComponent<UISprite>().spriteName = "btshopequip";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).normalSprite = "btshopequip";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).pressedSprite = "btshopequip";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).hoverSprite = "btshopequip";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).isEnabled = true;
+				buttonEquip.GetComponent<UIButton>().normalSprite = "btshopequip";
+				buttonEquip.GetComponent<UIButton>().pressedSprite = "btshopequip";
+				buttonEquip.GetComponent<UIButton>().hoverSprite = "btshopequip";
+				buttonEquip.GetComponent<UIButton>().isEnabled = true;
 			}
 		}
 		UpdateInfoText();
@@ -586,12 +586,12 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 			buttonEquip.SetActiveRecursively(true);
 			if (GameVar.GetArrowIndex() == indexArrow) {
 				buttonEquip.GetComponent<UISprite>().spriteName = "btshopequipx";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).normalSprite = "btshopequipx";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).isEnabled = false;
+				buttonEquip.GetComponent<UIButton>().normalSprite = "btshopequipx";
+				buttonEquip.GetComponent<UIButton>().isEnabled = false;
 			} else {
 				buttonEquip.GetComponent<UISprite>().spriteName = "btshopequip";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).normalSprite = "btshopequip";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).isEnabled = true;
+				buttonEquip.GetComponent<UIButton>().normalSprite = "btshopequip";
+				buttonEquip.GetComponent<UIButton>().isEnabled = true;
 			}
 		}
 		UpdateInfoText();
@@ -605,18 +605,18 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 		shopPartManager.SetIndex(indexParts);
 		// Only the quiver image varies by level, e.g. part 0 at level 3 loads "image/part03";
 		// other parts always load "...0".
-		string daName = "image/part"+indexParts+""+(indexParts==0?status:0);
-		shopPartChanger.ShowPart(daName);
+		string partName = "image/part"+indexParts+""+(indexParts==Var.EQUIP_ARROW_PACKAGE_INDEX?status:0);
+		shopPartChanger.ShowPart(partName);
 				
 		buttonBuy.SetActiveRecursively(false);
 		buttonEquip.SetActiveRecursively(false);
-		if(indexParts==1 || indexParts==2){
+		if(indexParts==Var.EQUIP_NAVIGATOR_INDEX || indexParts==Var.EQUIP_STABILITY_INDEX){
         	uiPartContainer.transform.Find("tip").gameObject.active = true;
 		}else{
         	uiPartContainer.transform.Find("tip").gameObject.active = false;
 		}
 		// Quiver status is its level, 0 meaning not bought and 5 the maximum.
-		if (indexParts == 0) { //quiver,upgrade only
+		if (indexParts == Var.EQUIP_ARROW_PACKAGE_INDEX) { //quiver,upgrade only
 			arrowPackageLevelText.text = "Lv."+status;
 			if (status == 0) { //not bought
 				arrowPackageLevelText.gameObject.SetActiveRecursively(false);
@@ -626,18 +626,18 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 				arrowPackageLevelText.gameObject.SetActiveRecursively(true);
 				buttonEquip.SetActiveRecursively(true);
 				buttonEquip.GetComponent<UISprite>().spriteName = "btshopupgrade";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).normalSprite = "btshopupgrade";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).pressedSprite = "btshopupgrade";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).hoverSprite = "btshopupgrade";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).isEnabled = true;
+				buttonEquip.GetComponent<UIButton>().normalSprite = "btshopupgrade";
+				buttonEquip.GetComponent<UIButton>().pressedSprite = "btshopupgrade";
+				buttonEquip.GetComponent<UIButton>().hoverSprite = "btshopupgrade";
+				buttonEquip.GetComponent<UIButton>().isEnabled = true;
 			} else {
 				arrowPackageLevelText.gameObject.SetActiveRecursively(true);
 				buttonEquip.SetActiveRecursively(true);
 				buttonEquip.GetComponent<UISprite>().spriteName = "btshopmax";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).normalSprite = "btshopmax";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).pressedSprite = "btshopmax";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).hoverSprite = "btshopmax";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).isEnabled = false;
+				buttonEquip.GetComponent<UIButton>().normalSprite = "btshopmax";
+				buttonEquip.GetComponent<UIButton>().pressedSprite = "btshopmax";
+				buttonEquip.GetComponent<UIButton>().hoverSprite = "btshopmax";
+				buttonEquip.GetComponent<UIButton>().isEnabled = false;
 			}
 		} else {
 			arrowPackageLevelText.gameObject.SetActiveRecursively(false);
@@ -646,18 +646,18 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 				textBuyCoins.text = ""+Var.partsPrices[indexParts];
 			} else if (status == 1) {
 				buttonEquip.SetActiveRecursively(true);
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).normalSprite = "btshopequip";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).pressedSprite = "btshopequip";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).hoverSprite = "btshopequip";
+				buttonEquip.GetComponent<UIButton>().normalSprite = "btshopequip";
+				buttonEquip.GetComponent<UIButton>().pressedSprite = "btshopequip";
+				buttonEquip.GetComponent<UIButton>().hoverSprite = "btshopequip";
 				buttonEquip.GetComponent<UISprite>().spriteName = "btshopequip";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).isEnabled = true;
+				buttonEquip.GetComponent<UIButton>().isEnabled = true;
 			} else {
 				buttonEquip.SetActiveRecursively(true);
 				buttonEquip.GetComponent<UISprite>().spriteName = "btshopequipx";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).normalSprite = "btshopequipx";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).pressedSprite = "btshopequipx";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).hoverSprite = "btshopequipx";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).isEnabled = false;
+				buttonEquip.GetComponent<UIButton>().normalSprite = "btshopequipx";
+				buttonEquip.GetComponent<UIButton>().pressedSprite = "btshopequipx";
+				buttonEquip.GetComponent<UIButton>().hoverSprite = "btshopequipx";
+				buttonEquip.GetComponent<UIButton>().isEnabled = false;
 			}
 		}
 		UpdateInfoText();
@@ -668,9 +668,9 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 		Debug.Log("show magnify");
 		this.indexMagnify = indexMagnify;
 		shopMagnifyManager.SetIndex(indexMagnify);
-		GameObject arrow = shopMagnifyChanger.ChangeArrow(indexMagnify, true);
+		GameObject magnifyObject = shopMagnifyChanger.ChangeArrow(indexMagnify, true);
 		// The glass child is hidden on the preview model.
-		arrow.transform.FindChild("glass").gameObject.SetActiveRecursively(false);
+		magnifyObject.transform.FindChild("glass").gameObject.SetActiveRecursively(false);
 		
 		buttonBuy.SetActiveRecursively(false);
 		buttonEquip.SetActiveRecursively(false);
@@ -682,17 +682,17 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
         } else if (status == 1) {
             buttonEquip.SetActiveRecursively(true);
             buttonEquip.GetComponent<UISprite>().spriteName = "btshopequip";
-            ((UIButton)(buttonEquip.GetComponent<UIButton>())).normalSprite = "btshopequip";
-            ((UIButton)(buttonEquip.GetComponent<UIButton>())).pressedSprite = "btshopequip";
-            ((UIButton)(buttonEquip.GetComponent<UIButton>())).hoverSprite = "btshopequip";
-            ((UIButton)(buttonEquip.GetComponent<UIButton>())).isEnabled = true;
+            buttonEquip.GetComponent<UIButton>().normalSprite = "btshopequip";
+            buttonEquip.GetComponent<UIButton>().pressedSprite = "btshopequip";
+            buttonEquip.GetComponent<UIButton>().hoverSprite = "btshopequip";
+            buttonEquip.GetComponent<UIButton>().isEnabled = true;
         } else {
             buttonEquip.SetActiveRecursively(true);
             buttonEquip.GetComponent<UISprite>().spriteName = "btshopunequip";
-            ((UIButton)(buttonEquip.GetComponent<UIButton>())).normalSprite = "btshopunequip";
-            ((UIButton)(buttonEquip.GetComponent<UIButton>())).pressedSprite = "btshopunequip";
-            ((UIButton)(buttonEquip.GetComponent<UIButton>())).hoverSprite = "btshopunequip";
-            ((UIButton)(buttonEquip.GetComponent<UIButton>())).isEnabled = true;
+            buttonEquip.GetComponent<UIButton>().normalSprite = "btshopunequip";
+            buttonEquip.GetComponent<UIButton>().pressedSprite = "btshopunequip";
+            buttonEquip.GetComponent<UIButton>().hoverSprite = "btshopunequip";
+            buttonEquip.GetComponent<UIButton>().isEnabled = true;
         }		
 		
 		UpdateInfoText();
@@ -705,7 +705,7 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 		if (character != null) {
 			LoopAnimation animation = character.GetComponent<LoopAnimation>();
 			animation.SetAnimationNames( "zhanshiposs", "zhanshihuxi" );
-			PlayerPartHider hider = (PlayerPartHider) character.GetComponent<PlayerPartHider>();
+			PlayerPartHider hider = character.GetComponent<PlayerPartHider>();
 			if (hider != null) {
 				hider.HideParts();
 			}
@@ -720,16 +720,16 @@ public class ShopScene : MonoBehaviour, OnButtonClickListener
 			buttonEquip.SetActiveRecursively(true);
 			if (GameVar.GetCharacterIndex() == indexCharacter) {
 				buttonEquip.GetComponent<UISprite>().spriteName = "btshopequipx";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).normalSprite = "btshopequipx";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).pressedSprite = "btshopequipx";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).hoverSprite = "btshopequipx";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).isEnabled = false;
+				buttonEquip.GetComponent<UIButton>().normalSprite = "btshopequipx";
+				buttonEquip.GetComponent<UIButton>().pressedSprite = "btshopequipx";
+				buttonEquip.GetComponent<UIButton>().hoverSprite = "btshopequipx";
+				buttonEquip.GetComponent<UIButton>().isEnabled = false;
 			} else {
 				buttonEquip.GetComponent<UISprite>().spriteName = "btshopequip";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).normalSprite = "btshopequip";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).pressedSprite = "btshopequip";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).hoverSprite = "btshopequip";
-				((UIButton)(buttonEquip.GetComponent<UIButton>())).isEnabled = true;
+				buttonEquip.GetComponent<UIButton>().normalSprite = "btshopequip";
+				buttonEquip.GetComponent<UIButton>().pressedSprite = "btshopequip";
+				buttonEquip.GetComponent<UIButton>().hoverSprite = "btshopequip";
+				buttonEquip.GetComponent<UIButton>().isEnabled = true;
 			}
 		}
 		UpdateInfoText();
