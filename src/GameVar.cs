@@ -225,7 +225,7 @@ public class GameVar
 		PlayerPrefs.SetInt("moregamex", 1);
 	}	
 	
-	public static bool IsNoticeChritstmasShow()
+	public static bool IsNoticeChristmasShow()
 	{
 		if( !initialized)
 		{
@@ -234,7 +234,7 @@ public class GameVar
 		return isNoticeChristmasShow;
 	}	
 	
-	public static void SetIsNoticeChritstmasShow()
+	public static void SetIsNoticeChristmasShow()
 	{
 		if( !initialized)
 		{
@@ -1219,7 +1219,7 @@ public class GameVar
 	/// <summary>
 	/// Sums levels 0..29 of one big level.
 	/// </summary>
-	public static int GetLevelSmallStartCountTotal( int levelBig)
+	public static int GetLevelSmallStarCountTotal( int levelBig)
 	{
 		int count = 0;
 		for(int i = 0; i < Var.MAX_LEVEL_SMALL_COUNT; i++)

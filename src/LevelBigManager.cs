@@ -87,7 +87,7 @@ public class LevelBigManager : MonoBehaviour, OnItemClickerListener {
 		// Warns about the Christmas scene once it is unlocked, after a 0.8 s delay; the timer
 		// keeps running.
 		if(GameHelper.GetFestivalType()==Festivals.Christmas 
-			&& !GameVar.IsNoticeChritstmasShow()
+			&& !GameVar.IsNoticeChristmasShow()
 			&& !scene_list[Var.SCENE_CHRISTMAS_INDEX].locked){
 			timer+=Time.deltaTime;
 			if(timer>0.8f){
@@ -129,7 +129,7 @@ public class LevelBigManager : MonoBehaviour, OnItemClickerListener {
 			LevelBigData data=new LevelBigData(i);
 			data.levelIndex=i+1;
 			data.passLevel=GameVar.GetLevelSmallUnlockCount(i);
-			data.starGet=GameVar.GetLevelSmallStartCountTotal(i);
+			data.starGet=GameVar.GetLevelSmallStarCountTotal(i);
 			data.medalGet=0;
 			// Scene 0 is always open; others open when the previous scene's stars reach its
 			// threshold or a saved unlock exists.

@@ -96,7 +96,7 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 
 	public void OnMatchResultReceived(){
 		if (panelVSOnlineSelect.gameObject.active) {
-			panelVSOnlineSelect.OnMatchResultRecieved ();
+			panelVSOnlineSelect.OnMatchResultReceived ();
 		}else{
 			GameHelper.GotoGameScene(GameMode.VsOnline);
 		}
@@ -392,7 +392,7 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 			break;
 		case BUTTON_DIALOG_BEGIN:
 			if (warnType == Var.WARN_CHRISTMAS_LEVEL) {
-				GameVar.SetIsNoticeChritstmasShow ();
+				GameVar.SetIsNoticeChristmasShow ();
 				this.dialogWarning.SetActiveRecursively (false);
 				GameVar.levelBig = -1;
 				this.levelBigManager.scroll_to_end = true;
@@ -425,7 +425,7 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 			break;
 		case BUTTON_DIALOG_CANCEL:
 			if (warnType == Var.WARN_CHRISTMAS_LEVEL) {
-				GameVar.SetIsNoticeChritstmasShow();
+				GameVar.SetIsNoticeChristmasShow();
 				this.levelBigManager.scroll_to_end = true;
 			}
 			this.dialogWarning.SetActiveRecursively (false);
@@ -451,7 +451,7 @@ public class LevelScene : MonoBehaviour, OnButtonClickListener {
 		}
 		if (dialogWarning.active) {
 			if (warnType == Var.WARN_CHRISTMAS_LEVEL) {
-				GameVar.SetIsNoticeChritstmasShow();
+				GameVar.SetIsNoticeChristmasShow();
 				this.levelBigManager.scroll_to_end = true;
 			}
 			this.dialogWarning.SetActiveRecursively (false);

@@ -606,7 +606,7 @@ public class PlayerAiming : MonoBehaviour
 
 		Reset ();
 
-		this.DestroyAndDestoryArrows ();
+		this.DestroyArrows ();
 
 		if (GameVar.gameMode == GameMode.VsOnline) {
 			this.TIME_TOTAL = Var.TIME_VS_ONLINE;
@@ -615,7 +615,7 @@ public class PlayerAiming : MonoBehaviour
 		}
 	}
 
-	public void DestroyAndDestoryArrows ()
+	public void DestroyArrows ()
 	{
 		// Destroy all clones
 		foreach (GameObject arrow in arrows) {

@@ -175,7 +175,7 @@ public class VsOnlineStageManager : MonoBehaviour, OnButtonClickListener
 	/// <summary>
 	/// If the result arrives while this menu is not in matching, the game scene is opened directly.
 	/// </summary>
-	public void OnMatchResultRecieved()
+	public void OnMatchResultReceived()
 	{
 		if (this.stageCurrent == STAGE_MATCHING)
 		{
